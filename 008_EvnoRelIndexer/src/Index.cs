@@ -1,0 +1,228 @@
+using System;
+using System.IO;
+using System.Collections.Generic;
+using System.Text;
+using PanGu;
+using PanGu.Framework;
+using Lucene.Net.Index;
+using Lucene.Net.Documents;
+using Lucene.Net.Analysis;
+using EvnoRel.DornebexAnalyzer;
+
+namespace EvnoRel.Indexer
+{
+    /// <summary>
+    /// Static wrapper around one shared IndexWriter. CreateIndex must run before IndexString,
+    /// CloseWithoutOptimize or Close, and only one writer is open at a time.
+    /// </summary>
+    public class Index
+    {
+
+        private static IndexWriter _writer;
+        public static string IndexDir
+        {
+            get { return AppDomain.CurrentDomain.BaseDirectory + @"IndexFiles"; }
+        }
+
+        /// <summary>
+        /// Both accessors work only while a writer is open: the getter returns 0 and the setter
+        /// does nothing otherwise. Reopening the writer loses the value, so callers set it again
+        /// after each CreateIndex.
+        /// </summary>
+        public static int MaxMergeFactor
+        {
+            get
+            {
+                if (_writer != null)
+                {
+                    return _writer.GetMergeFactor();
+                }
+                return 0;
+            }
+            set
+            {
+                if (_writer != null)
+                {
+                    _writer.SetMergeFactor(value);
+                }
+            }
+        }
+
+        public static int MaxMergeDocs
+        {
+            get
+            {
+                if (_writer != null)
+                {
+                    return _writer.GetMaxMergeDocs();
+                }
+                return 0;
+            }
+            set
+            {
+                if (_writer != null)
+                {
+                    _writer.SetMaxMergeDocs(value);
+                }
+            }
+        }
+
+        /// <summary>
+        /// This reads and writes the writer's max buffered docs.
+        /// </summary>
+        public static int MinMergeDocs
+        {
+            get
+            {
+                if (_writer != null)
+                {
+                    return _writer.GetMaxBufferedDocs();
+                }
+                return 0;
+            }
+            set
+            {
+                if (_writer != null)
+                {
+                    _writer.SetMaxBufferedDocs(value);
+                }
+            }
+        }
+
+        private static void CheckIndexDir()
+        {
+            if (!Directory.Exists(IndexDir))
+            {
+                Directory.CreateDirectory(IndexDir);
+            }
+        }
+
+
+        public static void CreateIndex()
+        {
+            CheckIndexDir();
+            try
+            {
+                // The false flag opens an existing index. Any failure, such as no index in the
+                // folder yet, falls back to creating a new empty index there.
+                _writer = new IndexWriter(IndexDir, new PanGuAnalyzer(), false);
+            }
+            catch
+            {
+                _writer = new IndexWriter(IndexDir, new PanGuAnalyzer(), true);
+            }
+        }
+
+        public static void Rebuild()
+        {
+            CheckIndexDir();
+            // The true flag replaces whatever index is in the folder with an empty one. The writer
+            // is left closed.
+            _writer = new IndexWriter(IndexDir, new PanGuAnalyzer(), true);
+            _writer.Optimize();
+            _writer.Close();
+        }
+
+        /// <summary>
+        /// Requires at least 12 values in this fixed order, or indexing past the end throws. Fields
+        /// marked NO are stored but not searchable. ANALYZED fields are segmented by PanGu.
+        /// NOT_ANALYZED fields match only as one exact term.
+        /// </summary>
+        public static int IndexString(params string[] pValue)
+        {
+            Document doc = new Document();
+
+            Field field = new Field("InfoId", pValue[0], Field.Store.YES, Field.Index.NO);
+            doc.Add(field);
+
+            field = new Field("InfoTitle", pValue[1], Field.Store.YES, Field.Index.ANALYZED);
+            doc.Add(field);
+
+            field = new Field("Content", pValue[2], Field.Store.YES, Field.Index.ANALYZED);
+            doc.Add(field);
+
+            field = new Field("ContentAbstract", pValue[3], Field.Store.YES, Field.Index.NO);
+            doc.Add(field);
+
+            field = new Field("InfoAuthor", pValue[4], Field.Store.YES, Field.Index.ANALYZED);
+            doc.Add(field);
+
+            field = new Field("InfoRemark", pValue[5], Field.Store.YES, Field.Index.ANALYZED);
+            doc.Add(field);
+
+            field = new Field("InfoRemarkAbstract", pValue[6], Field.Store.YES, Field.Index.NO);
+            doc.Add(field);
+
+            field = new Field("EmbodyTime", pValue[7], Field.Store.YES, Field.Index.NOT_ANALYZED);
+            doc.Add(field);
+
+            field = new Field("InfoType", pValue[8], Field.Store.YES, Field.Index.NO);
+            doc.Add(field);
+
+            field = new Field("InfoTypeDesc", pValue[9], Field.Store.YES, Field.Index.NOT_ANALYZED);
+            doc.Add(field);
+
+            field = new Field("AuthorAge", pValue[10], Field.Store.YES, Field.Index.NOT_ANALYZED);
+            doc.Add(field);
+
+            field = new Field("InfoStatus", pValue[11], Field.Store.YES, Field.Index.NOT_ANALYZED);
+            doc.Add(field);
+
+            _writer.AddDocument(doc);
+
+            // Counts every document held by the writer, including buffered ones, not just the one
+            // added here.
+            int recCount = _writer.MaxDoc();
+            return recCount;
+        }
+
+        public static void CloseWithoutOptimize()
+        {
+            // Skips the segment merge so that intermediate batches close quickly.
+            _writer.Close();
+        }
+
+        public static void Close()
+        {
+            // Merges all segments into one before closing, which is costly, so it runs once at the
+            // end.
+            _writer.Optimize();
+            _writer.Close();
+        }
+
+        public static List<String> SplitKeyWords(string keywords, Analyzer analyzer)
+        {
+            // The reader is built from the same string, so token offsets point back into keywords.
+            StreamReader reader = new StreamReader(PanGu.Framework.Stream.WriteStringToStream(keywords, Encoding.UTF8), Encoding.UTF8);
+            TokenStream tokenstream = analyzer.TokenStream("", reader);
+            Token token = tokenstream.Next();
+            List<string> splitResult = new List<string>();
+            while (token != null)
+            {
+                // Cuts the original text by offset rather than taking the token's own term text,
+                // so the word keeps its input form.
+                splitResult.Add(keywords.Substring(token.StartOffset(), token.EndOffset() - token.StartOffset()));
+                token = tokenstream.Next();
+            }
+            return splitResult;
+        }
+
+        public static string GetKeyWordsSplitBySpace(string keywords, PanGuTokenizer ktTokenizer)
+        {
+            StringBuilder result = new StringBuilder();
+            ICollection<WordInfo> words = ktTokenizer.SegmentToWordInfos(keywords);
+            foreach (WordInfo word in words)
+            {
+                if (word == null)
+                {
+                    continue;
+                }
+                // Boost is 3 to the power of Rank. For example, Rank 0 gives "w^1.0" and Rank 2
+                // gives "w^9.0". The trailing space is trimmed, and empty input yields an empty
+                // string.
+                result.AppendFormat("{0}^{1}.0 ", word.Word, ((int)Math.Pow(3, (double)word.Rank)));
+            }
+            return result.ToString().Trim();
+        }
+    }
+}

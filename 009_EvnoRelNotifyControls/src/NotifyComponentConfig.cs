@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using System.Collections;
+
+namespace EvnoRel.NotifyControls
+{
+    /// <summary>
+    /// 组件类
+    /// </summary>
+    public class NotifyComponentConfig
+    {
+        private static NotifyComponentConfig _instance;
+
+        private Queue _queueWaitForPop;
+
+        private NotifyComponentConfig()
+        {
+            // The synchronized wrapper locks each single queue call, so several threads can share
+            // this one line.
+            _queueWaitForPop = Queue.Synchronized(new Queue());
+        }
+
+        public static NotifyComponentConfig Instance
+        {
+            get {
+                if (_instance == null)
+                {
+                    _instance = new NotifyComponentConfig();
+                }
+                return _instance;
+            }
+        }
+
+        /// <summary>
+        /// 入队
+        /// </summary>
+        public void InQueue(PopWindowInfo pwi)
+        {
+            _queueWaitForPop.Enqueue(pwi);
+        }
+
+        /// <summary>
+        /// 出队
+        /// </summary>
+        public PopWindowInfo OutQueue()
+        {
+            // Dequeue throws on an empty queue; this check makes an empty line return null
+            // instead.
+            if (_queueWaitForPop.Count > 0)
+            {
+                return _queueWaitForPop.Dequeue() as PopWindowInfo;
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,350 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+using DevComponents.DotNetBar;
+
+using EvnoRel.Utility;
+using EvnoRel.DataAcquisition;
+
+namespace EvnoRel.UserControls
+{
+    /// <summary>
+    /// 资料详细窗口
+    /// </summary>
+    public partial class FrmInfoDetail2 : Office2007Form
+    {
+        public Boolean IsAdd;
+
+        public DataRow Source;
+
+
+
+        /// <summary>
+        /// 类构造函数，初始化窗口，设置数据表数据
+        /// </summary>
+        public FrmInfoDetail2(Boolean isAdd, DataRow source)
+        {
+
+            IsAdd = isAdd;
+
+            Source = source;
+
+            // Init must run after InitializeComponent because it writes into the controls it
+            // creates, and it reads IsAdd and Source, so those are assigned first.
+            InitializeComponent();
+
+            Init();
+        }
+
+
+        /// <summary>
+        /// 类初始化，根据数据库中的数据设置页面数据。
+        /// </summary>
+        private void Init()
+        {
+            // With no row, the controls keep their designer values.
+            if (Source == null)
+            {
+                return;
+            }
+            if (IsAdd)
+            {
+                // A new record shows the current time as its entry time and has no update time
+                // yet.
+                lblEmbodyTime.Text = DateTime.Now.ToString();
+                lblLastUpdateTime.Text = String.Empty;
+            }
+            else
+            {
+                tbTitle.Text = Source["InfoTitle"].ToString();
+                tbAuthor.Text = Source["InfoAuthor"].ToString();
+                cbbAuthorAge.Text = Source["AuthorAge"].ToString();
+                lblType.Text = Source["InfoTypeDesc"].ToString();
+
+                lblEmbodyTime.Text = Source["EmbodyTime"].ToString();
+                lblLastUpdateTime.Text = Source["LastUpdateTime"].ToString();
+
+                CommonUtility comSource = new CommonUtility();
+
+                if (Convert.ToBoolean(Source["IsRTF"]))
+                {
+                    this.tbContent.AppendRtf(comSource.ConvertObjToRtf(Source["RTFContent"]));
+
+                }
+                else
+                {
+                     this.tbContent.AppendText(Source["Content"].ToString());
+                   
+                }
+                if (Convert.ToBoolean(Source["RIsRTF"]))
+                {
+                    this.tbRemark.AppendRtf(comSource.ConvertObjToRtf(Source["RTFRemark"]));
+                }
+                else
+                {
+                   this.tbRemark.AppendText(Source["InfoRemark"].ToString());
+                  
+                }                
+            }
+        }
+
+
+
+        /// <summary>
+        /// 保存资料内容到数据源
+        /// </summary>
+        private void Save()
+        {
+            Source["InfoTitle"] = this.tbTitle.Text.Trim();
+            Source["InfoAuthor"] = this.tbAuthor.Text.Trim();
+            Source["AuthorAge"] = this.cbbAuthorAge.Text.Trim();
+            
+            Source["LastUpdateTime"] = DateTime.Now.ToString();
+
+            CommonUtility comSource = new CommonUtility();
+     
+            
+            // The RTF column is rewritten only when the row's flag is already true. The plain text
+            // and its abstract are always written, so search and list views see the current text
+            // either way.
+            if (Convert.ToBoolean(Source["IsRTF"]))
+            {
+                Source["RTFContent"] = comSource.ConvertStringToImage(this.tbContent.Rtf);
+            }
+            String content = this.tbContent.Text.Trim();
+            Source["Content"] = content;
+            // For example, with AbstractLength 100, a 250-character text keeps its first 100
+            // characters, and a 60-character text is stored whole.
+            if (content.Length > ApplicationConfig.Instance.AbstractLength)
+            {
+                Source["ContentAbstract"] = content.Substring(0, ApplicationConfig.Instance.AbstractLength);
+                
+            }
+            else
+            {
+                Source["ContentAbstract"] = content;
+                
+            }
+
+            if (Convert.ToBoolean(Source["RIsRTF"]))
+            {
+                Source["RTFRemark"] = comSource.ConvertStringToImage(this.tbRemark.Rtf);
+            }
+            String remark = this.tbRemark.Text.Trim();
+            Source["InfoRemark"] = remark;
+            
+            if (remark.Length > ApplicationConfig.Instance.AbstractLength)
+            {
+                Source["InfoRemarkAbstract"] = remark.Substring(0, ApplicationConfig.Instance.AbstractLength);
+            }
+            else
+            {
+                Source["InfoRemarkAbstract"] = remark;
+            }               
+
+            this.DialogResult = DialogResult.OK;
+        }
+
+
+
+        private void EncryptDisp()
+        {
+            this.btnEncrypt.Text = "解密";            
+        }
+
+
+        private void DecryptDisp()
+        {
+            this.btnEncrypt.Text = "加密";
+        }
+
+
+        /// <summary>
+        /// 资料内容改变，使保存按钮生效
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ContentChanged(object sender, EventArgs e)
+        {
+            this.btnSave.Enabled = true;
+        }
+            
+
+        /// <summary>
+        /// 取消按钮(Esc键)事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+
+        /// <summary>
+        /// 关闭窗口时，如果资料改动判断保存(Ctrl+S键)
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void FrmInfoDetail_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.btnSave.Enabled)
+            {
+                FrmMessageBoxWithResult frm = new FrmMessageBoxWithResult("资料保存提示", "您已经修改了资料内容，需要保存吗？");
+                DialogResult result = frm.ShowDialog();
+
+                if (result == DialogResult.OK)
+                {                    
+                    Save();
+                    // OK tells the caller the row was changed. Cancel tells it the edits were
+                    // discarded.
+                    this.DialogResult = DialogResult.OK;
+                }
+                else if (result == DialogResult.Cancel)
+                {
+                    this.DialogResult = DialogResult.Cancel;
+                }
+                else
+                {
+                    // Any answer other than OK or Cancel cancels the close and keeps the window
+                    // open with the edits intact.
+                    e.Cancel = true;
+                }
+            }       
+        }
+            
+
+       
+        /// <summary>
+        /// 保存按钮(Ctrl+S键)事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void btnSave_Click(object sender, EventArgs e)
+        {            
+            Save();
+            // Save stays enabled only while there are unsaved edits, and the closing handler uses
+            // it as that flag. Disabling it before Close keeps the save prompt from appearing
+            // right after an explicit save.
+            btnSave.Enabled = false;
+            this.Close();
+        }
+    
+
+        /// <summary>
+        /// 右击菜单打开前设置菜单是否可用
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void cmsOperate_Opening(object sender, CancelEventArgs e)
+        {
+            IDataAcquirable dataAcquire = new DataAcquire();
+            dataAcquire.CheckDataFormat();
+            // This is checked each time the menu opens, so paste follows whatever the clipboard
+            // holds at that moment.
+            if (dataAcquire.InputDataType == DataFormat.Other)
+            {
+                this.tsmiPaste.Enabled = false;
+            }
+            else
+            {
+                this.tsmiPaste.Enabled = true;
+            }
+          
+        }
+
+
+        [DllImport("user32.dll", CharSet=CharSet.Auto)]
+        internal static extern IntPtr GetFocus();
+
+        private Control GetFocusedControl()
+		{
+			Control focusedControl = null;
+			// To get hold of the focused control:
+			IntPtr focusedHandle = GetFocus();
+			if (focusedHandle != IntPtr.Zero)
+				// Note that if the focused Control is not a .Net control, then this will return null.
+				focusedControl = Control.FromChildHandle(focusedHandle);
+			return focusedControl;
+		}
+
+
+
+        private void RightKeyOperate(object sender, EventArgs e)
+        {
+            CommonRender commonRender = new CommonRender();
+            // Paste and Clear share this handler. The cast requires the sender to be a
+            // ToolStripMenuItem.
+            commonRender.SetContent((ToolStripMenuItem)sender, this, Source);  
+           
+        }
+
+
+        
+
+        private void btnEncrypt_Click(object sender, EventArgs e)
+        {
+            // Status "1" takes the encrypt path. Any other value is treated as already marked or
+            // encrypted and takes the decrypt path.
+            if (Source["InfoStatus"].ToString() == "1")
+            {
+                FrmMessageBoxWithResult frm = new FrmMessageBoxWithResult("资料加密", "您需要对此资料加密吗?");                
+                DialogResult result = frm.ShowDialog();
+
+                if (result == DialogResult.OK)
+                {
+                    FrmMessageBoxInfo frmInfo = new FrmMessageBoxInfo("资料加密提示", "点击“保存”，资料将会加密！");
+                    frmInfo.ShowDialog();
+
+                    // This only marks the row for encryption. Nothing is encrypted until the
+                    // record is saved.
+                    Source["InfoStatus"] = "2";
+                    EncryptDisp();
+
+                    // Marking the form dirty makes closing ask to save, so the new status reaches
+                    // the data source only through Save.
+                    ContentChanged(null, null);
+                }
+            }
+            else
+            {
+                FrmMessageBoxWithResult frm = new FrmMessageBoxWithResult("资料解密提示", "您需要对此资料解密吗?");
+
+                DialogResult result = frm.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    // Decryption runs at once through the data layer. The row status and the
+                    // button text change only when it reports success.
+                    Boolean flag = ApplicationDataModule.Instance.DataAccessModule.DecryptInfo(Source["InfoId"].ToString());
+                    if(flag)
+                    {
+                        Source["InfoStatus"] = "1";
+
+                        DecryptDisp();
+
+                        ContentChanged(null, null);
+
+                        FrmMessageBoxInfo frmInfo = new FrmMessageBoxInfo("资料解密提示", "点击“保存”，资料将会解密！");
+                        frmInfo.ShowDialog();
+                    }
+                }
+
+            }
+        }
+
+        private void FrmInfoDetail_Load(object sender, EventArgs e)
+        {
+            
+            // The handlers are attached here rather than in the constructor because Init has
+            // already filled the boxes by then, so loading a record does not enable Save.
+            this.tbTitle.TextChanged += new EventHandler(ContentChanged);
+            this.tbAuthor.TextChanged += new EventHandler(ContentChanged);
+            this.cbbAuthorAge.TextChanged += new EventHandler(ContentChanged);
+            this.tbContent.TextChanged += new EventHandler(ContentChanged);
+            this.tbRemark.TextChanged += new EventHandler(ContentChanged);
+        }
+
+    }
+}
