@@ -61,7 +61,7 @@ namespace ClipboardControlLib.Entries {
 
         public ExClipObject(IDataObject data, FilterActiveOptions filterFlags) {
             // Wraps the incoming object so that every check below works against one DataObject.
-            DataObject clipInjectorData = new DataObject(data);
+            DataObject clipInjectorData = data as DataObject ?? new DataObject(data);
 
             // Order sets priority: an object carrying both image and rich text formats becomes an
             // Image entry, and Text is checked only after RTF, HTML and drag formats.
@@ -437,7 +437,7 @@ namespace ClipboardControlLib.Entries {
 				return null;
 
 			ExClipObject exClipObject = null;
-			DataObject clipInjectorData = new DataObject(data);
+			DataObject clipInjectorData = data as DataObject ?? new DataObject(data);
 			string[] formats = clipInjectorData.GetFormats(true);
 
 			// Trap for empty clipboard object (sometimes a tooltip returns
