@@ -347,7 +347,9 @@ namespace EvnoRel.NotifyDataProvider
 
             if (parameters != null && parameters.Length > 0)
             {
-                cmd.Parameters.AddRange(parameters);
+                // Callers pass null for a filter they leave out, so null entries are skipped.
+                foreach (SQLiteParameter parameter in parameters)
+                    if (parameter != null) cmd.Parameters.Add(parameter);
             }
         } 
         #endregion

@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SQLite;
 using EvnoRel.Entity;
 using EvnoRel.Utility;
+using EvnoRel.NotifyDataProvider;
 
 
 namespace EvnoRel.SqliteDataProvider
@@ -16,7 +17,7 @@ namespace EvnoRel.SqliteDataProvider
     /// digits to its parent's code, so "A0102" sits under "A01", which sits under "A". Most subtree
     /// queries below rely on this, using Like code || '%' or code || '__'.
     /// </summary>
-    public class SqliteDataAccess : IDataAccessible
+    public class SqliteDataAccess : IDataAccessible, ILoggable
     {
         #region   IDataAccessible 成员
 
@@ -41,6 +42,11 @@ namespace EvnoRel.SqliteDataProvider
                 new SQLiteParameter("@LogTitle", logTitle),
                 new SQLiteParameter("@LogInfo", logInfo));
             return true;
+        }
+
+        public bool DelLog(string oprUser, string logDate)
+        {
+            throw new NotSupportedException();
         }
 
         /// <summary>
@@ -705,7 +711,7 @@ namespace EvnoRel.SqliteDataProvider
         /// <param name="searchParams">查询条件类。</param>
         public void RetrieveInfo(SearchParams searchParams, ref DataSet ds)
         {
-            if (searchParams.DBSType == DBSearchType.AllInfo)
+            if (searchParams.DBSType == DBSearchType.TypeList)
             {
                 // In this mode Keywords[0] holds an exact category code, without its subtree.
                 StringBuilder strWhere = new StringBuilder(" Where InfoType=@InfoType");
@@ -729,7 +735,7 @@ namespace EvnoRel.SqliteDataProvider
                 this.FillDataSet(sql1.ToString(), sql2.ToString(), ds,
                     new SQLiteParameter("@InfoType", searchParams.Keywords[0]));
             }
-            else if (searchParams.DBSType == DBSearchType.Keyword)
+            else if (searchParams.DBSType == DBSearchType.Keywords)
             {
                 List<SQLiteParameter> parameters = new List<SQLiteParameter>();
                 StringBuilder strWhere = new StringBuilder(" Where i.InfoId=ikr.InfoId and ikr.KeywordId=ik.KeywordId and ik.Keyword=@KW0 ");
@@ -796,7 +802,7 @@ namespace EvnoRel.SqliteDataProvider
                 sql2.Append((searchParams.PageIndex - 1) * searchParams.PageSize);
                 this.FillDataSet(sql1.ToString(), sql2.ToString(), ds, parameters.ToArray());
             }
-            else if (searchParams.DBSType == DBSearchType.Schedule)
+            else if (searchParams.DBSType == DBSearchType.All)
             {
                 // This mode applies no filter and pages over all notes.
                 StringBuilder sql2 = new StringBuilder("Select InfoId,InfoTitle,ContentAbstract,InfoType,InfoTypeDesc,InfoAuthor,AuthorAge,InfoRemarkAbstract,EmbodyTime,InfoStatus From Info Order By ");

@@ -1,0 +1,10 @@
+namespace EvnoRel.Utility
+{
+    /// <summary>
+    /// 观察者
+    /// </summary>
+    public interface IObserver
+    {
+        void Update(int ObserveInterval);
+    }
+}
