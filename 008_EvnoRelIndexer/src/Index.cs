@@ -7,6 +7,9 @@ using PanGu.Framework;
 using Lucene.Net.Index;
 using Lucene.Net.Documents;
 using Lucene.Net.Analysis;
+using Lucene.Net.Analysis.TokenAttributes;
+using Lucene.Net.Store;
+using Lucene.Net.Util;
 using EvnoRel.DornebexAnalyzer;
 
 namespace EvnoRel.Indexer
@@ -19,6 +22,23 @@ namespace EvnoRel.Indexer
     {
 
         private static IndexWriter _writer;
+
+        /// <summary>
+        /// Opens a writer on the index folder; the log merge policy keeps the merge settings
+        /// below adjustable on an open writer.
+        /// </summary>
+        private static IndexWriter OpenWriter(OpenMode mode)
+        {
+            IndexWriterConfig config = new IndexWriterConfig(LuceneVersion.LUCENE_48, new PanGuAnalyzer());
+            config.OpenMode = mode;
+            config.MergePolicy = new LogByteSizeMergePolicy();
+            return new IndexWriter(FSDirectory.Open(IndexDir), config);
+        }
+
+        private static LogMergePolicy MergePolicy
+        {
+            get { return (LogMergePolicy)_writer.Config.MergePolicy; }
+        }
         public static string IndexDir
         {
             get { return AppDomain.CurrentDomain.BaseDirectory + @"IndexFiles"; }
@@ -35,7 +55,7 @@ namespace EvnoRel.Indexer
             {
                 if (_writer != null)
                 {
-                    return _writer.GetMergeFactor();
+                    return MergePolicy.MergeFactor;
                 }
                 return 0;
             }
@@ -43,7 +63,7 @@ namespace EvnoRel.Indexer
             {
                 if (_writer != null)
                 {
-                    _writer.SetMergeFactor(value);
+                    MergePolicy.MergeFactor = value;
                 }
             }
         }
@@ -54,7 +74,7 @@ namespace EvnoRel.Indexer
             {
                 if (_writer != null)
                 {
-                    return _writer.GetMaxMergeDocs();
+                    return MergePolicy.MaxMergeDocs;
                 }
                 return 0;
             }
@@ -62,7 +82,7 @@ namespace EvnoRel.Indexer
             {
                 if (_writer != null)
                 {
-                    _writer.SetMaxMergeDocs(value);
+                    MergePolicy.MaxMergeDocs = value;
                 }
             }
         }
@@ -76,7 +96,7 @@ namespace EvnoRel.Indexer
             {
                 if (_writer != null)
                 {
-                    return _writer.GetMaxBufferedDocs();
+                    return _writer.Config.MaxBufferedDocs;
                 }
                 return 0;
             }
@@ -84,16 +104,16 @@ namespace EvnoRel.Indexer
             {
                 if (_writer != null)
                 {
-                    _writer.SetMaxBufferedDocs(value);
+                    _writer.Config.MaxBufferedDocs = value;
                 }
             }
         }
 
         private static void CheckIndexDir()
         {
-            if (!Directory.Exists(IndexDir))
+            if (!System.IO.Directory.Exists(IndexDir))
             {
-                Directory.CreateDirectory(IndexDir);
+                System.IO.Directory.CreateDirectory(IndexDir);
             }
         }
 
@@ -103,24 +123,24 @@ namespace EvnoRel.Indexer
             CheckIndexDir();
             try
             {
-                // The false flag opens an existing index. Any failure, such as no index in the
-                // folder yet, falls back to creating a new empty index there.
-                _writer = new IndexWriter(IndexDir, new PanGuAnalyzer(), false);
+                // APPEND opens an existing index. Any failure, such as no index in the folder yet,
+                // falls back to creating a new empty index there.
+                _writer = OpenWriter(OpenMode.APPEND);
             }
             catch
             {
-                _writer = new IndexWriter(IndexDir, new PanGuAnalyzer(), true);
+                _writer = OpenWriter(OpenMode.CREATE);
             }
         }
 
         public static void Rebuild()
         {
             CheckIndexDir();
-            // The true flag replaces whatever index is in the folder with an empty one. The writer
-            // is left closed.
-            _writer = new IndexWriter(IndexDir, new PanGuAnalyzer(), true);
-            _writer.Optimize();
-            _writer.Close();
+            // CREATE replaces whatever index is in the folder with an empty one. The writer is left
+            // closed.
+            _writer = OpenWriter(OpenMode.CREATE);
+            _writer.ForceMerge(1);
+            _writer.Dispose();
         }
 
         /// <summary>
@@ -172,38 +192,40 @@ namespace EvnoRel.Indexer
 
             // Counts every document held by the writer, including buffered ones, not just the one
             // added here.
-            int recCount = _writer.MaxDoc();
+            int recCount = _writer.MaxDoc;
             return recCount;
         }
 
         public static void CloseWithoutOptimize()
         {
             // Skips the segment merge so that intermediate batches close quickly.
-            _writer.Close();
+            _writer.Dispose();
         }
 
         public static void Close()
         {
             // Merges all segments into one before closing, which is costly, so it runs once at the
             // end.
-            _writer.Optimize();
-            _writer.Close();
+            _writer.ForceMerge(1);
+            _writer.Dispose();
         }
 
         public static List<String> SplitKeyWords(string keywords, Analyzer analyzer)
         {
             // The reader is built from the same string, so token offsets point back into keywords.
             StreamReader reader = new StreamReader(PanGu.Framework.Stream.WriteStringToStream(keywords, Encoding.UTF8), Encoding.UTF8);
-            TokenStream tokenstream = analyzer.TokenStream("", reader);
-            Token token = tokenstream.Next();
+            TokenStream tokenstream = analyzer.GetTokenStream("", reader);
+            IOffsetAttribute token = tokenstream.AddAttribute<IOffsetAttribute>();
+            tokenstream.Reset();
             List<string> splitResult = new List<string>();
-            while (token != null)
+            while (tokenstream.IncrementToken())
             {
                 // Cuts the original text by offset rather than taking the token's own term text,
                 // so the word keeps its input form.
-                splitResult.Add(keywords.Substring(token.StartOffset(), token.EndOffset() - token.StartOffset()));
-                token = tokenstream.Next();
+                splitResult.Add(keywords.Substring(token.StartOffset, token.EndOffset - token.StartOffset));
             }
+            tokenstream.End();
+            tokenstream.Dispose();
             return splitResult;
         }
 

@@ -2,6 +2,11 @@ using System;
 using System.Collections.Generic;
 using Lucene.Net;
 using Lucene.Net.QueryParsers;
+using Lucene.Net.QueryParsers.Classic;
+using Lucene.Net.Documents;
+using Lucene.Net.Index;
+using Lucene.Net.Store;
+using Lucene.Net.Util;
 using Lucene.Net.Search;
 using System.Data;
 
@@ -43,12 +48,13 @@ namespace EvnoRel.RetrieveHelper
         public DataTable SearchLucene(DataTable workTable, Boolean ifKeywordSplit, List<string> keywords)
         {
             //创建检索器
-            Searcher searcher = new IndexSearcher(EvnoRel.Indexer.Index.IndexDir);
+            IndexReader reader = DirectoryReader.Open(FSDirectory.Open(EvnoRel.Indexer.Index.IndexDir));
+            IndexSearcher searcher = new IndexSearcher(reader);
 
             //创加查询条件
             string[] fields = { "InfoAuthor", "Content", "InfoTitle", "InfoRemark" };
 
-            BooleanClause.Occur[] clauses = { BooleanClause.Occur.SHOULD, BooleanClause.Occur.SHOULD, BooleanClause.Occur.SHOULD, BooleanClause.Occur.SHOULD };
+            Occur[] clauses = { Occur.SHOULD, Occur.SHOULD, Occur.SHOULD, Occur.SHOULD };
             BooleanQuery optionQuery = new BooleanQuery();
 
             for (int i = 0; i < keywords.Count; i++)
@@ -58,21 +64,21 @@ namespace EvnoRel.RetrieveHelper
                     // The same keyword is repeated once per field because
                     // MultiFieldQueryParser.Parse takes one query string for each field.
                     string[] querys = { keywords[i], keywords[i], keywords[i], keywords[i] };
-                    Query query = MultiFieldQueryParser.Parse(querys, fields, clauses, new PanGuAnalyzer(true));
+                    Query query = MultiFieldQueryParser.Parse(LuceneVersion.LUCENE_48, querys, fields, clauses, new PanGuAnalyzer(true));
                     // Each keyword clause is MUST, so a hit has to match every keyword, while
                     // within one keyword any of the four fields may match.
-                    optionQuery.Add(query, BooleanClause.Occur.MUST);
+                    optionQuery.Add(query, Occur.MUST);
                 }
             }
 
 
             // Sorts on the stored text of EmbodyTime, descending, so newest first only holds while
             // the indexed text orders like the date it stands for.
-            SortField field = new SortField("EmbodyTime", SortField.STRING, true);
+            SortField field = new SortField("EmbodyTime", SortFieldType.STRING, true);
             Sort sort = new Sort(field);
-            Hits hits = searcher.Search(optionQuery, sort);
+            TopDocs hits = searcher.Search(optionQuery, null, Math.Max(1, reader.MaxDoc), sort);
 
-            int count = hits.Length();
+            int count = hits.ScoreDocs.Length;
             if (workTable == null)
             {
                 // Only builds a fresh table when none is passed; an existing table is extended in
@@ -84,20 +90,21 @@ namespace EvnoRel.RetrieveHelper
                 try
                 {
                     DataRow dataRow = workTable.NewRow();
+                    Document doc = searcher.Doc(hits.ScoreDocs[i].Doc);
                     // Assigning index strings into typed columns relies on DataRow conversion; a
                     // value that fails to convert throws here and the hit is skipped.
-                    dataRow[0] = hits.Doc(i).Get("InfoId");
-                    dataRow[1] = hits.Doc(i).Get("InfoTitle");
-                    dataRow[2] = hits.Doc(i).Get("ContentAbstract");
-                    dataRow[3] = hits.Doc(i).Get("InfoType");
-                    dataRow[4] = hits.Doc(i).Get("InfoTypeDesc");
-                    dataRow[5] = hits.Doc(i).Get("InfoAuthor");
-                    dataRow[6] = hits.Doc(i).Get("AuthorAge");
+                    dataRow[0] = doc.Get("InfoId");
+                    dataRow[1] = doc.Get("InfoTitle");
+                    dataRow[2] = doc.Get("ContentAbstract");
+                    dataRow[3] = doc.Get("InfoType");
+                    dataRow[4] = doc.Get("InfoTypeDesc");
+                    dataRow[5] = doc.Get("InfoAuthor");
+                    dataRow[6] = doc.Get("AuthorAge");
                     // Column 7 takes the stored InfoRemarkAbstract field, not the InfoRemark field
                     // that is searched.
-                    dataRow[7] = hits.Doc(i).Get("InfoRemarkAbstract");
-                    dataRow[8] = hits.Doc(i).Get("EmbodyTime");
-                    dataRow[9] = hits.Doc(i).Get("InfoStatus");
+                    dataRow[7] = doc.Get("InfoRemarkAbstract");
+                    dataRow[8] = doc.Get("EmbodyTime");
+                    dataRow[9] = doc.Get("InfoStatus");
 
                     workTable.Rows.Add(dataRow);
                 }
@@ -110,7 +117,7 @@ namespace EvnoRel.RetrieveHelper
                 }
                 finally { }
             }
-            searcher.Close();
+            reader.Dispose();
             return workTable;
         }
     }

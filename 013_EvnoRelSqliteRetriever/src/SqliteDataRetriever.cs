@@ -55,9 +55,9 @@ namespace EvnoRel.SqliteRetriever
         public void Search(SearchParams searchParams, ref DataSet source, out int infoCount)
         {
             infoCount = 0;
-            // The full-text type is routed to the data-access module, which fills the DataSet and
+            // The database type is routed to the data-access module, which fills the DataSet and
             // reports the total in table "Ct".
-            if (searchParams.RtvType == RetrieveType.FullText)
+            if (searchParams.RtvType == RetrieveType.Database)
             {
                 ApplicationDataModule.Instance.DataAccessModule.RetrieveInfo(searchParams, ref source);
                 DataTable dt = source.Tables["Ct"];
