@@ -84,7 +84,7 @@ namespace EvnoRel.DataAcquisition
                     ProcessFormat = ProcessText;
                     break;
                 // Text and Rtf are not set here; ProcessRtf fills them after pasting.
-                case ClipType.Rtf:
+                case ClipType.RTF:
                     TextData = clipObject.RTFContent;
                     this._inputDataType = DataFormat.Rtf;
                     ProcessFormat = ProcessRtf;

@@ -1,0 +1,107 @@
+// Stand-in for DevComponents.DotNetBar.Controls (commercial, not served by any registry): text box,
+// check box, combo box, group panel, grid and grid columns on their System.Windows.Forms
+// counterparts. Styling properties are kept and otherwise ignored.
+using System.Drawing;
+using System.Windows.Forms;
+using DevComponents.Editors;
+using DevComponents.Editors.DateTimeAdv;
+
+namespace DevComponents.DotNetBar.Controls
+{
+    public class TextBoxX : TextBox
+    {
+        private readonly ElementStyle _border = new ElementStyle();
+
+        public ElementStyle Border { get { return _border; } }
+        public bool PreventEnterBeep { get; set; }
+    }
+
+    public class CheckBoxX : CheckBox
+    {
+        private readonly ElementStyle _backgroundStyle = new ElementStyle();
+
+        public ElementStyle BackgroundStyle { get { return _backgroundStyle; } }
+        public eDotNetBarStyle Style { get; set; }
+    }
+
+    public class ComboBoxEx : ComboBox
+    {
+        public eDotNetBarStyle Style { get; set; }
+        public bool AutoItemHeight { get; set; }
+    }
+
+    /// <summary>
+    /// A container with its Text as caption.
+    /// </summary>
+    public class GroupPanel : GroupBox
+    {
+        private readonly ElementStyle _style = new ElementStyle();
+        private readonly ElementStyle _styleMouseDown = new ElementStyle();
+        private readonly ElementStyle _styleMouseOver = new ElementStyle();
+
+        public Color CanvasColor { get; set; }
+        public eDotNetBarStyle ColorSchemeStyle { get; set; }
+        public Color DisabledBackColor { get; set; }
+        public bool DrawTitleBox { get; set; }
+        public ElementStyle Style { get { return _style; } }
+        public ElementStyle StyleMouseDown { get { return _styleMouseDown; } }
+        public ElementStyle StyleMouseOver { get { return _styleMouseOver; } }
+    }
+
+    public class DataGridViewX : DataGridView
+    {
+    }
+
+    /// <summary>
+    /// A read-only text column.
+    /// </summary>
+    public class DataGridViewLabelXColumn : DataGridViewTextBoxColumn
+    {
+        public DataGridViewLabelXColumn()
+        {
+            ReadOnly = true;
+        }
+    }
+
+    /// <summary>
+    /// A date and time column, shown and edited in its format.
+    /// </summary>
+    public class DataGridViewDateTimeInputColumn : DataGridViewTextBoxColumn
+    {
+        private readonly ElementStyle _backgroundStyle = new ElementStyle();
+        private readonly MonthCalendarItem _monthCalendar = new MonthCalendarItem();
+        private string _customFormat;
+        private eDateTimePickerFormat _format;
+
+        public ElementStyle BackgroundStyle { get { return _backgroundStyle; } }
+        public MonthCalendarItem MonthCalendar { get { return _monthCalendar; } }
+
+        public string CustomFormat
+        {
+            get { return _customFormat; }
+            set { _customFormat = value; ApplyFormat(); }
+        }
+
+        public eDateTimePickerFormat Format
+        {
+            get { return _format; }
+            set { _format = value; ApplyFormat(); }
+        }
+
+        public eHorizontalAlignment InputHorizontalAlignment
+        {
+            get { return DefaultCellStyle.Alignment == DataGridViewContentAlignment.MiddleCenter ? eHorizontalAlignment.Center : eHorizontalAlignment.Left; }
+            set { DefaultCellStyle.Alignment = value == eHorizontalAlignment.Center ? DataGridViewContentAlignment.MiddleCenter : DataGridViewContentAlignment.MiddleLeft; }
+        }
+
+        private void ApplyFormat()
+        {
+            DefaultCellStyle.Format = _format == eDateTimePickerFormat.ShortTime ? "HH:mm" : _customFormat;
+        }
+    }
+
+    public class DataGridViewComboBoxExColumn : DataGridViewComboBoxColumn
+    {
+        public ComboBoxStyle DropDownStyle { get; set; }
+    }
+}
