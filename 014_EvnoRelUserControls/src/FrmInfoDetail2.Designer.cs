@@ -1,6 +1,6 @@
 namespace EvnoRel.UserControls
 {
-    partial class FrmInfoDetail2
+    partial class FrmInfoDetail
     {
         /// <summary>
         /// 必需的设计器变量。
@@ -646,7 +646,7 @@ namespace EvnoRel.UserControls
         private System.Windows.Forms.Label lblEmbodyTime;
         private System.Windows.Forms.Panel panOperation;
         private DevComponents.DotNetBar.ButtonX btnClose;
-        private DevComponents.DotNetBar.ButtonX btnSave;
+        internal DevComponents.DotNetBar.ButtonX btnSave;
         private System.Windows.Forms.Label lblInfoStatus;
         private System.Windows.Forms.Label lblInfoStatusDisp;
         private System.Windows.Forms.Label lblLastUpdateTime;

@@ -7,24 +7,113 @@ using DevComponents.DotNetBar;
 
 using EvnoRel.Utility;
 using EvnoRel.DataAcquisition;
+using EvnoRel.Entity;
 
 namespace EvnoRel.UserControls
 {
     /// <summary>
     /// 资料详细窗口
     /// </summary>
-    public partial class FrmInfoDetail2 : Office2007Form
+    public partial class FrmInfoDetail : Office2007Form
     {
         public Boolean IsAdd;
 
         public DataRow Source;
 
+        /// <summary>
+        /// 网页编辑器（ContentDispatchHelper、RemarkDispatchHelper）使用的正文与备注
+        /// </summary>
+        public WebBrowser wbContent;
+        public WebBrowser wbRemark;
+        public string Content;
+        public string OriginContent;
+        public bool ContentIsOrigin = true;
+        public string Remark;
+        public string OriginRemark;
+        public bool RemarkIsOrigin = true;
 
+        /// <summary>
+        /// 资料列表中的行：新资料保存后填入它的编号、类别和录入时间
+        /// </summary>
+        private DataRow _listRow;
+
+        private SearchParams _searchParams;
+
+        /// <summary>
+        /// 资料列表使用的构造函数。新资料记入搜索参数所指的类别（Keywords[0]），
+        /// 来自剪贴板时以剪贴板内容开始。
+        /// </summary>
+        public FrmInfoDetail(bool isFromClickboard, bool isAdd, DataRow source, SearchParams searchParams)
+            : this(isAdd, isAdd ? NewInfoRow(searchParams.Keywords[0]) : source)
+        {
+            _listRow = source;
+            _searchParams = searchParams;
+            if (isAdd)
+            {
+                lblType.Text = Source["InfoTypeDesc"].ToString();
+            }
+            if (isFromClickboard)
+            {
+                IDataAcquirable dataAcquire = new DataAcquire();
+                dataAcquire.CheckDataFormat();
+                dataAcquire.ProcessClipboardData(this.tbContent);
+            }
+        }
+
+        /// <summary>
+        /// 一条新资料（RTF 正文与备注，明文状态）
+        /// </summary>
+        private static DataRow NewInfoRow(string infoType)
+        {
+            DataTable dt = new DataTable("Info");
+            foreach (string column in new string[] { "InfoId", "InfoTitle", "IsRTF", "Content", "ContentAbstract", "RTFContent",
+                "InfoType", "InfoTypeDesc", "InfoAuthor", "AuthorAge", "RIsRTF", "InfoRemark", "InfoRemarkAbstract", "RTFRemark",
+                "EmbodyTime", "LastUpdateTime", "InfoStatus" })
+            {
+                dt.Columns.Add(column, typeof(object));
+            }
+            DataRow row = dt.NewRow();
+            row["IsRTF"] = true;
+            row["RIsRTF"] = true;
+            row["InfoStatus"] = "1";
+            row["InfoType"] = infoType;
+            row["InfoTypeDesc"] = ApplicationDataModule.Instance.DataAccessModule.GetTypeEntireDescr(infoType, false);
+            return row;
+        }
+
+        /// <summary>
+        /// 把资料写入数据库：新资料添加后把存储的值填入列表行，已有资料修改
+        /// </summary>
+        private void Store()
+        {
+            CommonUtility comSource = new CommonUtility();
+            if (IsAdd)
+            {
+                string infoId;
+                ApplicationDataModule.Instance.DataAccessModule.AddInfo(out infoId, null,
+                    Source["InfoTitle"].ToString(), Source["Content"].ToString(), Source["ContentAbstract"].ToString(),
+                    comSource.ConvertObjToRtf(Source["RTFContent"]), Source["InfoAuthor"].ToString(), Source["AuthorAge"].ToString(),
+                    Source["InfoRemark"].ToString(), Source["InfoRemarkAbstract"].ToString(), comSource.ConvertObjToRtf(Source["RTFRemark"]),
+                    Source["InfoStatus"].ToString(), Source["InfoType"].ToString(), Source["InfoTypeDesc"].ToString());
+                DataRow stored = ApplicationDataModule.Instance.DataAccessModule.GetSinInfo(infoId);
+                foreach (DataColumn column in _listRow.Table.Columns)
+                {
+                    _listRow[column.ColumnName] = stored[column.ColumnName];
+                }
+            }
+            else
+            {
+                ApplicationDataModule.Instance.DataAccessModule.ModInfo(Source["InfoId"].ToString(),
+                    Source["InfoTitle"], Source["IsRTF"], Source["Content"], Source["ContentAbstract"], Source["RTFContent"],
+                    Source["InfoAuthor"], Source["AuthorAge"], Source["RIsRTF"], Source["InfoRemark"], Source["InfoRemarkAbstract"],
+                    Source["RTFRemark"], Source["InfoStatus"]);
+            }
+        }
 
         /// <summary>
         /// 类构造函数，初始化窗口，设置数据表数据
         /// </summary>
-        public FrmInfoDetail2(Boolean isAdd, DataRow source)
+        public FrmInfoDetail(Boolean isAdd, DataRow source)
         {
 
             IsAdd = isAdd;
@@ -144,6 +233,10 @@ namespace EvnoRel.UserControls
                 Source["InfoRemarkAbstract"] = remark;
             }               
 
+            Store();
+            // Nothing is left unsaved. Mono raises FormClosing as soon as DialogResult is set, and
+            // the closing handler asks to save while this button is enabled.
+            this.btnSave.Enabled = false;
             this.DialogResult = DialogResult.OK;
         }
 
@@ -244,7 +337,7 @@ namespace EvnoRel.UserControls
             dataAcquire.CheckDataFormat();
             // This is checked each time the menu opens, so paste follows whatever the clipboard
             // holds at that moment.
-            if (dataAcquire.InputDataType == DataFormat.Other)
+            if (dataAcquire.InputDataType == DataFormat.Unknown)
             {
                 this.tsmiPaste.Enabled = false;
             }

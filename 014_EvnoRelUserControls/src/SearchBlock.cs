@@ -8,10 +8,6 @@ using EvnoRel.Entity;
 
 namespace EvnoRel.UserControls
 {
-    public delegate void SearchEndEventHandler();
-
-    public delegate void SearchingInfoEventHandler(SearchParams searchParams, SearchEndEventHandler eventHandler);
-
     public class SearchBlock : UserControl
     {
         private FrmLoading _frmLoading;
@@ -112,10 +108,10 @@ namespace EvnoRel.UserControls
                     var template = new SearchParams();
 
                     template.RtvType = detailSearchWindow.RtvType;
-                    // DBSType is forced to Detail only when a retrieve type was chosen.
-                    if (template.RtvType != RetrieveType.NotDefined)
+                    // DBSType is forced to Keywords only when the database retrieve type was chosen.
+                    if (template.RtvType != RetrieveType.Lucene)
                     {
-                        template.DBSType = DBSearchType.Detail;
+                        template.DBSType = DBSearchType.Keywords;
                     }
                     
                     template.BeginDate = detailSearchWindow.BeginDate;
@@ -136,15 +132,15 @@ namespace EvnoRel.UserControls
                
                 var template = new SearchParams();
 
-                template.RtvType = RetrieveType.NotDefined;
-                template.DBSType = DBSearchType.NotDefined;
+                template.RtvType = RetrieveType.Lucene;
+                template.DBSType = DBSearchType.None;
 
                 string keywordText = tbKeyword.Text.Trim();
-                // An empty box searches everything as DefinedOnly and leaves Keywords unset.
+                // An empty box searches everything in the database and leaves Keywords unset.
                 if (keywordText.Length == 0)
                 {
-                    template.RtvType = RetrieveType.DefinedOnly;
-                    template.DBSType = DBSearchType.DefinedOnly;
+                    template.RtvType = RetrieveType.Database;
+                    template.DBSType = DBSearchType.All;
                 }
                 else
                 {

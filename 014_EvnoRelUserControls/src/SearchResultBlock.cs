@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using EvnoRel.Entity;
 using EvnoRel.Utility;
 using DevComponents.AdvTree;
-using EvnoRel.CUCode;
 using System.Text;
 using EvnoRel.UserControls;
 
@@ -58,6 +57,9 @@ namespace EvnoRel.UserControls
         public SearchResultBlock()
         {
             InitializeComponent();
+            // Mono binds the list when DataMember is set, and the designer sets it before the
+            // data set holds the Info table, so it is set again here.
+            bsInfo.DataMember = "Info";
             _resultTitle = string.Empty;
             // Starting at -1 keeps CanEncrypt from reading a row before any search has filled the
             // table.
@@ -107,14 +109,14 @@ namespace EvnoRel.UserControls
             // The sort is fixed to newest entry first, whatever sort the caller set.
             searchParams.SortField = "EmbodyTime";
             searchParams.SortType = "Desc";
-            ApplicationDataModule.Instance.DataRetrieveModule.Search(searchParams, ref dsInfo, ref _infoCount);
+            ApplicationDataModule.Instance.DataRetrieveModule.Search(searchParams, ref dsInfo, out _infoCount);
             if (dsInfo.Tables["Info"].Rows.Count == 0)
             {
                 CurrentRowIndex = -1;
             }
             // Adding a record is allowed only while browsing one category, whose code is
             // Keywords[0]. Every other search disables it.
-            if (searchParams.RtvType == RetrieveType.Classify && searchParams.DBSType == DBSearchType.Category)
+            if (searchParams.RtvType == RetrieveType.Database && searchParams.DBSType == DBSearchType.TypeList)
             {
                 _resultTitle = ApplicationDataModule.Instance.DataRetrieveModule.GetTypeDesc(searchParams.Keywords[0]);
                 tsmiAddNewInfo.Enabled = true;

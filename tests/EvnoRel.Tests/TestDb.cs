@@ -2,6 +2,7 @@ using System;
 using System.Data.SQLite;
 using System.IO;
 using EvnoRel.SqliteDataProvider;
+using EvnoRel.SqliteRetriever;
 using EvnoRel.Utility;
 using Xunit;
 
@@ -23,9 +24,11 @@ namespace EvnoRel.Tests
             Directory.CreateDirectory(Folder);
             ApplicationDataModule.Instance.GenuineDBFilepath = Path_;
             Execute(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvnoRel.sql")));
+            ApplicationConfig.Instance.Load();
             SqliteDataAccess access = new SqliteDataAccess();
             ApplicationDataModule.Instance.DataAccessModule = access;
             ApplicationDataModule.Instance.LogModule = access;
+            ApplicationDataModule.Instance.DataRetrieveModule = new SqliteDataRetriever();
         }
 
         internal static SqliteDataAccess Reset()
