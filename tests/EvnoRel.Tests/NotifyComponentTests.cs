@@ -1,0 +1,167 @@
+using System;
+using System.Data;
+using System.Threading;
+using System.Windows.Forms;
+using EvnoRel.NotifyControls;
+using EvnoRel.NotifyDataProvider;
+using EvnoRel.UserControls;
+using EvnoRel.Utility;
+using Xunit;
+
+namespace EvnoRel.Tests
+{
+    public class NotifyComponentTests
+    {
+        private const string Format = "yyyy-MM-dd HH:mm:ss";
+
+        private static void AddEvent(string id, string status, DateTime time, int loopTimes, string loopInterval, bool lunar, string type = "1")
+        {
+            new NotifyDataAccess().AddUserEvent(id, "title " + id, "content " + id, "2", loopTimes, loopInterval, type, "0|0|1|0", "0",
+                time.ToString(Format), "2000-01-01", lunar);
+            TestDb.Execute("Update UserEvent Set EventStatus='" + status + "' Where EventId='" + id + "'");
+        }
+
+        private static string Status(string id)
+        {
+            return TestDb.Scalar("Select EventStatus From UserEvent Where EventId='" + id + "'").ToString();
+        }
+
+        private static void Drain()
+        {
+            while (NotifyComponentConfig.Instance.OutQueue() != null)
+            {
+            }
+        }
+
+        /// <summary>
+        /// Ten Update calls, as the engine makes them, then waits for the scan's writes.
+        /// </summary>
+        private static void Scan(NotifyComponent component, Func<bool> done)
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                component.Update(6000);
+                Thread.Sleep(30);
+            }
+            for (int i = 0; i < 200 && !done(); i++)
+                Thread.Sleep(25);
+            Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void AnEventInsideItsLeadTimeIsQueuedOnce()
+        {
+            TestDb.Reset();
+            Drain();
+            DateTime time = DateTime.Now.AddHours(1);
+            AddEvent("e1", "1", time, 0, "0,0,0,0,0", false);
+            NotifyComponent component = new NotifyComponent();
+            Scan(component, () => Status("e1") == "7");
+
+            PopWindowInfo pwi = NotifyComponentConfig.Instance.OutQueue();
+            Assert.NotNull(pwi);
+            Assert.Equal("e1", pwi.EventId);
+            Assert.Equal("title e1", pwi.EventTitle);
+            Assert.Equal("2", pwi.Importance);
+            Assert.Equal(new[] { 0, 0, 1, 0 }, pwi.ArrCurrentNotifyGap);
+            Assert.Equal(time.ToString(Format), pwi.LastEventTime.ToString(Format));
+            Assert.True(Convert.ToDateTime(TestDb.Scalar("Select LastNotifyTime From UserEvent")) > DateTime.Now.AddMinutes(-1));
+
+            Scan(component, () => false);
+            Assert.Null(NotifyComponentConfig.Instance.OutQueue());
+        }
+
+        [Fact]
+        public void TheStatusFollowsTheLargestLeadTime()
+        {
+            TestDb.Reset();
+            AddEvent("near", "2", DateTime.Now.AddMinutes(30), 0, "0,0,0,0,0", false);
+            AddEvent("far", "1", DateTime.Now.AddHours(3), 0, "0,0,0,0,0", false);
+            Scan(new NotifyComponent(), () => Status("near") == "1" && Status("far") == "2");
+            Assert.Equal("1", Status("near"));
+            Assert.Equal("2", Status("far"));
+        }
+
+        [Fact]
+        public void ARepeatingEventWithAllOccurrencesPastEnds()
+        {
+            TestDb.Reset();
+            Drain();
+            AddEvent("old", "1", DateTime.Now.AddDays(-10), 2, "0,0,1,0,0", false);
+            Scan(new NotifyComponent(), () => Status("old") == "7");
+            Assert.Equal("7", Status("old"));
+            Assert.Equal(DateTime.Now.AddDays(-8).Date, Convert.ToDateTime(TestDb.Scalar("Select LastEventTime From UserEvent")).Date);
+            Assert.Null(NotifyComponentConfig.Instance.OutQueue());
+        }
+
+        [Fact]
+        public void ALunarEventIsComparedOnTheLunarCalendar()
+        {
+            TestDb.Reset();
+            Drain();
+            DateTime lunarNow = new CommonUtility().GregorianToLunarCalendar(DateTime.Now);
+            AddEvent("lunar", "1", lunarNow.AddHours(1), 0, "0,0,0,0,0", true);
+            Scan(new NotifyComponent(), () => Status("lunar") == "7");
+            PopWindowInfo pwi = NotifyComponentConfig.Instance.OutQueue();
+            Assert.NotNull(pwi);
+            Assert.True(pwi.IsLunarCalendar);
+            Assert.Equal("lunar", pwi.EventId);
+        }
+
+        [Fact]
+        public void ACourseTakesItsWeeksFromInnerTWeek()
+        {
+            TestDb.Reset();
+            Drain();
+            DateTime week3 = DateTime.Now.AddHours(1);
+            AddEvent("course", "1", week3.AddDays(-14), 2, "0,0,7,0,0", false, "2");
+            TestDb.Execute("Insert Into Course Values('C1','Math');Insert Into Term Values('T1','" + week3.AddDays(-14).Date.ToString(Format) + "');" +
+                "Insert Into CourseTimetable(EventId,CourseCode,TermName,TWeek,InnerTWeek,TWeekDay,TOrder,CourseStartTime,CourseEntTime,Location)" +
+                " Values('course','C1','T1','1,3,5','1,3,5',3,'1-2','2000-01-01 08:00:00','2000-01-01 09:40:00','R101')");
+            Scan(new NotifyComponent(), () => Convert.ToDateTime(TestDb.Scalar("Select LastNotifyTime From UserEvent")).Year > 2000);
+            PopWindowInfo pwi = NotifyComponentConfig.Instance.OutQueue();
+            Assert.NotNull(pwi);
+            Assert.Equal(week3.ToString(Format), pwi.LastEventTime.ToString(Format));
+            Assert.Equal(new[] { "Math", "T1", "3", "3", "08:00", "09:40", "R101", "1-2" }, pwi.CourseTimetableArr);
+            Assert.Equal("1", Status("course"));
+        }
+
+        [Fact]
+        public void AcknowledgingAPopUpRecordsTheFeedback()
+        {
+            TestDb.Reset();
+            Drain();
+            AddEvent("e1", "1", DateTime.Now.AddHours(1), 0, "0,0,0,0,0", false);
+            Scan(new NotifyComponent(), () => Status("e1") == "7");
+            FrmNotify frm = new FrmNotify(NotifyComponentConfig.Instance.OutQueue());
+            frm.Show();
+            Assert.Equal("e1", frm.EventId);
+            Ui.Click(frm, "btnOK");
+            Assert.False(frm.Visible);
+            Assert.True(Convert.ToDateTime(TestDb.Scalar("Select UserLastFeedbackTime From UserEvent")) > DateTime.Now.AddMinutes(-1));
+        }
+
+        [Fact]
+        public void ANewEventNeedsATitleAndIsStored()
+        {
+            TestDb.Reset();
+            using (FrmModifyEvent frm = new FrmModifyEvent("Add", null, "1"))
+            {
+                frm.Show();
+                Ui.Answer<FrmMessageBoxError>(DialogResult.OK);
+                Ui.Click(frm, "btnOK");
+                Assert.Empty(new NotifyDataAccess().GetAllUserEvent().Rows);
+
+                Ui.Find<TextBox>(frm, "tbEventTitle").Text = "meeting";
+                Ui.Find<NumericUpDown>(frm, "numericNotifyGapHour").Value = 1;
+                Ui.Click(frm, "btnAddNotifyGap");
+                Ui.Click(frm, "btnOK");
+            }
+            DataTable events = new NotifyDataAccess().GetAllUserEvent();
+            Assert.Single(events.Rows);
+            Assert.Equal("meeting", events.Rows[0]["EventTitle"]);
+            Assert.Equal("0|0|1|30", events.Rows[0]["NotifyGap"]);
+            Assert.True(Convert.ToDateTime(events.Rows[0]["EventTime"]) > DateTime.Now);
+        }
+    }
+}
