@@ -271,18 +271,18 @@ namespace EvnoRel.Controller
 
             switch (userCommanType)
             {
-                case UserCommandType.INSERT:
+                case UserCommandType.Add:
                     {
                         ((ButtonItem)_topMenus[0]).SubItems["biNewText"].Enabled = state;
                         ((ButtonItem)_topMenus[0]).SubItems["biFromClipboard"].Enabled = state;
                         break;
                     }
-                case UserCommandType.DELETE:
+                case UserCommandType.Del:
                     {
                         ((ButtonItem)_topMenus[0]).SubItems["biDelete"].Enabled = state;
                         break;
                     }
-                case UserCommandType.SET_PASSWORD:
+                case UserCommandType.SetPwd:
                     {
                         ((ButtonItem)_topMenus[1]).SubItems["biSetPwd"].Enabled = state;
                         break;

@@ -62,6 +62,12 @@ namespace EvnoRel.UserControls
 
         private void HideWaitingForm()
         {
+            // The dialog opens on its own thread and a search may end before it is up, so this
+            // waits for it (at most two seconds) before ending it.
+            for (int i = 0; i < 200 && !_frmLoading.Visible; i++)
+            {
+                Thread.Sleep(10);
+            }
             // The host may call this from a thread other than the one showing the dialog, so such
             // a call is marshalled through Invoke.
             if (_frmLoading.InvokeRequired)
@@ -71,9 +77,9 @@ namespace EvnoRel.UserControls
             }
             else
             {
-                // Hidden, not closed, so the single instance made in Init can be shown again for
-                // the next search.
-                _frmLoading.Hide();
+                // Ended, not disposed, so the single instance made in Init can be shown again for
+                // the next search; Mono keeps a hidden dialog modal, so it is not just hidden.
+                _frmLoading.DialogResult = DialogResult.Cancel;
             }
         }
 

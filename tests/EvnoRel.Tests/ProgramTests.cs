@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevComponents.AdvTree;
+using EvnoRel.Controller;
+using EvnoRel.RetrieveHelper;
+using EvnoRel.SqliteDataProvider;
+using EvnoRel.UserControls;
+using EvnoRel.Utility;
+using Xunit;
+
+namespace EvnoRel.Tests
+{
+    public class ProgramTests
+    {
+        private class CountingObserver : IObserver
+        {
+            public int Updates;
+
+            public void Update(int ObserveInterval)
+            {
+                Interlocked.Increment(ref Updates);
+            }
+        }
+
+        /// <summary>
+        /// Runs an action with the settings file pointing at the test database and with backup
+        /// and index just done, then puts the file back.
+        /// </summary>
+        private static void WithSettings(Action act)
+        {
+            string settings = File.ReadAllText(ApplicationConfig.FilePath);
+            try
+            {
+                ApplicationConfig.Instance.Load();
+                ApplicationConfig.Instance.DBFilepath = TestDb.Path_;
+                ApplicationConfig.Instance.LastBakDate = DateTime.Now;
+                ApplicationConfig.Instance.LastIndexDate = DateTime.Now;
+                ApplicationConfig.Instance.Modify();
+                act();
+            }
+            finally
+            {
+                File.WriteAllText(ApplicationConfig.FilePath, settings);
+                ApplicationConfig.Instance.Load();
+            }
+        }
+
+        private static ToolStripItem MenuItem(Form frm, string menu, string item)
+        {
+            return ((ToolStripMenuItem)Ui.Find<MenuStrip>(frm, "msMain").Items[menu]).DropDownItems[item];
+        }
+
+        [Fact]
+        public void TheMainWindowBrowsesCategoriesAndSearches()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", true, out t);
+            db.AddInfoType(null, "Home", true, out t);
+            SqliteDataAccessTests.AddNote(db, "A", "plan", "c");
+            SqliteDataAccessTests.AddNote(db, "B", "garden", "c");
+            WithSettings(() =>
+            {
+                using (FrmMain frm = new FrmMain())
+                {
+                    frm.Show();
+                    AdvTree tree = Ui.Find<AdvTree>(frm, "treeTypeList");
+                    Assert.Equal(2, tree.Nodes.Count);
+                    Assert.Equal("Work", tree.Nodes[0].Text);
+                    Assert.False(MenuItem(frm, "biFile", "biNewText").Enabled);
+
+                    TreeNode work = (TreeNode)typeof(Node).GetField("TreeNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree.Nodes[0]);
+                    typeof(AdvTree).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(work, MouseButtons.Left, 1, 10, 10) });
+                    SearchResultBlock results = Ui.Find<SearchResultBlock>(frm, "searchResultBlock");
+                    Assert.Equal("1", Ui.Find<Label>(results, "lblRecCount").Text);
+                    Assert.True(MenuItem(frm, "biFile", "biNewText").Enabled);
+
+                    // Mono disables the other windows while the loading dialog is up and enables
+                    // them again through the message queue.
+                    Button search = Ui.Find<Button>(Ui.Find<SearchBlock>(frm, "searchBlock"), "btnSearch");
+                    for (int i = 0; i < 100 && !search.CanSelect; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(20);
+                    }
+                    search.PerformClick();
+                    Assert.Equal("2", Ui.Find<Label>(results, "lblRecCount").Text);
+                    Assert.False(MenuItem(frm, "biFile", "biNewText").Enabled);
+                    frm.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void TheNotifyEngineCallsItsObserversUntilStopped()
+        {
+            NotifyEngine engine = new NotifyEngine(200);
+            CountingObserver observer = new CountingObserver();
+            engine.Attach(observer);
+            engine.StartWork();
+            Thread.Sleep(1000);
+            engine.StopWork();
+            int updates = observer.Updates;
+            Assert.InRange(updates, 2, 6);
+            Thread.Sleep(400);
+            Assert.Equal(updates, observer.Updates);
+        }
+
+        [Fact]
+        public void ABackupHoldsTheSameNotes()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", true, out t);
+            SqliteDataAccessTests.AddNote(db, "A", "kept", "c");
+            foreach (string old in Directory.GetFiles(TestDb.Folder, "*.bak"))
+                File.Delete(old);
+            WithSettings(() =>
+            {
+                ApplicationConfig.Instance.LastBakDate = new DateTime(2000, 1, 1);
+                Ui.Answer<FrmMessageBoxInfo>(DialogResult.OK);
+                new DBBak().Do();
+                Assert.True(ApplicationConfig.Instance.LastBakDate > DateTime.Now.AddMinutes(-1));
+            });
+            string bak = Directory.GetFiles(TestDb.Folder, "*.bak").Single();
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=\"" + bak + "\""))
+            using (SQLiteCommand cmd = new SQLiteCommand("Select InfoTitle From Info", conn))
+            {
+                conn.Open();
+                Assert.Equal("kept", cmd.ExecuteScalar());
+            }
+        }
+
+        [Fact]
+        public void CreatingTheIndexMakesNotesSearchable()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", true, out t);
+            SqliteDataAccessTests.AddNote(db, "A", "budget", "quarterly numbers");
+            WithSettings(() =>
+            {
+                Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                Ui.Answer<FrmMessageBoxInfo>(DialogResult.OK);
+                new IndexProcessing("index?", null).Do();
+                Assert.True(ApplicationConfig.Instance.LastIndexDate > DateTime.Now.AddMinutes(-1));
+            });
+            Assert.Single(new LuceneRetrieve().SearchLucene(null, false, new List<string> { "quarterly" }).Rows);
+        }
+    }
+}
