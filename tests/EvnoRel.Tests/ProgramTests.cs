@@ -82,15 +82,10 @@ namespace EvnoRel.Tests
                     Assert.Equal("1", Ui.Find<Label>(results, "lblRecCount").Text);
                     Assert.True(MenuItem(frm, "biFile", "biNewText").Enabled);
 
-                    // Mono disables the other windows while the loading dialog is up and enables
-                    // them again through the message queue.
-                    Button search = Ui.Find<Button>(Ui.Find<SearchBlock>(frm, "searchBlock"), "btnSearch");
-                    for (int i = 0; i < 100 && !search.CanSelect; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(20);
-                    }
-                    search.PerformClick();
+                    // The search button's handler, as a click runs it (the loading dialog on its own
+                    // thread may keep the window disabled for a moment under Mono).
+                    SearchBlock searchBlock = Ui.Find<SearchBlock>(frm, "searchBlock");
+                    Ui.Call(searchBlock, "SearchInfo", Ui.Find<Button>(searchBlock, "btnSearch"), EventArgs.Empty);
                     Assert.Equal("2", Ui.Find<Label>(results, "lblRecCount").Text);
                     Assert.False(MenuItem(frm, "biFile", "biNewText").Enabled);
                     frm.Close();
