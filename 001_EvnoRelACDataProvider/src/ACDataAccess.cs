@@ -70,6 +70,57 @@ namespace EvnoRel.ACDataProvider
 
         #region IDataAccessible 成员
         /// <summary>
+        /// 每次访问都打开并关闭自己的连接，这里没有要关闭的。
+        /// </summary>
+        public void Close()
+        {
+        }
+
+        /// <summary>
+        /// 改变类别的显示顺序，规则与 SQLite 数据访问相同：'1' 排在兄弟类别之后，'2' 排到 9，
+        /// 其它插入到兄弟类别的位置，其后的同级类别依次后移。
+        /// </summary>
+        public void ChangeRank(char changeType, string parentInfoType, string currentInfoType, string brotherInfoType, int brotherRank)
+        {
+            OleDbParameter current = NewParam("@CurrentType", currentInfoType);
+            if (changeType == '1')
+            {
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=" + (brotherRank + 1) + " Where InfoType=@CurrentType", new OleDbParameter[] { current });
+                return;
+            }
+            if (changeType == '2')
+            {
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=9 Where InfoType=@CurrentType", new OleDbParameter[] { current });
+                return;
+            }
+            if (parentInfoType == null)
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=DispRank+1 Where Len(InfoType)=1 and DispRank>=" + brotherRank);
+            else
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=DispRank+1 Where InfoType Like @ParentType + '__' and DispRank>=" + brotherRank,
+                    new OleDbParameter[] { NewParam("@ParentType", parentInfoType) });
+            SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=" + brotherRank + " Where InfoType=@CurrentType", new OleDbParameter[] { current });
+        }
+
+        /// <summary>
+        /// 删除某天的资料数统计。
+        /// </summary>
+        public bool DelTotalInfo(string totalDate)
+        {
+            SqlHelper.ExecuteNonQuery("Delete From Day_Total Where TotalDate=@TotalDate", new OleDbParameter[] { NewParam("@TotalDate", totalDate) });
+            return true;
+        }
+
+        /// <summary>
+        /// 修改某天的资料数统计。
+        /// </summary>
+        public bool ModTotalInfo(string totalDate, int infoCount)
+        {
+            SqlHelper.ExecuteNonQuery("Update Day_Total Set InfoCount=@InfoCount Where TotalDate=@TotalDate",
+                new OleDbParameter[] { NewParam("@InfoCount", infoCount), NewParam("@TotalDate", totalDate) });
+            return true;
+        }
+
+        /// <summary>
         /// Always reports true.
         /// </summary>
         public bool IsClosed
@@ -99,6 +150,9 @@ namespace EvnoRel.ACDataProvider
                 // code. For example, a maximum of "A" gives "B".
                 sql = "Select Chr(Asc(Max(InfoType))+1) From Info_Type Where Len(InfoType)=1 ";
                 newInfoType = SqlHelper.ExecuteScalar(sql).ToString();
+                // With no top-level category yet the result is null, and the first code is "A".
+                if (newInfoType.Length == 0)
+                    newInfoType = "A";
             }
                 //添加一个子级类别
             else
@@ -150,10 +204,14 @@ namespace EvnoRel.ACDataProvider
             }
             newType = GetNewInfoType(parentType);
             //添加类别
-            sql = "Insert Into Info_Type Values(@InfoType, @TypeDesc, @IsBaseType) ";
+            // As in the SQLite provider, the new category takes the current highest display rank,
+            // or 9 in an empty table.
+            object maxRank = SqlHelper.ExecuteScalar("Select Max(DispRank) From Info_Type");
+            sql = "Insert Into Info_Type Values(@InfoType, @TypeDesc, @IsBaseType, @DispRank) ";
             // The values bind positionally to the table's columns in the order code, name, base
-            // flag.
-            parms = new OleDbParameter[] { NewParam("@InfoType", newType), NewParam("@TypeDesc", typeDesc), NewParam("@IsBaseType", isBaseType) };
+            // flag, rank.
+            parms = new OleDbParameter[] { NewParam("@InfoType", newType), NewParam("@TypeDesc", typeDesc), NewParam("@IsBaseType", isBaseType),
+                NewParam("@DispRank", maxRank == null || maxRank == DBNull.Value ? 9 : maxRank) };
             SqlHelper.ExecuteNonQuery(sql, parms);
             //添加日志
             EvnoRel.Utility.ApplicationDataModule.Instance.LogModule.AddLog(
@@ -284,6 +342,9 @@ namespace EvnoRel.ACDataProvider
             string sql = "Select Max(InfoId)+1 From Info ";
             sql = string.Format(sql);
             infoId = SqlHelper.ExecuteScalar(sql).ToString();
+            // Max over an empty table is null: the first note gets ID 1.
+            if (infoId.Length == 0)
+                infoId = "1";
             //插入资料
             ctArr[0] = infoId;
             sql = "Insert Into Info(InfoId,InfoTitle,IsRTF,Content,ContentAbstract,RTFContent,InfoAuthor,AuthorAge,RIsRTF,InfoRemark,InfoRemarkAbstract,RTFRemark,EmbodyTime,InfoStatus,InfoType,InfoTypeDesc) " +
@@ -393,7 +454,9 @@ namespace EvnoRel.ACDataProvider
             {
                 sql = "Select Max(KeywordId) From Info_Keyword ";
                 // The new keyword ID is the highest existing ID plus one.
-                keywordId = Convert.ToInt32(SqlHelper.ExecuteScalar(sql)) + 1;
+                // Max over an empty table is null: the first keyword gets ID 1.
+                object maxId = SqlHelper.ExecuteScalar(sql);
+                keywordId = (maxId == DBNull.Value ? 0 : Convert.ToInt32(maxId)) + 1;
                 sql = "Insert Into Info_Keyword Values(@Keyword,@KeywordId) ";
                 SqlHelper.ExecuteNonQuery(sql, new OleDbParameter[] { NewParam("@Keyword", keyword), NewParam("@KeywordId", keywordId) });
                 sql = "Insert Into Info_Key_Relate Values({0}, {1}) ";
@@ -519,6 +582,7 @@ namespace EvnoRel.ACDataProvider
                 sql += " Where InfoType Like @ParentType + '__'";
                 parms = new OleDbParameter[] { NewParam("@ParentType", parentType) };
             }
+            sql += " Order By DispRank Asc";
             DataTable dt = new DataTable("Info");
             SqlHelper.FillDataTable(sql, dt, parms);
             return dt;
@@ -606,7 +670,7 @@ namespace EvnoRel.ACDataProvider
         {
             DataSet ds = new DataSet();
             //检索最新信息
-            if (searchParams.DBSType == DBSearchType.TopInfo)
+            if (searchParams.DBSType == DBSearchType.TypeList)
             {
                 // The Top count is PageSize × PageIndex, so every page up to the current one is
                 // fetched. For example, a page size of 20 and page index 3 returns the first 60
@@ -624,7 +688,7 @@ namespace EvnoRel.ACDataProvider
                 SqlHelper.FillDataSet(sqlTop.ToString(), ds, new OleDbParameter[] { NewParam("@InfoType", searchParams.Keywords[0]) });
             }
             //检索特定信息
-            else if (searchParams.DBSType == DBSearchType.SinKeyInfo)	//检索单个关键字
+            else if (searchParams.DBSType == DBSearchType.Keywords)	//检索单个关键字
             {
                 List<OleDbParameter> parms = new List<OleDbParameter>();
                 StringBuilder sqlSinKey = new StringBuilder("Select i.InfoId,i.InfoTitle,i.ContentAbstract,i.InfoType,i.InfoTypeDesc,");
@@ -661,7 +725,7 @@ namespace EvnoRel.ACDataProvider
                 SqlHelper.FillDataSet(sqlSinKey.ToString(), ds, parms.ToArray());
             }
             //检索全部信息
-            else if (searchParams.DBSType == DBSearchType.NonCondition) //无条件
+            else if (searchParams.DBSType == DBSearchType.All) //无条件
             {
                 string sqlNonC = "Select InfoId,InfoTitle,ContentAbstract,InfoType,InfoTypeDesc,InfoAuthor,AuthorAge,"
                     + "InfoRemarkAbstract,EmbodyTime,InfoStatus From Info Order By EmbodyTime Desc ";

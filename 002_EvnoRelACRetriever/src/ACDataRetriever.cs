@@ -98,9 +98,9 @@ namespace EvnoRel.ACRetriever
         {
             infoCount = 0;
 
-            if (searchParams.RtvType == RetrieveType.SqlDB)
+            if (searchParams.RtvType == RetrieveType.Database)
             {
-                if (searchParams.DBSType == DBSearchType.GeneralInformation)
+                if (searchParams.DBSType == DBSearchType.TypeList)
                 {
                     // The count comes from a separate query, not from the rows returned for the
                     // page.
