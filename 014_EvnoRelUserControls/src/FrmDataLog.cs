@@ -58,8 +58,8 @@ namespace EvnoRel.UserControls
             dgvResult.Columns.AddRange(new DataGridViewColumn[] { colTotalDate, colInfoCount });
             Controls.Add(dgvResult);
 
-            lblInfoTotal = AddTotalLabel("资料总数：", 335);
-            lblKeywordTotal = AddTotalLabel("关键词总数：", 365);
+            lblInfoTotal = AddTotalLabel("资料总数：", 335, "lblInfoTotal");
+            lblKeywordTotal = AddTotalLabel("关键词总数：", 365, "lblKeywordTotal");
 
             ButtonX btnClose = new ButtonX();
             btnClose.Text = "关闭(&C)";
@@ -87,7 +87,7 @@ namespace EvnoRel.UserControls
             return dti;
         }
 
-        private Label AddTotalLabel(string caption, int top)
+        private Label AddTotalLabel(string caption, int top, string name)
         {
             Label lbl = new Label();
             lbl.Text = caption;
@@ -95,6 +95,7 @@ namespace EvnoRel.UserControls
             lbl.AutoSize = true;
             Controls.Add(lbl);
             Label total = new Label();
+            total.Name = name;
             total.Text = "0";
             total.Location = new Point(100, top);
             total.AutoSize = true;

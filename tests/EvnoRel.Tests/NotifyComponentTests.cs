@@ -142,6 +142,21 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
+        public void TeachingWeeksCountFromTheTermsFirstDay()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into Term Values('old','2020-02-17 00:00:00');Insert Into Term Values('new','2030-09-02 00:00:00')");
+            using (FrmCheckTweek frm = new FrmCheckTweek())
+            {
+                frm.Show();
+                DataGridView weeks = Ui.Find<DataGridView>(frm, "dgvxTWeek");
+                Assert.Equal("1", weeks.Rows[0].Cells[0].Value);
+                Assert.Equal("2030-09-02", weeks.Rows[0].Cells[1].Value);
+                Assert.Equal("2030-09-15", weeks.Rows[1].Cells[2].Value);
+            }
+        }
+
+        [Fact]
         public void ANewEventNeedsATitleAndIsStored()
         {
             TestDb.Reset();

@@ -94,6 +94,53 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
+        public void CategoriesAreAddedRenamedMovedAndDeletedFromTheTree()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", false, out t);
+            db.AddInfoType(null, "Home", true, out t);
+            WithSettings(() =>
+            {
+                using (FrmMain frm = new FrmMain())
+                {
+                    frm.Show();
+                    AdvTree tree = Ui.Find<AdvTree>(frm, "treeTypeList");
+                    ToolStripItemCollection menu = tree.ContextMenuStrip.Items;
+
+                    tree.SelectedNode = null;
+                    Ui.WhenShown<FrmAddType>(f => { Ui.Find<TextBox>(f, "tbNewType").Text = "Travel"; Ui.Click(f, "btnOK"); });
+                    Ui.Answer<FrmMessageBoxInfo>(DialogResult.OK);
+                    menu["tsmiAddType"].PerformClick();
+                    Assert.Equal(3, tree.Nodes.Count);
+                    Assert.Equal("Travel", db.GetTypeDesc("C"));
+
+                    tree.SelectedNode = tree.Nodes[2];
+                    Ui.WhenShown<FrmModType>(f => { Ui.Find<TextBox>(f, "tbNewType").Text = "Trips"; Ui.Click(f, "btnOK"); });
+                    menu["tsmiModType"].PerformClick();
+                    Assert.Equal("Trips", tree.Nodes[2].Text);
+                    Assert.Equal("Trips", db.GetTypeDesc("C"));
+
+                    // Dropped on the middle of "Work": it becomes Work's child.
+                    Node trips = tree.Nodes[2];
+                    System.Drawing.Rectangle work = ((TreeNode)typeof(Node).GetField("TreeNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree.Nodes[0])).Bounds;
+                    Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                    tree.DropNode(trips, new System.Drawing.Point(work.X + 5, work.Y + work.Height / 2));
+                    Assert.Same(tree.Nodes[0], trips.Parent);
+                    Assert.Equal("Trips", db.GetTypeDesc("A01"));
+                    Assert.Null(db.GetTypeDesc("C"));
+
+                    tree.SelectedNode = trips;
+                    Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                    menu["tsmiDelType"].PerformClick();
+                    Assert.Equal(0, tree.Nodes[0].Nodes.Count);
+                    Assert.Null(db.GetTypeDesc("A01"));
+                    frm.Close();
+                }
+            });
+        }
+
+        [Fact]
         public void TheNotifyEngineCallsItsObserversUntilStopped()
         {
             NotifyEngine engine = new NotifyEngine(200);

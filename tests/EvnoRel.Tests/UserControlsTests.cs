@@ -143,6 +143,66 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
+        public void KeywordsAreAddedAndRemovedThroughTheirDialogs()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", true, out t);
+            string id = SqliteDataAccessTests.AddNote(db, "A", "note", "c");
+            using (FrmAddKeyword frm = new FrmAddKeyword("note", int.Parse(id)))
+            {
+                frm.Show();
+                Ui.Find<TextBox>(frm, "tbKeyword").Text = "Red blue";
+                Ui.Answer<FrmMessageBoxInfo>(DialogResult.OK);
+                Ui.Click(frm, "btnAdd");
+            }
+            Assert.Equal(2, db.GetKeywords(id).Rows.Count);
+            Assert.Single(db.GetKeywords(id).Select("Keyword='red'"));
+
+            using (FrmCheckKeyword frm = new FrmCheckKeyword(id, "note"))
+            {
+                frm.Show();
+                ListBox list = Ui.Find<ListBox>(frm, "lbKeyword");
+                Assert.Equal(2, list.Items.Count);
+                list.SelectedIndex = 0;
+                Ui.Click(frm, "btnRemove");
+                Assert.Single(db.GetKeywords(id).Rows);
+                Assert.Equal(2, db.GetKWCount());
+                list.SelectedIndex = 0;
+                Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                Ui.Click(frm, "btnDelete");
+                Assert.Empty(db.GetKeywords(id).Rows);
+                Assert.Equal(1, db.GetKWCount());
+            }
+        }
+
+        [Fact]
+        public void TheLogsShowWhatWasRecorded()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", true, out t);
+            string id = SqliteDataAccessTests.AddNote(db, "A", "one", "c");
+            SqliteDataAccessTests.AddNote(db, "A", "two", "c");
+            db.AddKeyword("red", int.Parse(id));
+            using (FrmDataLog frm = new FrmDataLog())
+            {
+                frm.Show();
+                Assert.Equal("2", Label(frm, "lblInfoTotal"));
+                Assert.Equal("1", Label(frm, "lblKeywordTotal"));
+                Assert.Equal(1, Ui.Find<DataGridView>(frm, "dgvResult").Rows.Count);
+            }
+            using (FrmSysLog frm = new FrmSysLog())
+            {
+                frm.Show();
+                Assert.Equal("1", Label(frm, "lblSysTotal"));
+                Ui.Find<TextBox>(frm, "tbTitle").Text = "nothing like this";
+                Ui.Click(frm, "btnSearch");
+                Assert.Equal("0", Label(frm, "lblSysTotal"));
+            }
+        }
+
+        [Fact]
         public void DetailSearchGivesItsConditions()
         {
             SqliteDataAccess db = TestDb.Reset();
