@@ -50,6 +50,12 @@ namespace EvnoRel.Controller
         /// </summary>
         private SearchEndEventHandler SearchEnd;
 
+        /// <summary>
+        /// Set once the loading form has registered with SearchEnd, so that a quick load cannot
+        /// raise SearchEnd before the form can hear it.
+        /// </summary>
+        private readonly AutoResetEvent _loadingFormRegistered = new AutoResetEvent(false);
+
         #region 初始化
         /// <summary>
         /// 初始化配置
@@ -285,6 +291,7 @@ namespace EvnoRel.Controller
             // form.
             FrmLoading waitForm = new FrmLoading(150, 30, _location,"Loading...");
             SearchEnd += new SearchEndEventHandler(waitForm.CloseForm);
+            _loadingFormRegistered.Set();
             waitForm.ShowDialog();
             // Keeps the thread alive until the form reports it has loaded, so Join in the caller
             // waits for the form to finish.
@@ -321,6 +328,7 @@ namespace EvnoRel.Controller
                 {
                     t = new Thread(OpenLoadingForm);
                     t.Start();
+                    _loadingFormRegistered.WaitOne();
                     // The position is set after the loading thread starts, so the form may still
                     // open at the previous location.
                     _location = new Point(e.X - 20, e.Y - 40);
@@ -719,6 +727,7 @@ namespace EvnoRel.Controller
             // creates.
             Thread t = new Thread(new ThreadStart(OpenLoadingForm));
             t.Start();
+            _loadingFormRegistered.WaitOne();
             LoadConfiguration();
             LoadTypeList(_treeTypeList.Nodes, null);
             if (SearchEnd != null)

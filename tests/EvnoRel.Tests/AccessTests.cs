@@ -17,14 +17,18 @@ namespace EvnoRel.Tests
     /// </summary>
     public class AccessTests : IDisposable
     {
-        private readonly string _genuine = ApplicationDataModule.Instance.GenuineDBFilepath;
-        private readonly IDataAccessible _access = ApplicationDataModule.Instance.DataAccessModule;
-        private readonly ILoggable _log = ApplicationDataModule.Instance.LogModule;
+        private readonly string _genuine;
+        private readonly IDataAccessible _access;
+        private readonly ILoggable _log;
         private readonly ACDataAccess _db;
 
         public AccessTests()
         {
+            // Reset first: it sets up the test database that the other tests go back to.
             TestDb.Reset();
+            _genuine = ApplicationDataModule.Instance.GenuineDBFilepath;
+            _access = ApplicationDataModule.Instance.DataAccessModule;
+            _log = ApplicationDataModule.Instance.LogModule;
             string file = Path.Combine(TestDb.Folder, "access-" + Guid.NewGuid().ToString("N") + ".mdb");
             using (SQLiteConnection conn = new SQLiteConnection("Data Source=\"" + file + "\""))
             using (SQLiteCommand cmd = new SQLiteCommand(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EvnoRel.Access.sql")), conn))

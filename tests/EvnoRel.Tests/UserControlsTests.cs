@@ -231,6 +231,7 @@ namespace EvnoRel.Tests
         [Fact]
         public void ConfigurationRefusesABadPageSizeAndStoresAGoodOne()
         {
+            ApplicationConfig.Instance.Load();
             string settings = File.ReadAllText(ApplicationConfig.FilePath);
             try
             {
