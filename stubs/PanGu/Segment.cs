@@ -31,17 +31,23 @@ namespace PanGu
         public ICollection<WordInfo> DoSegment(string text, bool allWords)
         {
             List<WordInfo> words = new List<WordInfo>();
-            HashSet<string> plain = new HashSet<string>();
             lock (Segmenter)
             {
+                HashSet<string> plain = new HashSet<string>();
                 foreach (Token token in Segmenter.Tokenize(text ?? string.Empty))
-                    plain.Add(token.StartIndex + ":" + token.Word);
-                foreach (Token token in Segmenter.Tokenize(text ?? string.Empty, allWords ? TokenizerMode.Search : TokenizerMode.Default))
                 {
-                    if (!IsWord(token.Word))
-                        continue;
-                    words.Add(new WordInfo { Word = token.Word, Position = token.StartIndex,
-                        Rank = plain.Contains(token.StartIndex + ":" + token.Word) ? 1 : 0 });
+                    plain.Add(token.StartIndex + ":" + token.Word);
+                    if (!allWords && IsWord(token.Word))
+                        words.Add(new WordInfo { Word = token.Word, Position = token.StartIndex, Rank = 1 });
+                }
+                if (allWords)
+                {
+                    foreach (Token token in Segmenter.Tokenize(text ?? string.Empty, TokenizerMode.Search))
+                    {
+                        if (IsWord(token.Word))
+                            words.Add(new WordInfo { Word = token.Word, Position = token.StartIndex,
+                                Rank = plain.Contains(token.StartIndex + ":" + token.Word) ? 1 : 0 });
+                    }
                 }
             }
             return words;
