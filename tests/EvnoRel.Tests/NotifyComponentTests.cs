@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using EvnoRel.NotifyControls;
@@ -154,6 +155,26 @@ namespace EvnoRel.Tests
                 Assert.Equal("2030-09-02", weeks.Rows[0].Cells[1].Value);
                 Assert.Equal("2030-09-15", weeks.Rows[1].Cells[2].Value);
             }
+        }
+
+        [Fact]
+        public void EventManagementListsAndDeletesEvents()
+        {
+            TestDb.Reset();
+            AddEvent("keep", "2", DateTime.Now.AddDays(1), 0, "0,0,0,0,0", false);
+            AddEvent("drop", "2", DateTime.Now.AddDays(2), 0, "0,0,0,0,0", false);
+            using (FrmEventManagement frm = new FrmEventManagement())
+            {
+                frm.Show();
+                DataGridView grid = Ui.Find<DataGridView>(frm, "dgvxUserEvent");
+                Assert.Equal(2, grid.Rows.Count);
+                int row = ((DataTable)grid.DataSource).Rows[0]["EventId"].ToString() == "drop" ? 0 : 1;
+                Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                Ui.Call(frm, "dgvxUserEvent_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["Delete"].Index, row));
+                Assert.Single(grid.Rows);
+            }
+            DataTable events = new NotifyDataAccess().GetAllUserEvent();
+            Assert.Equal("keep", Assert.Single(events.Rows.Cast<DataRow>())["EventId"]);
         }
 
         [Fact]
