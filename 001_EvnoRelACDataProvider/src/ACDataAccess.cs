@@ -85,7 +85,8 @@ namespace EvnoRel.ACDataProvider
             OleDbParameter current = NewParam("@CurrentType", currentInfoType);
             if (changeType == '1')
             {
-                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=" + (brotherRank + 1) + " Where InfoType=@CurrentType", new OleDbParameter[] { current });
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=@Rank Where InfoType=@CurrentType",
+                    new OleDbParameter[] { NewParam("@Rank", brotherRank + 1), current });
                 return;
             }
             if (changeType == '2')
@@ -94,11 +95,13 @@ namespace EvnoRel.ACDataProvider
                 return;
             }
             if (parentInfoType == null)
-                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=DispRank+1 Where Len(InfoType)=1 and DispRank>=" + brotherRank);
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=DispRank+1 Where Len(InfoType)=1 and DispRank>=@Rank",
+                    new OleDbParameter[] { NewParam("@Rank", brotherRank) });
             else
-                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=DispRank+1 Where InfoType Like @ParentType + '__' and DispRank>=" + brotherRank,
-                    new OleDbParameter[] { NewParam("@ParentType", parentInfoType) });
-            SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=" + brotherRank + " Where InfoType=@CurrentType", new OleDbParameter[] { current });
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=DispRank+1 Where InfoType Like @ParentType + '__' and DispRank>=@Rank",
+                    new OleDbParameter[] { NewParam("@ParentType", parentInfoType), NewParam("@Rank", brotherRank) });
+            SqlHelper.ExecuteNonQuery("Update Info_Type Set DispRank=@Rank Where InfoType=@CurrentType",
+                new OleDbParameter[] { NewParam("@Rank", brotherRank), current });
         }
 
         /// <summary>
