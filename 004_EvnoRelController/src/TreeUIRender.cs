@@ -126,6 +126,7 @@ namespace EvnoRel.Controller
             else
                 placeAfter = e.NewParentNode.Text;
 
+            LoadChildTypes(e.NewParentNode);
             //－－－－－－－－－－－－－－－首先确认移动类别－－－－－－－－－－－－
             //如果父类别改变了
             if (e.OldParentNode != e.NewParentNode)
@@ -210,57 +211,26 @@ namespace EvnoRel.Controller
             }
 
             //－－－－－－－－－－－－－－－然后确定对类别排序－－－－－－－－－－－－
-
-            //3表示不影响同级别
-            char rankType = '3';
-
-            //新的节点插入位置（默认插入到父下最后一个）
-            int nodeIndex = e.InsertPosition + 1;
-            Node afterNode = null;
-            string parentId = null;
-            //如果父类别是根节点
-            if (e.NewParentNode == null)
+            // The new parent's children in their order after the drop (the node goes before the
+            // one now at InsertPosition + 1) are stored with the ranks 0, 1, 2...: ranks kept in
+            // the nodes go stale after a change, and new categories share the highest rank.
+            NodeCollection siblings = e.NewParentNode == null ? _treeTypeList.Nodes : e.NewParentNode.Nodes;
+            List<Node> order = new List<Node>();
+            for (int i = 0; i <= siblings.Count; i++)
             {
-                //移动的节点在最后一个
-                if (_treeTypeList.Nodes.Count <= nodeIndex)
-                {
-                    rankType = '1';
-                    afterNode = _treeTypeList.Nodes[_treeTypeList.Nodes.Count - 1];
-                }
-                else
-                    afterNode = _treeTypeList.Nodes[nodeIndex];
+                if (i == e.InsertPosition + 1)
+                    order.Add(e.Node);
+                if (i < siblings.Count && siblings[i] != e.Node)
+                    order.Add(siblings[i]);
             }
-            else
+            string parentId = e.NewParentNode == null ? null : ((EntityInfoType)e.NewParentNode.Tag).InfoType;
+            for (int i = 0; i < order.Count; i++)
             {
-                //该节点没有兄弟类别
-                if (e.NewParentNode.Nodes.Count == 0)
-                {
-                    rankType = '2';
-                }
-                //移动的节点在最后一个
-                else if (e.NewParentNode.Nodes.Count <= nodeIndex)
-                {
-                    rankType = '1';
-                    afterNode = e.NewParentNode.Nodes[e.NewParentNode.Nodes.Count - 1];
-                }
-                else
-                    afterNode = e.NewParentNode.Nodes[nodeIndex];
-
-                parentId = ((EntityInfoType)e.NewParentNode.Tag).InfoType;
+                EntityInfoType theInfoType = (EntityInfoType)order[i].Tag;
+                theInfoType.DispRank = i;
+                //'1'：排在等级为 i-1 的兄弟类别之后
+                ApplicationDataModule.Instance.DataAccessModule.ChangeRank('1', parentId, theInfoType.InfoType, null, i - 1);
             }
-
-            //获取紧挨着移动的节点（也可能没有）
-            string theId = null;//紧挨着移动的节点类别码（无则为空）
-            int theRank = -1;//紧挨着节点的等级（无则为-1）
-            if (afterNode != null)
-            {
-                EntityInfoType theInfoType = (EntityInfoType)afterNode.Tag;
-                theId = theInfoType.InfoType;
-                theRank = theInfoType.DispRank;
-            }
-
-            string movedId = ((EntityInfoType)e.Node.Tag).InfoType;
-            ApplicationDataModule.Instance.DataAccessModule.ChangeRank(rankType, parentId, movedId, theId, theRank);
         }
 
         /// <summary>
@@ -395,6 +365,18 @@ namespace EvnoRel.Controller
                 nodes.Add(currentNode);
             }
             _treeTypeList.EndUpdate(true);
+        }
+
+        /// <summary>
+        /// Loads a category's children unless they are loaded, before a category is added or
+        /// dropped under it: loading them later would add that category a second time.
+        /// </summary>
+        private void LoadChildTypes(Node node)
+        {
+            if (node == null || ((EntityInfoType)node.Tag).IfLoaded)
+                return;
+            LoadTypeList(node.Nodes, ((EntityInfoType)node.Tag).InfoType);
+            ((EntityInfoType)node.Tag).IfLoaded = true;
         }
 
         /// <summary>
@@ -608,6 +590,7 @@ namespace EvnoRel.Controller
 
             string parentType = null;
             string parentText = null;
+            LoadChildTypes(currentNode);
             if (currentNode != null)
             {
                 parentType = ((EntityInfoType)_treeTypeList.SelectedNode.Tag).InfoType;

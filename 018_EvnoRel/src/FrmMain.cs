@@ -38,7 +38,7 @@ namespace EvnoRel
         public FrmMain()
         {
             Text = "EvnoRel 资料管理";
-            ClientSize = new Size(1000, 640);
+            ClientSize = new Size(1140, 640);
             StartPosition = FormStartPosition.CenterScreen;
 
             biFile = new ButtonItem("biFile", "文件(&F)");

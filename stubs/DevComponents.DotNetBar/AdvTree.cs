@@ -152,6 +152,7 @@ namespace DevComponents.AdvTree
     {
         private readonly ElementStyle _backgroundStyle = new ElementStyle();
         private readonly List<ElementStyle> _styles = new List<ElementStyle>();
+        private bool _focusing;
 
         public AdvTree()
         {
@@ -202,6 +203,33 @@ namespace DevComponents.AdvTree
 
         public void EndInit()
         {
+        }
+
+        /// <summary>
+        /// No node is selected until one is clicked: Mono's TreeView selects its first node when it
+        /// gets the focus, and that selection is refused here.
+        /// </summary>
+        protected override void OnGotFocus(EventArgs e)
+        {
+            _focusing = true;
+            base.OnGotFocus(e);
+            _focusing = false;
+        }
+
+        protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
+        {
+            e.Cancel = _focusing;
+            base.OnBeforeSelect(e);
+        }
+
+        /// <summary>
+        /// A click, right clicks included, selects the node under the mouse, and on empty space
+        /// clears the selection, before a context menu opens.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.SelectedNode = base.GetNodeAt(e.Location);
+            base.OnMouseDown(e);
         }
 
         protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)

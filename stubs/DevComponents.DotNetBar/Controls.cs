@@ -28,6 +28,18 @@ namespace DevComponents.DotNetBar.Controls
     {
         public eDotNetBarStyle Style { get; set; }
         public bool AutoItemHeight { get; set; }
+
+        /// <summary>
+        /// Draws each item's text when the list is owner-drawn, as the real control does, then
+        /// raises DrawItem.
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>

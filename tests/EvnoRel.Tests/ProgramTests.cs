@@ -140,6 +140,75 @@ namespace EvnoRel.Tests
             });
         }
 
+        private static TreeNode TreeNodeOf(Node node)
+        {
+            return (TreeNode)typeof(Node).GetField("TreeNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(node);
+        }
+
+        /// <summary>
+        /// The point of a node's row at a fraction of its height (under 1/4 drops before it,
+        /// over 3/4 after it, between them into it).
+        /// </summary>
+        private static System.Drawing.Point At(Node node, double part)
+        {
+            System.Drawing.Rectangle r = TreeNodeOf(node).Bounds;
+            return new System.Drawing.Point(r.X + 5, r.Y + (int)(r.Height * part));
+        }
+
+        [Fact]
+        public void ACategoryAddedOrDroppedUnderAnUnopenedOneShowsOnce()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", false, out t);
+            db.AddInfoType("A", "Plans", true, out t);
+            db.AddInfoType(null, "Home", true, out t);
+            WithSettings(() =>
+            {
+                using (FrmMain frm = new FrmMain())
+                {
+                    frm.Show();
+                    AdvTree tree = Ui.Find<AdvTree>(frm, "treeTypeList");
+                    Node work = tree.Nodes[0];
+                    tree.SelectedNode = work;
+                    Ui.WhenShown<FrmAddType>(f => { Ui.Find<TextBox>(f, "tbNewType").Text = "Trips"; Ui.Click(f, "btnOK"); });
+                    Ui.Answer<FrmMessageBoxInfo>(DialogResult.OK);
+                    tree.ContextMenuStrip.Items["tsmiAddType"].PerformClick();
+                    Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                    tree.DropNode(tree.Nodes[1], At(work, 0.5));
+
+                    typeof(AdvTree).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(TreeNodeOf(work), MouseButtons.Left, 1, 10, 10) });
+                    Assert.Equal(new[] { "Home", "Plans", "Trips" }, Enumerable.Range(0, work.Nodes.Count).Select(i => work.Nodes[i].Text).OrderBy(x => x));
+                    frm.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void TheOrderOfDraggedCategoriesIsTheOrderStored()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            foreach (string name in new[] { "A", "B", "C", "D" })
+                db.AddInfoType(null, name, true, out t);
+            WithSettings(() =>
+            {
+                using (FrmMain frm = new FrmMain())
+                {
+                    frm.Show();
+                    AdvTree tree = Ui.Find<AdvTree>(frm, "treeTypeList");
+                    tree.DropNode(tree.Nodes[3], At(tree.Nodes[1], 0.1));
+                    tree.DropNode(tree.Nodes[0], At(tree.Nodes[2], 0.9));
+                    tree.DropNode(tree.Nodes[3], At(tree.Nodes[0], 0.1));
+                    string[] shown = Enumerable.Range(0, tree.Nodes.Count).Select(i => tree.Nodes[i].Text).ToArray();
+                    Assert.Equal(new[] { "C", "D", "B", "A" }, shown);
+                    Assert.Equal(shown, db.GetInfoType(null).Rows.Cast<System.Data.DataRow>().Select(r => (string)r["TypeDesc"]));
+                    frm.Close();
+                }
+            });
+        }
+
         [Fact]
         public void TheNotifyEngineCallsItsObserversUntilStopped()
         {
