@@ -154,16 +154,21 @@ namespace ClipboardControlLib.Entries {
 				txt = (String)data.GetData("Text");
 				Content = txt;
 				Title = GetTrimmedLine(txt);
-				// The lookup asks for "Html Format" while detection tested "HTML Format"; the
-				// bytes are read as UTF-8 to search for SourceURL and the fragment markers.
-				MemoryStream ms = data.GetData("Html Format") as MemoryStream;
+				// Windows Forms hands the HTML as a string, other sources as a stream whose bytes
+				// are read as UTF-8; either is searched for SourceURL and the fragment markers.
+				object html = data.GetData("HTML Format");
+				MemoryStream ms = html as MemoryStream;
 
 				try {
-					ms.Position = 0;
+					if (ms == null) {
+						txt = (String)html;
+					} else {
+						ms.Position = 0;
 
-					byte[] htmlByteBuffer = new byte[ms.Length];
-					ms.Read(htmlByteBuffer, 0, (int)ms.Length);
-					txt = Encoding.UTF8.GetString(htmlByteBuffer);
+						byte[] htmlByteBuffer = new byte[ms.Length];
+						ms.Read(htmlByteBuffer, 0, (int)ms.Length);
+						txt = Encoding.UTF8.GetString(htmlByteBuffer);
+					}
 				} finally {
 					if (ms != null) ms.Dispose();
 				}

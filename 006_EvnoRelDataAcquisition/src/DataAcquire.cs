@@ -90,13 +90,13 @@ namespace EvnoRel.DataAcquisition
                     ProcessFormat = ProcessRtf;
                     break;
                 case ClipType.Html:
-                    // TextData takes the RTF form of the web content, and Rtf is filled at once
-                    // because ProcessHtml does nothing.
+                    // TextData takes the HTML fragment; ProcessHtml2 pastes its text and images
+                    // and then fills Text and Rtf from the box.
                     TextData = clipObject.RTFContent;
                     Text = string.Empty;
                     Rtf = TextData;
                     this._inputDataType = DataFormat.Html;
-                    ProcessFormat = ProcessHtml;
+                    ProcessFormat = ProcessHtml2;
                     break;
                 default:
                     // ProcessFormat is left as it was, so a later ProcessClipboardData still runs
@@ -148,7 +148,7 @@ namespace EvnoRel.DataAcquisition
         {
             if (string.IsNullOrEmpty(text))
                 return string.Empty;
-            using (var rtb = new RichTextBox())
+            using (var rtb = new ExRichTextBox())
             {
                 //将文本内容设置到临时RichTextBox上,以便使RTB自动转换为Rtf文本内容.
                 rtb.Text = text;

@@ -40,6 +40,11 @@ namespace EvnoRel.UserControls
         private SearchParams _searchParams;
 
         /// <summary>
+        /// 新资料以剪贴板内容开始（窗口加载时粘贴）
+        /// </summary>
+        private bool _isFromClickboard;
+
+        /// <summary>
         /// 资料列表使用的构造函数。新资料记入搜索参数所指的类别（Keywords[0]），
         /// 来自剪贴板时以剪贴板内容开始。
         /// </summary>
@@ -52,12 +57,7 @@ namespace EvnoRel.UserControls
             {
                 lblType.Text = Source["InfoTypeDesc"].ToString();
             }
-            if (isFromClickboard)
-            {
-                IDataAcquirable dataAcquire = new DataAcquire();
-                dataAcquire.CheckDataFormat();
-                dataAcquire.ProcessClipboardData(this.tbContent);
-            }
+            _isFromClickboard = isFromClickboard;
         }
 
         /// <summary>
@@ -120,11 +120,9 @@ namespace EvnoRel.UserControls
 
             Source = source;
 
-            // Init must run after InitializeComponent because it writes into the controls it
-            // creates, and it reads IsAdd and Source, so those are assigned first.
+            // Init runs when the window loads (FrmInfoDetail_Load), once the boxes have handles:
+            // under Mono, RTF put into a box before that loses its formatting.
             InitializeComponent();
-
-            Init();
         }
 
 
@@ -154,6 +152,10 @@ namespace EvnoRel.UserControls
 
                 lblEmbodyTime.Text = Source["EmbodyTime"].ToString();
                 lblLastUpdateTime.Text = Source["LastUpdateTime"].ToString();
+                if (Source["InfoStatus"].ToString() == "2")
+                {
+                    EncryptDisp();
+                }
 
                 CommonUtility comSource = new CommonUtility();
 
@@ -244,13 +246,15 @@ namespace EvnoRel.UserControls
 
         private void EncryptDisp()
         {
-            this.btnEncrypt.Text = "解密";            
+            this.btnEncrypt.Text = "解密";
+            this.lblInfoStatus.Text = "加密";
         }
 
 
         private void DecryptDisp()
         {
             this.btnEncrypt.Text = "加密";
+            this.lblInfoStatus.Text = "正常";
         }
 
 
@@ -429,9 +433,15 @@ namespace EvnoRel.UserControls
 
         private void FrmInfoDetail_Load(object sender, EventArgs e)
         {
-            
-            // The handlers are attached here rather than in the constructor because Init has
-            // already filled the boxes by then, so loading a record does not enable Save.
+            Init();
+            if (_isFromClickboard)
+            {
+                IDataAcquirable dataAcquire = new DataAcquire();
+                dataAcquire.CheckDataFormat();
+                dataAcquire.ProcessClipboardData(this.tbContent);
+            }
+            // The handlers are attached after Init has filled the boxes, so loading a record
+            // does not enable Save.
             this.tbTitle.TextChanged += new EventHandler(ContentChanged);
             this.tbAuthor.TextChanged += new EventHandler(ContentChanged);
             this.cbbAuthorAge.TextChanged += new EventHandler(ContentChanged);

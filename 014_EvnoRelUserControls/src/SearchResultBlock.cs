@@ -281,12 +281,9 @@ namespace EvnoRel.UserControls
                     }
                     else if (infoStatus == "2")//密文
                     {
-                        // An encrypted record's fields are replaced with the mask rather than
-                        // copied.
-                        for (int i = 0; i < dgvResult.Columns.Count; i++)
-                        {
-                            dgvResult.Rows[this.CurrentRowIndex].Cells[i].Value = "***";
-                        }
+                        // Only the status is copied: CellFormatting masks an encrypted row, and its
+                        // data stays intact.
+                        dsInfo.Tables["Info"].Rows[rowIndex]["InfoStatus"] = source["InfoStatus"];
                     }
                     // Editing may have changed the status, so the encrypt button state is sent
                     // again.
@@ -534,10 +531,6 @@ namespace EvnoRel.UserControls
                 ApplicationDataModule.Instance.DataAccessModule.EncryptInfo(dsInfo.Tables["Info"].Rows[this.CurrentRowIndex]["InfoId"].ToString());
 
                 dsInfo.Tables["Info"].Rows[this.CurrentRowIndex]["InfoStatus"] = "2";
-                for (int i = 0; i < dgvResult.Columns.Count; i++)
-                {
-                    dgvResult.Rows[this.CurrentRowIndex].Cells[i].Value = "***";
-                }
                 // An encrypted row can no longer be encrypted, so SetPwd is turned off directly.
                 OnUserSelectChange(UserCommandType.SetPwd, false, AddNewInfo, DelInfo, EncryptInfo);
             }
@@ -549,7 +542,7 @@ namespace EvnoRel.UserControls
         /// <param name="e"></param>
         private void tsmiAddNewInfo_Click(object sender, EventArgs e)
         {
-            this.AddNewInfo(true);
+            this.AddNewInfo(false);
         }
         /// <summary>
         /// 删除资料

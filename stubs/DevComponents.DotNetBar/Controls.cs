@@ -62,6 +62,44 @@ namespace DevComponents.DotNetBar.Controls
 
     public class DataGridViewX : DataGridView
     {
+        /// <summary>
+        /// Raised for row headers too, with column index -1, as on Windows: Mono raises the
+        /// DataGridView's own CellMouseDown and CellMouseMove for data cells only.
+        /// </summary>
+        public new event DataGridViewCellMouseEventHandler CellMouseDown;
+        public new event DataGridViewCellMouseEventHandler CellMouseMove;
+
+        protected override void OnCellMouseDown(DataGridViewCellMouseEventArgs e)
+        {
+            if (e.ColumnIndex >= 0)
+                base.OnCellMouseDown(e);
+            if (CellMouseDown != null)
+                CellMouseDown(this, e);
+        }
+
+        protected override void OnCellMouseMove(DataGridViewCellMouseEventArgs e)
+        {
+            if (e.ColumnIndex >= 0)
+                base.OnCellMouseMove(e);
+            if (CellMouseMove != null)
+                CellMouseMove(this, e);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                OnCellMouseDown(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y - hit.RowY, e));
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e)
+        {
+            base.OnMouseMove(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                OnCellMouseMove(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y - hit.RowY, e));
+        }
     }
 
     /// <summary>

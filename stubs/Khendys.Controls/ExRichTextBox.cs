@@ -1,9 +1,11 @@
 // Stand-in for Khendys.Controls.ExRichTextBox (not served by any registry): a RichTextBox that
-// appends RTF and inserts text and images at the caret.
+// appends RTF, inserts text and images at the caret, and gives and pastes RTF that keeps Chinese.
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace Khendys.Controls
@@ -14,6 +16,44 @@ namespace Khendys.Controls
     {
         public RtfColor HiglightColor { get; set; }
         public RtfColor TextColor { get; set; }
+
+        /// <summary>
+        /// The content as RTF. Mono writes a character above U+00FF as \' and four hex digits,
+        /// which no RTF reader takes back; such a character is written as \uN? here.
+        /// </summary>
+        public new string Rtf
+        {
+            get
+            {
+                string text = Text;
+                return Regex.Replace(base.Rtf, @"\\'([0-9A-F]{4})", delegate (Match m)
+                {
+                    int c = Convert.ToInt32(m.Groups[1].Value, 16);
+                    return c > 0xFF && text.IndexOf((char)c) >= 0 ? @"\u" + (short)c + "?" : m.Value;
+                });
+            }
+            set { base.Rtf = value; }
+        }
+
+        /// <summary>
+        /// Pastes the clipboard at the caret: its RTF as RTF, else its text as text (Mono's own
+        /// paste reads plain text through its RTF reader, which turns Chinese into "?").
+        /// </summary>
+        public new void Paste()
+        {
+            InsertTextAsRtf(Clipboard.GetData(DataFormats.Rtf) as string ?? Clipboard.GetText());
+        }
+
+        /// <summary>
+        /// Ctrl+V and Shift+Insert paste as Paste does.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != (Keys.Control | Keys.V) && keyData != (Keys.Shift | Keys.Insert))
+                return base.ProcessCmdKey(ref msg, keyData);
+            Paste();
+            return true;
+        }
 
         /// <summary>
         /// Adds an RTF document at the end of the content.

@@ -1,3 +1,8 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Net;
+using System.Net.Sockets;
 using System.Windows.Forms;
 using EvnoRel.DataAcquisition;
 using Khendys.Controls;
@@ -43,14 +48,32 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
-        public void ClipboardHtmlKeepsItsFragment()
+        public void ClipboardHtmlGivesItsTextAndImages()
         {
-            ExRichTextBox box = new ExRichTextBox();
-            DataAcquire acquire = Acquire(ExClipObjectTests.HtmlData(), box);
-            Assert.Equal(DataFormat.Html, acquire.InputDataType);
-            Assert.Equal("<b>bold</b>", acquire.TextData);
-            Assert.Equal(acquire.TextData, acquire.Rtf);
-            Assert.Equal(string.Empty, acquire.Text);
+            // The image is served here, on a free local port.
+            TcpListener port = new TcpListener(IPAddress.Loopback, 0);
+            port.Start();
+            string url = "http://localhost:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
+            port.Stop();
+            using (HttpListener server = new HttpListener())
+            {
+                server.Prefixes.Add(url);
+                server.Start();
+                server.BeginGetContext(delegate (IAsyncResult r)
+                {
+                    HttpListenerContext c = server.EndGetContext(r);
+                    new Bitmap(4, 4).Save(c.Response.OutputStream, ImageFormat.Png);
+                    c.Response.Close();
+                }, null);
+                // Windows Forms hands HTML as a string.
+                DataObject data = new DataObject();
+                data.SetData("HTML Format", "Version:0.9\r\n<html><body><!--StartFragment--><p>first <b>part</b></p><img src=\"" + url + "a.png\"> second<!--EndFragment--></body></html>");
+                ExRichTextBox box = new ExRichTextBox();
+                DataAcquire acquire = Acquire(data, box);
+                Assert.Equal(DataFormat.Html, acquire.InputDataType);
+                Assert.Matches("first part.*second", box.Text.Replace("\n", ""));
+                Assert.Equal(box.Text, acquire.Text);
+            }
         }
     }
 }

@@ -83,7 +83,6 @@ namespace EvnoRel.Tests
                 SqliteDataAccess db = (SqliteDataAccess)ApplicationDataModule.Instance.DataAccessModule;
                 DataTable list = ((DataRowView)Ui.Find<DataGridView>(block, "dgvResult").Rows[0].DataBoundItem).Row.Table;
                 string first = list.Rows[0]["InfoId"].ToString();
-                string second = list.Rows[1]["InfoId"].ToString();
 
                 block.CurrentRowIndex = 0;
                 Ui.Answer<FrmMessageBoxWithResult>(DialogResult.Cancel);
@@ -94,10 +93,16 @@ namespace EvnoRel.Tests
                 Assert.Equal("2", db.GetSinInfo(first)["InfoStatus"].ToString());
                 Assert.False(block.CanEncrypt);
 
-                block.CurrentRowIndex = 1;
+                // Opened after the password, the note shows that it is encrypted.
+                Ui.WhenShown<FrmInputPwd>(f => { Ui.Find<TextBox>(f, "tbPwd").Text = "123456"; Ui.Click(f, "btnOK"); });
+                string shown = null;
+                Ui.WhenShown<FrmInfoDetail>(f => { shown = Ui.Find<Button>(f, "btnEncrypt").Text + Label(f, "lblInfoStatus"); f.Close(); });
+                Ui.Call(block, "ShowInfoDetail", 0);
+                Assert.Equal("解密加密", shown);
+
                 Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
                 block.DelInfo();
-                Assert.Null(db.GetSinInfo(second));
+                Assert.Null(db.GetSinInfo(first));
                 Assert.Equal(2, list.Rows.Count);
                 Assert.Equal(2, db.GetInfoCount("A"));
             }
@@ -111,14 +116,18 @@ namespace EvnoRel.Tests
                 SearchResultBlock block = ShowCategory(host, 0);
                 block.SearchInfo(1, Category("A01"));
                 string content = new string('x', 150);
+                Clipboard.SetText("on the clipboard");
+                string before = null;
                 Ui.WhenShown<FrmInfoDetail>(f =>
                 {
+                    before = Ui.Find<RichTextBox>(f, "tbContent").Text;
                     Ui.Find<TextBox>(f, "tbTitle").Text = "new note";
                     Ui.Find<RichTextBox>(f, "tbContent").Text = content;
                     Ui.Click(f, "btnSave");
                 });
-                block.AddNewInfo(false);
+                Ui.Call(block, "tsmiAddNewInfo_Click", null, EventArgs.Empty);
 
+                Assert.Equal("", before);
                 Assert.Equal("new note", Title(block, 0));
                 DataTable list = ((DataRowView)Ui.Find<DataGridView>(block, "dgvResult").Rows[0].DataBoundItem).Row.Table;
                 string id = list.Rows[0]["InfoId"].ToString();
@@ -139,6 +148,48 @@ namespace EvnoRel.Tests
                 Ui.Call(block, "ShowInfoDetail", 0);
                 Assert.Equal("changed", ApplicationDataModule.Instance.DataAccessModule.GetSinInfo(id)["InfoTitle"]);
                 Assert.Equal("changed", Title(block, 0));
+            }
+        }
+
+        [Fact]
+        public void ClipboardNotesKeepChineseAndFormattingThroughSavingAndOpening()
+        {
+            using (Form host = new Form())
+            {
+                SearchResultBlock block = ShowCategory(host, 0);
+                Clipboard.SetText("静夜思 moon light");
+                string pasted = null;
+                Ui.WhenShown<FrmInfoDetail>(f =>
+                {
+                    pasted = Ui.Find<RichTextBox>(f, "tbContent").Text;
+                    Ui.Find<TextBox>(f, "tbTitle").Text = "plain";
+                    Ui.Click(f, "btnSave");
+                });
+                block.AddNewInfo(true);
+                Assert.Equal("静夜思 moon light", pasted);
+
+                DataObject rtf = new DataObject();
+                rtf.SetData(DataFormats.Rtf, @"{\rtf1\ansi{\fonttbl{\f0 Arial;}}\f0\fs40 {\b \u24202?\u21069?} rich\par}");
+                rtf.SetData(DataFormats.Text, "床前 rich");
+                Clipboard.SetDataObject(rtf, true);
+                Ui.WhenShown<FrmInfoDetail>(f => { Ui.Find<TextBox>(f, "tbTitle").Text = "rich"; Ui.Click(f, "btnSave"); });
+                block.AddNewInfo(true);
+
+                string[] reopened = new string[2];
+                for (int row = 0; row < 2; row++)
+                {
+                    block.CurrentRowIndex = row;
+                    Ui.WhenShown<FrmInfoDetail>(f =>
+                    {
+                        RichTextBox box = Ui.Find<RichTextBox>(f, "tbContent");
+                        box.Select(0, 2);
+                        reopened[block.CurrentRowIndex] = box.Text.Trim() + (box.SelectionFont.Bold ? " bold " : " ") + box.SelectionFont.Size;
+                        f.Close();
+                    });
+                    Ui.Call(block, "ShowInfoDetail", row);
+                }
+                Assert.Equal("床前 rich bold 20", reopened[0]);
+                Assert.StartsWith("静夜思 moon light ", reopened[1]);
             }
         }
 
