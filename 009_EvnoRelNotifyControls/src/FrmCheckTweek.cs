@@ -65,6 +65,8 @@ namespace EvnoRel.NotifyControls
             cbbTerm.SelectedIndexChanged += new EventHandler(cbbTerm_SelectedIndexChanged);
             cbbTerm.DisplayMember = "TermName";
             cbbTerm.DataSource = new NotifyDataAccess().GetAllTerm();
+            // 显示时网格会选中第一行，再选一次当前周
+            Shown += new EventHandler(cbbTerm_SelectedIndexChanged);
         }
 
         private void cbbTerm_SelectedIndexChanged(object sender, EventArgs e)
@@ -79,7 +81,7 @@ namespace EvnoRel.NotifyControls
                 DateTime weekBegin = firstDay.AddDays(week * 7);
                 int row = dgvxTWeek.Rows.Add((week + 1).ToString(), weekBegin.ToString("yyyy-MM-dd"), weekBegin.AddDays(6).ToString("yyyy-MM-dd"));
                 if (DateTime.Now >= weekBegin && DateTime.Now < weekBegin.AddDays(7))
-                    dgvxTWeek.Rows[row].Selected = true;
+                    dgvxTWeek.CurrentCell = dgvxTWeek.Rows[row].Cells[0];
             }
         }
     }

@@ -139,7 +139,7 @@ namespace EvnoRel.NotifyControls
             // The label stays empty when there are no terms or when today is still before the
             // latest term's first day.
             lblCheckCurrentTweek.Text = "";
-            if (dgvxTerm.Rows.Count > 0)
+            if (dgvxTerm.Rows.Count > 0 && !dgvxTerm.Rows[0].IsNewRow)
             {
                 DateTime nextTermFirstDay = Convert.ToDateTime(dgvxTerm.Rows[0].Cells["FirstDay"].Value);
                 DateTime currentDate = DateTime.Now;
@@ -209,6 +209,9 @@ namespace EvnoRel.NotifyControls
             // without OK and CourseTimetableArr stays null.
             if (i < dgvxCourseTimetable.Rows.Count)
             {
+                // 勾选把这一行关联到事件（EventId），随事件保存
+                this.BindingContext[_dtCourseTimetable].EndCurrentEdit();
+                UpdateCourseTimetable();
                 this.DialogResult = DialogResult.OK;
             }
             else
@@ -1162,7 +1165,7 @@ namespace EvnoRel.NotifyControls
             if (e.Index < 0)
                 return;
             e.DrawBackground();
-            e.Graphics.DrawString(((ComboBoxEx)sender).Items[e.Index].ToString(), e.Font, Brushes.Black, e.Bounds, StringFormat.GenericDefault);
+            e.Graphics.DrawString(((ComboBoxEx)sender).GetItemText(((ComboBoxEx)sender).Items[e.Index]), e.Font, Brushes.Black, e.Bounds, StringFormat.GenericDefault);
         }
 
         /// <summary>

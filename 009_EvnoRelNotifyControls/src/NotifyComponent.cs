@@ -95,7 +95,7 @@ namespace EvnoRel.NotifyControls
                 // Skip any event notified in the last 40 seconds so a scan near the previous one
                 // cannot queue it twice.
                 DateTime dtLastNotifyTime = Convert.ToDateTime(datasource.Rows[i]["LastNotifyTime"]);
-                //2.剩余时间的要小于最接近的通知时间【由于系统1分钟才轮询一次，因此由于启动程序的系统时间改变带来是事件通知溢出】
+                //2.剩余时间的要小于最接近的通知时间【由于系统10秒才轮询一次，因此由于启动程序的系统时间改变带来是事件通知溢出】
                 bool IfLunarCalendar = Convert.ToBoolean(datasource.Rows[i]["IsLunarCalendar"]);
                 if (IfLunarCalendar)
                 {

@@ -18,9 +18,10 @@ namespace EvnoRel
     public class FrmMain : Office2007Form
     {
         /// <summary>
-        /// 提醒引擎每6秒通知一次，NotifyComponent 每10次检查一遍事件，即每分钟一次
+        /// 提醒引擎每秒通知一次（毫秒），NotifyComponent 每10次检查一遍事件，即每10秒一次：
+        /// 提醒的时间窗口从提醒时刻前8秒到其后至少20秒，每次检查都落在窗口之内
         /// </summary>
-        private const int NotifyInterval = 6000;
+        private const int NotifyInterval = 1000;
 
         private MenuStrip msMain;
         private ButtonItem biFile;

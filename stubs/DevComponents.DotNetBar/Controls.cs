@@ -1,6 +1,9 @@
 // Stand-in for DevComponents.DotNetBar.Controls (commercial, not served by any registry): text box,
 // check box, combo box, group panel, grid and grid columns on their System.Windows.Forms
-// counterparts. Styling properties are kept and otherwise ignored.
+// counterparts. Styling properties are kept and otherwise ignored; where Mono's controls act
+// otherwise than Windows', the stand-ins act as on Windows.
+using System;
+using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.Editors;
@@ -83,6 +86,139 @@ namespace DevComponents.DotNetBar.Controls
                 base.OnCellMouseMove(e);
             if (CellMouseMove != null)
                 CellMouseMove(this, e);
+        }
+
+        /// <summary>
+        /// The row a current cell change moves to (-1 outside one): Mono raises RowLeave also on
+        /// a move within the row, and such a RowLeave is not passed on.
+        /// </summary>
+        private int _nextRow = -1;
+
+        /// <summary>
+        /// The row added to the bound table when the new row was entered, until a value is put in,
+        /// and its values as added.
+        /// </summary>
+        private DataRow _added;
+        private object[] _addedValues;
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            int outer = _nextRow;
+            _nextRow = rowIndex;
+            try
+            {
+                return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            }
+            finally
+            {
+                _nextRow = outer;
+            }
+        }
+
+        /// <summary>
+        /// Leaving a row raises RowValidating after RowLeave, as Windows does (Mono never raises
+        /// it; a cancel cannot hold the row here). A row added on entering the new row and left
+        /// empty is taken out of the table again before its RowLeave, with no RowValidating, as
+        /// Windows drops an untouched new row.
+        /// </summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == _nextRow || e.RowIndex < 0 || Rows[e.RowIndex].IsNewRow)
+                return;
+            DataRowView left = Rows[e.RowIndex].DataBoundItem as DataRowView;
+            if (_added != null && left != null && left.Row == _added)
+            {
+                bool untouched = true;
+                for (int i = 0; i < _addedValues.Length; i++)
+                    untouched &= Equals(_added[i], _addedValues[i]) || (_addedValues[i] == DBNull.Value && "".Equals(_added[i]));
+                if (untouched)
+                {
+                    DataRow empty = _added;
+                    BeginInvoke((MethodInvoker)delegate
+                    {
+                        DataRowView current = CurrentRow == null ? null : CurrentRow.DataBoundItem as DataRowView;
+                        if (_added == empty && (current == null || current.Row != empty))
+                        {
+                            empty.Delete();
+                            _added = null;
+                            base.OnRowLeave(e);
+                        }
+                    });
+                    return;
+                }
+                _added = null;
+            }
+            base.OnRowLeave(e);
+            OnRowValidating(new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+        }
+
+        /// <summary>
+        /// On a grid bound to a DataTable, Mono's own handling of the new row leaves an empty data
+        /// row plus an unbound row that takes the typing: once the new row is entered (and not
+        /// left at once), a row is added to the table here and the cell moves into it.
+        /// </summary>
+        protected override void OnUserAddedRow(DataGridViewRowEventArgs e)
+        {
+            DataTable table = DataSource as DataTable;
+            if (table == null)
+            {
+                base.OnUserAddedRow(e);
+                return;
+            }
+            int column = CurrentCell == null ? 0 : CurrentCell.ColumnIndex;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (CurrentRow == null || !CurrentRow.IsNewRow)
+                    return;
+                if (_added == null)
+                {
+                    _added = table.NewRow();
+                    table.Rows.Add(_added);
+                    _addedValues = _added.ItemArray;
+                }
+                CurrentCell = Rows[table.DefaultView.Count - 1].Cells[column];
+            });
+        }
+
+        /// <summary>
+        /// Rows whose Remove takes a bound row out of its data, as on Windows (Mono's takes it
+        /// out of the grid only, and the row stays in the table).
+        /// </summary>
+        private class BoundRowCollection : DataGridViewRowCollection
+        {
+            public BoundRowCollection(DataGridView grid)
+                : base(grid)
+            {
+            }
+
+            public override void Remove(DataGridViewRow dataGridViewRow)
+            {
+                DataRowView item = dataGridViewRow.DataBoundItem as DataRowView;
+                if (item == null)
+                    base.Remove(dataGridViewRow);
+                else
+                    item.Delete();
+            }
+        }
+
+        protected override DataGridViewRowCollection CreateRowsInstance()
+        {
+            return new BoundRowCollection(this);
+        }
+
+        /// <summary>
+        /// Mono's link cells in added rows leave out their column's UseColumnTextForLinkValue, so
+        /// they show no text and take no click: it is set on them when they are shown.
+        /// </summary>
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            DataGridViewLinkColumn link = e.ColumnIndex < 0 ? null : Columns[e.ColumnIndex] as DataGridViewLinkColumn;
+            if (link != null && link.UseColumnTextForLinkValue && e.RowIndex >= 0)
+            {
+                ((DataGridViewLinkCell)Rows[e.RowIndex].Cells[e.ColumnIndex]).UseColumnTextForLinkValue = true;
+                e.Value = link.Text;
+            }
+            base.OnCellFormatting(e);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)

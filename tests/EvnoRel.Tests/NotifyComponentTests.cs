@@ -158,6 +158,29 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
+        public void TheCourseDialogShowsTheWeekOfTheTermAndLinksTheTickedRow()
+        {
+            TestDb.Reset();
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                Assert.Equal("", Ui.Find<Label>(frm, "lblCheckCurrentTweek").Text);
+            }
+            TestDb.Execute("Insert Into Course Values('C1','Math');Insert Into Term Values('T1','" + DateTime.Now.AddDays(-10).ToString(Format) + "');" +
+                "Insert Into CourseTimetable(CourseCode,TermName,TWeek,InnerTWeek,TWeekDay,TOrder,CourseStartTime,CourseEntTime,Location)" +
+                " Values('C1','T1','1-3','1,2,3',3,'1','2000-01-01 08:00:00','2000-01-01 09:40:00','R101')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                Assert.Equal("2", Ui.Find<Label>(frm, "lblCheckCurrentTweek").Text);
+                Ui.Find<DataGridView>(frm, "dgvxCourseTimetable").Rows[0].Cells["colSelect"].Value = true;
+                Ui.Click(frm, "btnOK");
+                Assert.Equal("C1", frm.CourseTimetableArr[0]);
+            }
+            Assert.Equal("ev", TestDb.Scalar("Select EventId From CourseTimetable"));
+        }
+
+        [Fact]
         public void EventManagementListsAndDeletesEvents()
         {
             TestDb.Reset();
