@@ -1,8 +1,8 @@
 -- EvnoRel database schema for the Access back end (Jet SQL; the Jet stand-in runs it on SQLite)
 Create Table Info_Type (InfoType Text(40) Primary Key, TypeDesc Text(100), IsBaseType Bit, DispRank Long);
 Create Table Info (InfoId Long Primary Key, InfoTitle Text(60), IsRTF Bit, Content LongText, ContentAbstract LongText,
-    RTFContent LongBinary, InfoAuthor Text(50), AuthorAge Text(20), RIsRTF Bit, InfoRemark LongText, InfoRemarkAbstract LongText,
-    RTFRemark LongBinary, EmbodyTime DateTime, LastUpdateTime DateTime, InfoStatus Text(1), InfoType Text(40), InfoTypeDesc Text(255));
+    RTFContent Image, InfoAuthor Text(50), AuthorAge Text(20), RIsRTF Bit, InfoRemark LongText, InfoRemarkAbstract LongText,
+    RTFRemark Image, EmbodyTime DateTime, LastUpdateTime DateTime, InfoStatus Text(1), InfoType Text(40), InfoTypeDesc Text(255));
 Create Table Info_Keyword (Keyword Text(50), KeywordId Long Primary Key);
 Create Table Info_Key_Relate (InfoId Long, KeywordId Long);
 Create Table Day_Total (TotalDate DateTime, InfoCount Long);

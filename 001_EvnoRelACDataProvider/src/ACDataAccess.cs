@@ -381,6 +381,9 @@ namespace EvnoRel.ACDataProvider
             //删除资料
             string sql = "Delete From Info Where InfoId=@InfoId ";
             SqlHelper.ExecuteNonQuery(sql, new OleDbParameter[] { NewParam("@InfoId", infoId) });
+            //减少资料录入那一天的资料数统计
+            SqlHelper.ExecuteNonQuery("Update Day_Total Set InfoCount=InfoCount-1 Where TotalDate=@TotalDate",
+                new OleDbParameter[] { NewParam("@TotalDate", EmbodyDate) });
 
             //添加日志
             EvnoRel.Utility.ApplicationDataModule.Instance.LogModule.AddLog(
@@ -839,7 +842,9 @@ namespace EvnoRel.ACDataProvider
                 sql += " and TotalDate<=@ED ";
                 param1 = new OleDbParameter("@ED", endDate);
             }
-            return Convert.ToInt32(SqlHelper.ExecuteScalar(sql, new OleDbParameter[] { param0, param1 }));
+            // The sum of no rows is NULL: no notes count as 0.
+            object total = SqlHelper.ExecuteScalar(sql, new OleDbParameter[] { param0, param1 });
+            return total is DBNull ? 0 : Convert.ToInt32(total);
         }
 
 

@@ -29,14 +29,12 @@ namespace EvnoRel.ACRetriever
                 endPos = source.Rows.Count;
             }
 
-            // This sorts only the view; the loop reads source.Rows, so rows are copied in stored
-            // order, newest index first.
+            // The page is read from the sorted view, in its order.
             source.DefaultView.Sort = sortField + " " + sortType;
 
-            // Walks backwards, so the page lands in the destination in reverse row order.
-            for (int i = (endPos - 1); i >= startPos; i--)
+            for (int i = startPos; i < endPos; i++)
             {
-                destination.Tables["Info"].ImportRow(source.Rows[i]);
+                destination.Tables["Info"].ImportRow(source.DefaultView[i].Row);
             }
         }
 

@@ -33,7 +33,7 @@ namespace EvnoRel.RetrieveHelper
             dataTable.Columns.Add("InfoTypeDesc", typeof(string));
             dataTable.Columns.Add("InfoAuthor", typeof(string));
             dataTable.Columns.Add("AuthorAge", typeof(string));
-            dataTable.Columns.Add("InfoRemark", typeof(string));
+            dataTable.Columns.Add("InfoRemarkAbstract", typeof(string));
             dataTable.Columns.Add("EmbodyTime", typeof(DateTime));
             dataTable.Columns.Add("InfoStatus", typeof(string));
             return dataTable;
@@ -56,6 +56,18 @@ namespace EvnoRel.RetrieveHelper
 
             Occur[] clauses = { Occur.SHOULD, Occur.SHOULD, Occur.SHOULD, Occur.SHOULD };
             BooleanQuery optionQuery = new BooleanQuery();
+
+            // 关键词分词：每个关键词切成词，每个词都须匹配（不分词时一个关键词里的词任一匹配即可）
+            if (ifKeywordSplit)
+            {
+                List<string> words = new List<string>();
+                foreach (string keyword in keywords)
+                {
+                    if (!String.IsNullOrEmpty(keyword))
+                        words.AddRange(EvnoRel.Indexer.Index.SplitKeyWords(keyword, new PanGuAnalyzer(true)));
+                }
+                keywords = words;
+            }
 
             for (int i = 0; i < keywords.Count; i++)
             {
@@ -100,8 +112,8 @@ namespace EvnoRel.RetrieveHelper
                     dataRow[4] = doc.Get("InfoTypeDesc");
                     dataRow[5] = doc.Get("InfoAuthor");
                     dataRow[6] = doc.Get("AuthorAge");
-                    // Column 7 takes the stored InfoRemarkAbstract field, not the InfoRemark field
-                    // that is searched.
+                    // Column 7 takes the stored InfoRemarkAbstract field, the remark shown in the
+                    // list, not the InfoRemark field that is searched.
                     dataRow[7] = doc.Get("InfoRemarkAbstract");
                     dataRow[8] = doc.Get("EmbodyTime");
                     dataRow[9] = doc.Get("InfoStatus");

@@ -903,7 +903,9 @@ namespace EvnoRel.SqliteDataProvider
             }
             string strSql = sql.ToString();
 
-            return Convert.ToInt32(SqliteHelper.ExecuteScalar(strSql, bd, ed));
+            // The sum of no rows is NULL: no notes count as 0.
+            object total = SqliteHelper.ExecuteScalar(strSql, bd, ed);
+            return total is DBNull ? 0 : Convert.ToInt32(total);
         }
 
         /// <summary>

@@ -63,8 +63,9 @@ namespace EvnoRel.UserControls
         private void HideWaitingForm()
         {
             // The dialog opens on its own thread and a search may end before it is up, so this
-            // waits for it (at most two seconds) before ending it.
-            for (int i = 0; i < 200 && !_frmLoading.Visible; i++)
+            // waits (at most two seconds) for it to show with its window made: Invoke needs the
+            // window.
+            for (int i = 0; i < 200 && !(_frmLoading.Visible && _frmLoading.IsHandleCreated); i++)
             {
                 Thread.Sleep(10);
             }

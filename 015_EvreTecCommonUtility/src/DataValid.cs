@@ -51,12 +51,13 @@ namespace EvreTec.CommonUtility
         /// <returns>bool</returns>
         public static bool CheckInt(string strValue, int length)
         {
-            // A length of 0 always returns false rather than skipping the check.
+            // A length of 0 skips the check.
             if (length == 0)
+                return true;
+            // A leading zero is refused.
+            if (strValue.Length > 0 && strValue.Substring(0, 1) == "0")
                 return false;
             bool flag = true;
-            if (strValue.Length > 0 && strValue.Substring(0, 1) == "0")
-                flag = false;
             // A negative length allows any number of digits, with an optional leading minus. With
             // length 3 the pattern is ^\-?\d{1,3}$, so "-123" passes and "1234" fails.
             if (length < 0)
@@ -83,9 +84,8 @@ namespace EvreTec.CommonUtility
         /// <returns>返回验证结果,成功true,失败false</returns>
         public static bool CheckFloat(string strValue)
         {
-            // At least two digits are required and the dot is optional: "1.5" and "12" pass, but
-            // "5" fails.
-            return _check(@"^\d+\.?\d+$", strValue);
+            // Digits with an optional fraction: "1.5", "12" and "5" pass, "1." and ".5" fail.
+            return _check(@"^\d+(\.\d+)?$", strValue);
         }
 
         /// <summary>
@@ -173,7 +173,7 @@ namespace EvreTec.CommonUtility
         public static bool CheckInput(string strValue, int length)
         {
             if (length == 0)
-                return false;
+                return true;
             bool flag = true;
             if (length < 0)
             {
@@ -212,7 +212,7 @@ namespace EvreTec.CommonUtility
 
         public static bool CheckMobile(string strValue)
         {
-            return _check(@"^0{0,1}1[3,5][0-9]{9}$", strValue);
+            return _check(@"^0{0,1}1[35][0-9]{9}$", strValue);
         }
 
         public static bool CheckAge(string strValue)
@@ -247,14 +247,14 @@ namespace EvreTec.CommonUtility
         public static bool CheckIDNum(string strValue)
         {
             // Only a 15-character value uses the short layout. Every other length is checked
-            // against the 18-digit layout, which requires a digit in the final position.
+            // against the 18-character layout, whose last character is a digit or X.
             if (strValue.Length == 15)
             {
                 return _check(@"^[1-9]\d{7}((0\d)|(1[0-2]))(([0|1|2]\d)|3[0-1])\d{3}$", strValue);
             }
             else
             {
-                return _check(@"^[1-9]\d{5}[1-9]\d{3}((0\d)|(1[0-2]))(([0|1|2]\d)|3[0-1])\d{4}$", strValue);
+                return _check(@"^[1-9]\d{5}[1-9]\d{3}((0\d)|(1[0-2]))(([0|1|2]\d)|3[0-1])\d{3}[\dX]$", strValue);
             }
 
         }

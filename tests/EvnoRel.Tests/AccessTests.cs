@@ -86,6 +86,7 @@ namespace EvnoRel.Tests
         [Fact]
         public void NotesAndKeywordsAreStoredAndCounted()
         {
+            Assert.Equal(0, _db.GetTotalCount(null, null));
             string t;
             _db.AddInfoType(null, "Work", true, out t);
             string first = AddNote("A", "first");
@@ -97,14 +98,16 @@ namespace EvnoRel.Tests
             DataRow note = _db.GetSinInfo(first);
             Assert.Equal("renamed", note["InfoTitle"]);
             Assert.Equal("2", note["InfoStatus"]);
+            Assert.Equal(new byte[] { 1 }, note["RTFContent"]);
 
             Assert.Equal(2, _db.AddKeyword("plan", int.Parse(first)));
             Assert.Equal(1, _db.AddKeyword("plan", int.Parse(second)));
             Assert.Equal(3, _db.AddKeyword("plan", int.Parse(first)));
             Assert.Equal(1, _db.GetKWCount());
 
-            _db.DelInfo(second, null);
+            _db.DelInfo(second, DateTime.Now.ToString("yyyy-MM-dd"));
             Assert.Null(_db.GetSinInfo(second));
+            Assert.Equal(1, _db.GetTotalCount(null, null));
             Assert.Equal(1, _db.GetInfoCount("A"));
             Assert.NotEmpty(_db.GetSysLog("删除", "Admin", "3", null, null, null).Rows);
         }
@@ -134,8 +137,15 @@ namespace EvnoRel.Tests
             Assert.Equal("home", ds.Tables["Info"].Rows[0]["InfoTitle"]);
 
             ds.Tables["Info"].Clear();
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=\"" + ApplicationDataModule.Instance.GenuineDBFilepath + "\""))
+            using (SQLiteCommand cmd = new SQLiteCommand("Update Info Set EmbodyTime=datetime('2026-01-01', '+' || InfoId || ' days')", conn))
+            {
+                conn.Open();
+                cmd.ExecuteNonQuery();
+            }
             retriever.Search(new SearchParams(RetrieveType.Database, DBSearchType.All, null, null, false, null, 1, 10, "EmbodyTime", "Desc", null), ref ds, out count);
             Assert.Equal(4, count);
+            Assert.Equal("home", ds.Tables["Info"].Rows[0]["InfoTitle"]);
         }
     }
 }

@@ -21,7 +21,9 @@ namespace EvnoRel.Tests
         {
             Assert.True(DataValid.CheckInt("-123", 3));
             Assert.False(DataValid.CheckInt("1234", 3));
-            Assert.False(DataValid.CheckInt("12", 0));
+            Assert.True(DataValid.CheckInt("12a", 0));
+            Assert.True(DataValid.CheckInput("a b", 0));
+            Assert.False(DataValid.CheckInt("0123"));
             Assert.True(DataValid.CheckInt("123456789"));
             Assert.False(DataValid.CheckInt("12a"));
         }
@@ -31,7 +33,8 @@ namespace EvnoRel.Tests
         {
             Assert.True(DataValid.CheckFloat("1.5"));
             Assert.True(DataValid.CheckFloat("12"));
-            Assert.False(DataValid.CheckFloat("5"));
+            Assert.True(DataValid.CheckFloat("5"));
+            Assert.False(DataValid.CheckFloat("1."));
             Assert.True(DataValid.CheckAge("05"));
             Assert.False(DataValid.CheckAge("5"));
             Assert.False(DataValid.CheckAge("100"));
@@ -73,9 +76,11 @@ namespace EvnoRel.Tests
             Assert.True(DataValid.CheckPhoneNum("010-12345678"));
             Assert.False(DataValid.CheckPhoneNum("01012345678"));
             Assert.True(DataValid.CheckMobile("13912345678"));
+            Assert.False(DataValid.CheckMobile("1,123456789"));
             Assert.True(DataValid.CheckIDNum("110105491231002"));
             Assert.True(DataValid.CheckIDNum("110105194912310021"));
-            Assert.False(DataValid.CheckIDNum("11010519491231002X"));
+            Assert.True(DataValid.CheckIDNum("11010519491231002X"));
+            Assert.False(DataValid.CheckIDNum("11010519491231002Y"));
             Assert.False(DataValid.CheckInput("a b"));
             Assert.False(DataValid.CheckInput("abcdef", 5));
             Assert.True(DataValid.CheckFormatter(@"^x+$", "XX"));

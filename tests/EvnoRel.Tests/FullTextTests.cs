@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using EvnoRel.DornebexAnalyzer;
 using EvnoRel.Entity;
 using EvnoRel.Indexer;
 using EvnoRel.RetrieveHelper;
@@ -52,12 +51,10 @@ namespace EvnoRel.Tests
             Assert.Equal(new[] { "天气", "搜索引擎" }, Titles(lr.SearchLucene(null, false, new List<string> { "研究" })));
             Assert.Equal(new[] { "天气" }, Titles(lr.SearchLucene(null, false, new List<string> { "研究", "北京" })));
             Assert.Empty(Titles(lr.SearchLucene(null, false, new List<string> { "研究", "lucene" })));
-        }
-
-        [Fact]
-        public void KeywordsAreSplitIntoWords()
-        {
-            Assert.Equal(new List<string> { "中文", "分词", "技术" }, Index.SplitKeyWords("中文分词技术", new PanGuAnalyzer(true)));
+            // split, every word of the keyword must match; else any of them
+            Assert.Equal(new[] { "天气", "搜索引擎" }, Titles(lr.SearchLucene(null, false, new List<string> { "天气研究" })));
+            Assert.Equal(new[] { "天气" }, Titles(lr.SearchLucene(null, true, new List<string> { "天气研究" })));
+            Assert.Equal("remark", lr.SearchLucene(null, false, new List<string> { "北京" }).Rows[0]["InfoRemarkAbstract"]);
         }
 
         [Fact]

@@ -83,9 +83,11 @@ namespace EvnoRel.Tests
                     Assert.True(MenuItem(frm, "biFile", "biNewText").Enabled);
 
                     // The search button's handler, as a click runs it (the loading dialog on its own
-                    // thread may keep the window disabled for a moment under Mono).
+                    // thread may keep the window disabled for a moment under Mono); searches that
+                    // end at once, many times.
                     SearchBlock searchBlock = Ui.Find<SearchBlock>(frm, "searchBlock");
-                    Ui.Call(searchBlock, "SearchInfo", Ui.Find<Button>(searchBlock, "btnSearch"), EventArgs.Empty);
+                    for (int i = 0; i < 20; i++)
+                        Ui.Call(searchBlock, "SearchInfo", Ui.Find<Button>(searchBlock, "btnSearch"), EventArgs.Empty);
                     Assert.Equal("2", Ui.Find<Label>(results, "lblRecCount").Text);
                     Assert.False(MenuItem(frm, "biFile", "biNewText").Enabled);
                     frm.Close();
@@ -256,14 +258,32 @@ namespace EvnoRel.Tests
             string t;
             db.AddInfoType(null, "Work", true, out t);
             SqliteDataAccessTests.AddNote(db, "A", "budget", "quarterly numbers");
+            // 1,500 notes of dictionary words: closing such an index failed in Lucene.Net's net462
+            // build under Mono.
+            string[] words = File.ReadLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Resources", "dict.txt")).Select(l => l.Split(' ')[0]).ToArray();
+            Random random = new Random(7);
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=\"" + TestDb.Path_ + "\""))
+            {
+                conn.Open();
+                SQLiteTransaction tx = conn.BeginTransaction();
+                for (int i = 0; i < 1500; i++)
+                    using (SQLiteCommand cmd = new SQLiteCommand("Insert Into Info(InfoTitle,Content,InfoStatus,InfoType,EmbodyTime) Values('note',@C,'1','A',datetime('now'))", conn))
+                    {
+                        cmd.Parameters.AddWithValue("@C", "weather " + string.Join(" ", Enumerable.Range(0, 120).Select(k => words[random.Next(words.Length)])));
+                        cmd.ExecuteNonQuery();
+                    }
+                tx.Commit();
+            }
             WithSettings(() =>
             {
                 Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
-                Ui.Answer<FrmMessageBoxInfo>(DialogResult.OK);
+                // the report when it is done, or an error (as FrmMessageBoxError is one)
+                Ui.Answer<FrmMessageBox>(DialogResult.OK);
                 new IndexProcessing("index?", null).Do();
                 Assert.True(ApplicationConfig.Instance.LastIndexDate > DateTime.Now.AddMinutes(-1));
             });
             Assert.Single(new LuceneRetrieve().SearchLucene(null, false, new List<string> { "quarterly" }).Rows);
+            Assert.Equal(1500, new LuceneRetrieve().SearchLucene(null, false, new List<string> { "weather" }).Rows.Count);
         }
     }
 }

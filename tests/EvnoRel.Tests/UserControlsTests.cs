@@ -231,6 +231,11 @@ namespace EvnoRel.Tests
         public void TheLogsShowWhatWasRecorded()
         {
             SqliteDataAccess db = TestDb.Reset();
+            using (FrmDataLog frm = new FrmDataLog())
+            {
+                frm.Show();
+                Assert.Equal("0", Label(frm, "lblInfoTotal"));
+            }
             string t;
             db.AddInfoType(null, "Work", true, out t);
             string id = SqliteDataAccessTests.AddNote(db, "A", "one", "c");
