@@ -75,7 +75,7 @@ namespace EvnoRel.Tests
                     Assert.Equal("Work", tree.Nodes[0].Text);
                     Assert.False(MenuItem(frm, "biFile", "biNewText").Enabled);
 
-                    TreeNode work = (TreeNode)typeof(Node).GetField("TreeNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree.Nodes[0]);
+                    TreeNode work = TreeNodeOf(tree.Nodes[0]);
                     typeof(AdvTree).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
                         .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(work, MouseButtons.Left, 1, 10, 10) });
                     SearchResultBlock results = Ui.Find<SearchResultBlock>(frm, "searchResultBlock");
@@ -125,9 +125,8 @@ namespace EvnoRel.Tests
 
                     // Dropped on the middle of "Work": it becomes Work's child.
                     Node trips = tree.Nodes[2];
-                    System.Drawing.Rectangle work = ((TreeNode)typeof(Node).GetField("TreeNode", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tree.Nodes[0])).Bounds;
                     Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
-                    tree.DropNode(trips, new System.Drawing.Point(work.X + 5, work.Y + work.Height / 2));
+                    tree.DropNode(trips, At(tree.Nodes[0], 0.5));
                     Assert.Same(tree.Nodes[0], trips.Parent);
                     Assert.Equal("Trips", db.GetTypeDesc("A01"));
                     Assert.Null(db.GetTypeDesc("C"));
