@@ -302,10 +302,8 @@ namespace EvnoRel.Controller
                     // The position is set after the loading thread starts, so the form may still
                     // open at the previous location.
                     _location = new Point(e.X - 20, e.Y - 40);
-                    //加载子类型
-                    LoadTypeList(e.Node.Nodes, theInfoType.InfoType);
-                    //记录该类型已经加载过所有子类型了
-                    theInfoType.IfLoaded = true;
+                    //加载子类型，并记录该类型已经加载过所有子类型了
+                    LoadChildTypes(e.Node);
                 }
             }
 
