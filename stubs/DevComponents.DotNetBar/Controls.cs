@@ -3,6 +3,7 @@
 // counterparts. Styling properties are kept and otherwise ignored; where Mono's controls act
 // otherwise than Windows', the stand-ins act as on Windows.
 using System;
+using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -259,6 +260,11 @@ namespace DevComponents.DotNetBar.Controls
         private string _customFormat;
         private eDateTimePickerFormat _format;
 
+        public DataGridViewDateTimeInputColumn()
+        {
+            CellTemplate = new DataGridViewDateTimeInputCell();
+        }
+
         public ElementStyle BackgroundStyle { get { return _backgroundStyle; } }
         public MonthCalendarItem MonthCalendar { get { return _monthCalendar; } }
 
@@ -283,6 +289,20 @@ namespace DevComponents.DotNetBar.Controls
         private void ApplyFormat()
         {
             DefaultCellStyle.Format = _format == eDateTimePickerFormat.ShortTime ? "HH:mm" : _customFormat;
+        }
+    }
+
+    /// <summary>
+    /// A date cell whose empty text is stored as the style's DataSourceNullValue (DBNull), as on
+    /// Windows: Mono's cells parse it to DateTime.MinValue.
+    /// </summary>
+    public class DataGridViewDateTimeInputCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            if (cellStyle != null && Equals(formattedValue, cellStyle.NullValue))
+                return cellStyle.DataSourceNullValue;
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
     }
 

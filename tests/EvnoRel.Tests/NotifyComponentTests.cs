@@ -181,6 +181,25 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
+        public void ANewTermRowLeftUntouchedIsNotStored()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into Term Values('T1','2026-09-07 00:00:00')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                DataGridView terms = Ui.Find<DataGridView>(frm, "dgvxTerm");
+                terms.CurrentCell = terms.Rows[0].Cells["TermName"];
+                terms.CurrentCell.Value = "T2";
+                terms.CurrentCell = terms.Rows[terms.NewRowIndex].Cells["FirstDay"];
+                Application.DoEvents();
+                terms.CurrentCell = terms.Rows[0].Cells["TermName"];
+                Application.DoEvents();
+            }
+            Assert.Equal("T2", TestDb.Scalar("Select Group_Concat(Ifnull(TermName, '?')) From Term"));
+        }
+
+        [Fact]
         public void EventManagementListsAndDeletesEvents()
         {
             TestDb.Reset();
