@@ -75,6 +75,12 @@ namespace EvnoRel.UserControls
             {
                 SearchEndEventHandler eventHandler = HideWaitingForm;
                 _frmLoading.Invoke(eventHandler);
+                // The next search shows the dialog again, which fails until this ShowDialog has
+                // returned.
+                for (int i = 0; i < 200 && _frmLoading.Modal; i++)
+                {
+                    Thread.Sleep(10);
+                }
             }
             else
             {
