@@ -96,16 +96,47 @@ namespace DevComponents.DotNetBar.Controls
         private int _nextRow = -1;
 
         /// <summary>
+        /// The row whose RowLeave and RowValidating the current cell change has raised already (-1
+        /// outside one), and whether BoundRowCollection.Remove is taking a row out.
+        /// </summary>
+        private int _leftRow = -1;
+        private bool _removing;
+
+        /// <summary>
+        /// Set when a move to another row was refused, so that a click keeps the current cell selected.
+        /// </summary>
+        private bool _rowHeld;
+
+        /// <summary>
         /// The row added to the bound table when the new row was entered, until a value is put in,
         /// and its values as added.
         /// </summary>
         private DataRow _added;
         private object[] _addedValues;
 
+        /// <summary>
+        /// A move to another row first leaves the current one (LeaveRow), and a cancelled
+        /// RowValidating keeps the current cell in that row, where the handler may have put it, as
+        /// on Windows. While the new row is entered, Mono moves the binding position to the last
+        /// row it has, which would move the current cell there: that move is refused.
+        /// </summary>
         protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
         {
+            if (_nextRow >= 0 && _nextRow == NewRowIndex && rowIndex != _nextRow)
+                return false;
+            if (CurrentCell != null && (rowIndex != CurrentCell.RowIndex || columnIndex != CurrentCell.ColumnIndex))
+                EndUnchangedEdit();
+            DataGridViewRow left = CurrentRow;
+            bool leaving = _nextRow == -1 && !_removing && left != null && rowIndex >= 0 && rowIndex != left.Index && !left.IsNewRow;
+            if (leaving && !(EndEdit() && LeaveRow(new DataGridViewCellEventArgs(CurrentCell.ColumnIndex, left.Index))))
+            {
+                _rowHeld = true;
+                return false;
+            }
             int outer = _nextRow;
+            int outerLeft = _leftRow;
             _nextRow = rowIndex;
+            _leftRow = leaving ? left.Index : -1;
             try
             {
                 return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
@@ -113,19 +144,41 @@ namespace DevComponents.DotNetBar.Controls
             finally
             {
                 _nextRow = outer;
+                _leftRow = outerLeft;
             }
         }
 
         /// <summary>
-        /// Leaving a row raises RowValidating after RowLeave, as Windows does (Mono never raises
-        /// it; a cancel cannot hold the row here). A row added on entering the new row and left
+        /// Ends an edit that changed nothing without writing the cell's shown value back, as Windows
+        /// does: Mono writes it back, which turns an empty cell into "" and an unticked check box into
+        /// false, and raises CellValueChanged for that.
+        /// </summary>
+        private void EndUnchangedEdit()
+        {
+            DataGridViewCell cell = CurrentCell;
+            IDataGridViewEditingControl control = EditingControl as IDataGridViewEditingControl;
+            IDataGridViewEditingCell editingCell = cell as IDataGridViewEditingCell;
+            if (cell == null || !cell.IsInEditMode || cell.OwningRow.IsNewRow
+                || (control != null && control.EditingControlValueChanged) || (editingCell != null && editingCell.EditingCellValueChanged))
+                return;
+            CancelEdit();
+            OnCellEndEdit(new DataGridViewCellEventArgs(cell.ColumnIndex, cell.RowIndex));
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            EndUnchangedEdit();
+            base.OnLeave(e);
+        }
+
+        /// <summary>
+        /// Leaving a row raises RowLeave, then RowValidating, as Windows does (Mono never raises
+        /// RowValidating); false when it is cancelled. A row added on entering the new row and left
         /// empty is taken out of the table again before its RowLeave, with no RowValidating, as
         /// Windows drops an untouched new row.
         /// </summary>
-        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        private bool LeaveRow(DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex == _nextRow || e.RowIndex < 0 || Rows[e.RowIndex].IsNewRow)
-                return;
             DataRowView left = Rows[e.RowIndex].DataBoundItem as DataRowView;
             if (_added != null && left != null && left.Row == _added)
             {
@@ -145,12 +198,37 @@ namespace DevComponents.DotNetBar.Controls
                             base.OnRowLeave(e);
                         }
                     });
-                    return;
+                    return true;
                 }
                 _added = null;
             }
             base.OnRowLeave(e);
+            DataGridViewCellCancelEventArgs validating = new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex);
+            OnRowValidating(validating);
+            return !validating.Cancel;
+        }
+
+        /// <summary>
+        /// Mono's own RowLeave is passed on only where no move to another row raised it first (a
+        /// row taken out, the grid cleared), with RowValidating.
+        /// </summary>
+        protected override void OnRowLeave(DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex == _nextRow || e.RowIndex == _leftRow || e.RowIndex < 0 || Rows[e.RowIndex].IsNewRow)
+                return;
+            base.OnRowLeave(e);
             OnRowValidating(new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+        }
+
+        /// <summary>
+        /// While Mono binds, it takes the last bound row for the new row, which is not there yet,
+        /// and would edit it as empty and then write the empty text back: no edit is begun there.
+        /// </summary>
+        protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
+        {
+            e.Cancel = e.RowIndex == NewRowIndex && Rows[e.RowIndex].DataBoundItem != null;
+            if (!e.Cancel)
+                base.OnCellBeginEdit(e);
         }
 
         /// <summary>
@@ -195,10 +273,15 @@ namespace DevComponents.DotNetBar.Controls
             public override void Remove(DataGridViewRow dataGridViewRow)
             {
                 DataRowView item = dataGridViewRow.DataBoundItem as DataRowView;
+                DataGridViewX grid = (DataGridViewX)DataGridView;
                 if (item == null)
                     base.Remove(dataGridViewRow);
                 else
+                {
+                    grid._removing = true;
                     item.Delete();
+                    grid._removing = false;
+                }
             }
         }
 
@@ -224,7 +307,14 @@ namespace DevComponents.DotNetBar.Controls
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
+            EndUnchangedEdit();
+            _rowHeld = false;
             base.OnMouseDown(e);
+            if (_rowHeld && CurrentCell != null)
+            {
+                ClearSelection();
+                CurrentCell.Selected = true;
+            }
             HitTestInfo hit = HitTest(e.X, e.Y);
             if (hit.Type == DataGridViewHitTestType.RowHeader)
                 OnCellMouseDown(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y - hit.RowY, e));

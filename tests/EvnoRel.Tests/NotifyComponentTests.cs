@@ -199,6 +199,109 @@ namespace EvnoRel.Tests
             Assert.Equal("T2", TestDb.Scalar("Select Group_Concat(Ifnull(TermName, '?')) From Term"));
         }
 
+        /// <summary>
+        /// Types into the current cell as a user does, through its editing control.
+        /// </summary>
+        private static void Type(DataGridView grid, string text)
+        {
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+        }
+
+        /// <summary>
+        /// Moves the current cell as a click does, and lets the grid finish.
+        /// </summary>
+        private static void MoveTo(DataGridView grid, int row, string column)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            Application.DoEvents();
+        }
+
+        private static string Courses()
+        {
+            return TestDb.Scalar("Select Group_Concat(CourseCode || '=' || Ifnull(CourseName, '?')) From Course") as string;
+        }
+
+        [Fact]
+        public void TheNewRowUnderTwoCoursesTakesTheTyping()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into Course Values('ENG201','English');Insert Into Course Values('MATH101','Math')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                DataGridView courses = Ui.Find<DataGridView>(frm, "dgvxCourse");
+                MoveTo(courses, courses.NewRowIndex, "CourseName");
+                Type(courses, "Physics");
+                courses.CurrentCell = courses.CurrentRow.Cells["CourseCode"];
+                Type(courses, "PHY1");
+                MoveTo(courses, 0, "CourseCode");
+                MoveTo(courses, 1, "CourseCode");
+            }
+            Assert.Equal("ENG201=English,MATH101=Math,PHY1=Physics", Courses());
+        }
+
+        [Fact]
+        public void ASingleTermKeepsItsNameWhenShownAndLeft()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into Term Values('2026秋','2026-09-07 00:00:00')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                Application.DoEvents();
+                DataGridView terms = Ui.Find<DataGridView>(frm, "dgvxTerm");
+                Assert.Equal("2026秋", terms.Rows[0].Cells["TermName"].Value);
+                terms.CurrentCell = terms.Rows[0].Cells["FirstDay"];
+                MoveTo(terms, terms.NewRowIndex, "TermName");
+                Assert.Equal("", terms.Rows[0].ErrorText);
+                Assert.Equal("2026秋", terms.Rows[0].Cells["TermName"].Value);
+            }
+        }
+
+        [Fact]
+        public void ACourseRowFailingValidationIsHeldUntilCorrectedThenStored()
+        {
+            TestDb.Reset();
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                DataGridView courses = Ui.Find<DataGridView>(frm, "dgvxCourse");
+                MoveTo(courses, courses.NewRowIndex, "CourseCode");
+                Type(courses, "PHY1");
+                MoveTo(courses, courses.NewRowIndex, "CourseCode");
+                Assert.Equal(new System.Drawing.Point(courses.Columns["CourseName"].Index, 0), courses.CurrentCellAddress);
+                Assert.Equal("课程名称不能为空！", courses.Rows[0].ErrorText);
+                Assert.Null(Courses());
+
+                Type(courses, "Physics");
+                MoveTo(courses, courses.NewRowIndex, "CourseCode");
+                MoveTo(courses, 0, "CourseCode");
+            }
+            Assert.Equal("PHY1=Physics", Courses());
+        }
+
+        [Fact]
+        public void ClickingThroughATimetableRowChangesNothingAndAnIncompleteRowIsNotStored()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into CourseTimetable(EventId,CourseCode,TermName,TWeek,InnerTWeek,TWeekDay,TOrder,CourseStartTime,CourseEntTime,Location)" +
+                " Values('other','C1','T1','1-3','1,2,3',3,'1','2000-01-01 08:00:00','2000-01-01 09:40:00','R101')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                DataGridView timetable = Ui.Find<DataGridView>(frm, "dgvxCourseTimetable");
+                timetable.CurrentCell = timetable.Rows[0].Cells["colSelect"];
+                timetable.BeginEdit(true);
+                MoveTo(timetable, timetable.NewRowIndex, "colTWeek");
+                Type(timetable, "2-9");
+                MoveTo(timetable, 0, "colTWeek");
+                Assert.Equal(1, timetable.CurrentCellAddress.Y);
+                Assert.Equal("other", timetable.Rows[0].Cells["colEventId"].Value);
+            }
+            Assert.Equal("other", TestDb.Scalar("Select Group_Concat(EventId) From CourseTimetable"));
+        }
+
         [Fact]
         public void EventManagementListsAndDeletesEvents()
         {
