@@ -209,15 +209,14 @@ namespace DevComponents.DotNetBar.Controls
         }
 
         /// <summary>
-        /// Mono's own RowLeave is passed on only where no move to another row raised it first (a
-        /// row taken out, the grid cleared), with RowValidating.
+        /// Mono's own RowLeave is passed on (LeaveRow) only where no move to another row raised it
+        /// first (a row taken out, the grid cleared); a cancel cannot hold the row there.
         /// </summary>
         protected override void OnRowLeave(DataGridViewCellEventArgs e)
         {
             if (e.RowIndex == _nextRow || e.RowIndex == _leftRow || e.RowIndex < 0 || Rows[e.RowIndex].IsNewRow)
                 return;
-            base.OnRowLeave(e);
-            OnRowValidating(new DataGridViewCellCancelEventArgs(e.ColumnIndex, e.RowIndex));
+            LeaveRow(e);
         }
 
         /// <summary>

@@ -180,25 +180,6 @@ namespace EvnoRel.Tests
             Assert.Equal("ev", TestDb.Scalar("Select EventId From CourseTimetable"));
         }
 
-        [Fact]
-        public void ANewTermRowLeftUntouchedIsNotStored()
-        {
-            TestDb.Reset();
-            TestDb.Execute("Insert Into Term Values('T1','2026-09-07 00:00:00')");
-            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
-            {
-                frm.Show();
-                DataGridView terms = Ui.Find<DataGridView>(frm, "dgvxTerm");
-                terms.CurrentCell = terms.Rows[0].Cells["TermName"];
-                terms.CurrentCell.Value = "T2";
-                terms.CurrentCell = terms.Rows[terms.NewRowIndex].Cells["FirstDay"];
-                Application.DoEvents();
-                terms.CurrentCell = terms.Rows[0].Cells["TermName"];
-                Application.DoEvents();
-            }
-            Assert.Equal("T2", TestDb.Scalar("Select Group_Concat(Ifnull(TermName, '?')) From Term"));
-        }
-
         /// <summary>
         /// Types into the current cell as a user does, through its editing control.
         /// </summary>
@@ -215,6 +196,23 @@ namespace EvnoRel.Tests
         {
             grid.CurrentCell = grid.Rows[row].Cells[column];
             Application.DoEvents();
+        }
+
+        [Fact]
+        public void ANewTermRowLeftUntouchedIsNotStored()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into Term Values('T1','2026-09-07 00:00:00')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                DataGridView terms = Ui.Find<DataGridView>(frm, "dgvxTerm");
+                terms.CurrentCell = terms.Rows[0].Cells["TermName"];
+                terms.CurrentCell.Value = "T2";
+                MoveTo(terms, terms.NewRowIndex, "FirstDay");
+                MoveTo(terms, 0, "TermName");
+            }
+            Assert.Equal("T2", TestDb.Scalar("Select Group_Concat(Ifnull(TermName, '?')) From Term"));
         }
 
         private static string Courses()
