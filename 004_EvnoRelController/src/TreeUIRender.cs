@@ -169,12 +169,11 @@ namespace EvnoRel.Controller
                     //需要禁用旧父类别为子类别
                     bool b = false;
                     // When the dragged node is the old parent's last child, the old parent becomes
-                    // a leaf type; the flag tells the data layer to mark it so and the icon
-                    // switches to the leaf image.
+                    // a leaf type; the flag tells the data layer to mark it so, and once the move
+                    // succeeds the icon switches to the leaf image.
                     if (e.OldParentNode != null && e.OldParentNode.Nodes.Count <= 1)
                     {
                         b = true;
-                        e.OldParentNode.ImageIndex = 2;
                     }   
                     //移动类别
                     bool r = ApplicationDataModule.Instance.DataAccessModule.MoveInfoType(
@@ -189,7 +188,13 @@ namespace EvnoRel.Controller
                     //类别移动成功
                     if (r == true)
                     {
-                        //设置新的类别编号
+                        if (b)
+                        {
+                            ((EntityInfoType)e.OldParentNode.Tag).IsBaseType = true;
+                            e.OldParentNode.ImageIndex = 2;
+                        }
+                        //设置新的类别编号，已加载的子类别随之改用新编号
+                        ReplaceChildTypes(e.Node, theMoveType.InfoType, newParentType);
                         ((EntityInfoType)e.Node.Tag).InfoType = newParentType;
 
                         //需要恢复新父类别为子父类别
@@ -199,6 +204,12 @@ namespace EvnoRel.Controller
                             e.NewParentNode.ImageIndex = 0;
                             e.NewParentNode.ImageExpandedIndex = 1;
                         }
+                    }
+                    else
+                    {
+                        // A move the data layer refused leaves the node where it was.
+                        e.Cancel = true;
+                        return;
                     }
                 }
                 else
@@ -253,6 +264,20 @@ namespace EvnoRel.Controller
         }
 
         /// <summary>
+        /// Gives the loaded categories under a moved one the moved category's new code in place
+        /// of its old one, as the data layer does for the stored ones.
+        /// </summary>
+        private void ReplaceChildTypes(Node node, string oldType, string newType)
+        {
+            for (int i = 0; i < node.Nodes.Count; i++)
+            {
+                EntityInfoType theType = (EntityInfoType)node.Nodes[i].Tag;
+                theType.InfoType = newType + theType.InfoType.Substring(oldType.Length);
+                ReplaceChildTypes(node.Nodes[i], oldType, newType);
+            }
+        }
+
+        /// <summary>
         /// 打开等待窗体
         /// </summary>
         private void OpenLoadingForm()
@@ -263,6 +288,7 @@ namespace EvnoRel.Controller
             SearchEnd += new SearchEndEventHandler(waitForm.CloseForm);
             _loadingFormRegistered.Set();
             waitForm.ShowDialog();
+            SearchEnd -= new SearchEndEventHandler(waitForm.CloseForm);
             // Keeps the thread alive until the form reports it has loaded, so Join in the caller
             // waits for the form to finish.
             while (waitForm.LoadedFlag == false)
@@ -296,12 +322,12 @@ namespace EvnoRel.Controller
 
                 if (new_thread == true)
                 {
+                    // The position is set before the loading thread starts, which opens the
+                    // form there.
+                    _location = new Point(e.X - 20, e.Y - 40);
                     t = new Thread(OpenLoadingForm);
                     t.Start();
                     _loadingFormRegistered.WaitOne();
-                    // The position is set after the loading thread starts, so the form may still
-                    // open at the previous location.
-                    _location = new Point(e.X - 20, e.Y - 40);
                     //加载子类型，并记录该类型已经加载过所有子类型了
                     LoadChildTypes(e.Node);
                 }
@@ -315,8 +341,7 @@ namespace EvnoRel.Controller
                 OnTypeChange(_currentType, ApplicationDataModule.Instance.DataAccessModule.GetTypeEntireDescr(_currentType, true));
             }
 
-            // SearchEnd closes the loading form; the handler list keeps every form ever
-            // registered, as handlers are added but never removed.
+            // SearchEnd closes the loading form, whose thread then removes its handler.
             if (new_thread == true && SearchEnd != null)
             {
                 SearchEnd();
@@ -441,6 +466,7 @@ namespace EvnoRel.Controller
                 _treeTypeList.DragLeave -= new EventHandler(_treeTypeList_DragLeave);
                 _treeTypeList.DragOver -= new DragEventHandler(_treeTypeList_DragOver);
                 _treeTypeList.DragDrop -= new DragEventHandler(_treeTypeList_DragDrop);
+                _isHasEvent = true;
             }
             //如果是主面板数据拖拽
             else if (e.Data != null)
@@ -501,6 +527,8 @@ namespace EvnoRel.Controller
         /// <param name="e"></param>
         private void _treeTypeList_DragDrop(object sender, DragEventArgs e)
         {
+            // Node dragging comes back however the drop ends.
+            _treeTypeList.DragDropEnabled = true;
             if (e.Data == null)
             {
                 e.Effect = DragDropEffects.None;
@@ -509,6 +537,12 @@ namespace EvnoRel.Controller
 
             // The payload is read by the DragData type name, matching how the main panel packs it.
             DragData theData = (DragData)e.Data.GetData("EvnoRel.UserControls.DragData");
+            // Anything else, such as files, is not a note and is not taken.
+            if (theData == null)
+            {
+                e.Effect = DragDropEffects.None;
+                return;
+            }
 
             //获取源节点和目标节点
             Point p = _treeTypeList.PointToClient(new Point(e.X, e.Y));
@@ -547,7 +581,6 @@ namespace EvnoRel.Controller
             //修改信息的类型编号而已
             ApplicationDataModule.Instance.DataAccessModule.ModSingleInfoType(theData.InfoId, null, null, pasteType);
 
-            _treeTypeList.DragDropEnabled = true;
             // The drop handler is detached again so the next panel drag re-attaches it exactly
             // once.
             _treeTypeList.DragDrop -= new DragEventHandler(_treeTypeList_DragDrop);
@@ -664,6 +697,7 @@ namespace EvnoRel.Controller
                 if (r == true)
                 {
                     _treeTypeList.SelectedNode.Text = newTypeDesc;
+                    ((EntityInfoType)_treeTypeList.SelectedNode.Tag).TypeDesc = newTypeDesc;
                 }
             }
         }

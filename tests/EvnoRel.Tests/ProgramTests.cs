@@ -116,6 +116,7 @@ namespace EvnoRel.Tests
                     menu["tsmiAddType"].PerformClick();
                     Assert.Equal(3, tree.Nodes.Count);
                     Assert.Equal("Travel", db.GetTypeDesc("C"));
+                    string note = SqliteDataAccessTests.AddNote(db, "C", "trip", "c");
 
                     tree.SelectedNode = tree.Nodes[2];
                     Ui.WhenShown<FrmModType>(f => { Ui.Find<TextBox>(f, "tbNewType").Text = "Trips"; Ui.Click(f, "btnOK"); });
@@ -130,12 +131,61 @@ namespace EvnoRel.Tests
                     Assert.Same(tree.Nodes[0], trips.Parent);
                     Assert.Equal("Trips", db.GetTypeDesc("A01"));
                     Assert.Null(db.GetTypeDesc("C"));
+                    Assert.Equal("Work->Trips", db.GetSinInfo(note)["InfoTypeDesc"]);
+
+                    // Work, with Trips shown under it, goes under Home: Trips goes along.
+                    Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                    tree.DropNode(tree.Nodes[0], At(tree.Nodes[1], 0.5));
+                    Assert.Equal("B0101", db.GetSinInfo(note)["InfoType"]);
 
                     tree.SelectedNode = trips;
                     Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
                     menu["tsmiDelType"].PerformClick();
-                    Assert.Equal(0, tree.Nodes[0].Nodes.Count);
-                    Assert.Null(db.GetTypeDesc("A01"));
+                    Assert.Equal(0, tree.Nodes[0].Nodes[0].Nodes.Count);
+                    Assert.Null(db.GetTypeDesc("B0101"));
+                    frm.Close();
+                }
+            });
+        }
+
+        [Fact]
+        public void ANoteDroppedOnACategoryMovesThereAndOtherDataIsRefused()
+        {
+            SqliteDataAccess db = TestDb.Reset();
+            string t;
+            db.AddInfoType(null, "Work", true, out t);
+            db.AddInfoType(null, "Home", true, out t);
+            string note = SqliteDataAccessTests.AddNote(db, "A", "plan", "c");
+            WithSettings(() =>
+            {
+                using (FrmMain frm = new FrmMain())
+                {
+                    frm.Show();
+                    AdvTree tree = Ui.Find<AdvTree>(frm, "treeTypeList");
+                    System.Drawing.Point home = tree.PointToScreen(At(tree.Nodes[1], 0.5));
+                    DragData dragged = new DragData();
+                    dragged.InfoId = note;
+                    dragged.Title = "plan";
+                    dragged.InfoType = "A";
+                    dragged.TypeEntireDesc = "Work";
+                    Action<string, IDataObject> drag = (step, data) => typeof(Control).GetMethod(step, BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tree, new object[] { new DragEventArgs(data, 0, home.X, home.Y, DragDropEffects.Move, DragDropEffects.None) });
+
+                    // Files dropped on a category are not taken, and nodes can be dragged again.
+                    DataObject files = new DataObject(DataFormats.FileDrop, new[] { "/tmp/a.txt" });
+                    drag("OnDragEnter", files);
+                    drag("OnDragDrop", files);
+                    Assert.True(tree.DragDropEnabled);
+
+                    // A note passes over the tree, a category is dragged, then the note is dropped.
+                    drag("OnDragEnter", new DataObject(dragged));
+                    drag("OnDragLeave", null);
+                    drag("OnDragEnter", new DataObject(tree.Nodes[0]));
+                    drag("OnDragEnter", new DataObject(dragged));
+                    Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
+                    drag("OnDragDrop", new DataObject(dragged));
+                    Assert.Equal("B", db.GetSinInfo(note)["InfoType"]);
+                    Assert.True(tree.DragDropEnabled);
                     frm.Close();
                 }
             });
