@@ -20,6 +20,7 @@ namespace EvnoRel.NotifyControls
         {
             FrmSetCourseTimetable frmSetCourse = new FrmSetCourseTimetable(null);
             frmSetCourse.ShowDialog();
+            frmSetCourse.Dispose();
         }
 
         private void btnAddNotice_Click(object sender, EventArgs e)
@@ -30,6 +31,7 @@ namespace EvnoRel.NotifyControls
             {
                 DataBind();
             }
+            frmModifyEvent.Dispose();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -165,11 +167,10 @@ namespace EvnoRel.NotifyControls
 
         private void dgvxUserEvent_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            DataTable dtEvent = (DataTable)dgvxUserEvent.DataSource;
             DataGridViewRow row = dgvxUserEvent.Rows[e.RowIndex];
-            // The status is read from the DataTable by row index, so this holds only while the
-            // grid stays unsorted and rows line up one-to-one with the table.
-            string eventStatus = dtEvent.Rows[e.RowIndex]["EventStatus"].ToString();
+            // The status is read from the row's own data, which a sorted grid shows in another
+            // order than the table's.
+            string eventStatus = ((DataRowView)row.DataBoundItem)["EventStatus"].ToString();
             if (eventStatus == "7")//已停止
             {
                 row.DefaultCellStyle.BackColor = Color.FromArgb(228, 120, 51);
@@ -195,7 +196,8 @@ namespace EvnoRel.NotifyControls
             {
                 return;
             }
-            DataTable dtEvent = (DataTable)dgvxUserEvent.DataSource;
+            // The event behind the clicked row, whatever order the grid is sorted in.
+            DataRow theEvent = ((DataRowView)dgvxUserEvent.Rows[e.RowIndex].DataBoundItem).Row;
             // Detail and Delete are matched by DisplayIndex rather than column index, so
             // reordering the columns in the designer changes which link deletes; Delete is 9 and
             // Detail is 8 in the designer order.
@@ -203,11 +205,12 @@ namespace EvnoRel.NotifyControls
             {
                 FrmMessageBoxWithResult msgbox = new FrmMessageBoxWithResult("确认删除信息", "确实要删除该条信息吗？");
                 DialogResult result = msgbox.ShowDialog();
+                msgbox.Dispose();
                 if (result == DialogResult.OK)
                 {
                     
                     NotifyDataAccess access = new NotifyDataAccess();
-                    access.DelUserEvent(dtEvent.Rows[e.RowIndex]["EventId"].ToString());
+                    access.DelUserEvent(theEvent["EventId"].ToString());
                     // Reloading replaces the DataSource, so the row indexes above refer to fresh
                     // data afterwards.
                     DataBind();
@@ -215,7 +218,7 @@ namespace EvnoRel.NotifyControls
             }
             else if (dgvxUserEvent.Columns[e.ColumnIndex].DisplayIndex == 8)//如果点击查看详细
             {
-                string eventStatus = dtEvent.Rows[e.RowIndex]["EventStatus"].ToString();
+                string eventStatus = theEvent["EventStatus"].ToString();
                 string msgType = "Modify";
                 // Stopped events (status 7) open read-only; other states open for editing, and the
                 // current status is passed along.
@@ -223,11 +226,12 @@ namespace EvnoRel.NotifyControls
                 {
                     msgType = "OnlyDisplay";
                 }
-                FrmModifyEvent frmModifyEvent = new FrmModifyEvent(msgType,dtEvent.Rows[e.RowIndex]["EventId"].ToString(),eventStatus);
+                FrmModifyEvent frmModifyEvent = new FrmModifyEvent(msgType,theEvent["EventId"].ToString(),eventStatus);
                 if (frmModifyEvent.ShowDialog() == DialogResult.OK)
                 {
                     DataBind();
                 }
+                frmModifyEvent.Dispose();
             }
         }
 

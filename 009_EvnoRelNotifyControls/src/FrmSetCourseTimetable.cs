@@ -504,14 +504,20 @@ namespace EvnoRel.NotifyControls
             }
         }
 
+        /// <summary>
+        /// An edit waits for its row's own RowValidating, which comes after that row's RowLeave,
+        /// so a validation of an earlier row cannot let it be saved.
+        /// </summary>
         private void dgvxCourse_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             _ifCourseChanged = true;
+            _ifCourseValidated = false;
         }
 
         private void dgvxTerm_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             _ifTermChanged = true;
+            _ifTermValidated = false;
         }
 
         /// <summary>
@@ -521,6 +527,7 @@ namespace EvnoRel.NotifyControls
         private void dgvxCourseTimetable_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             _ifCourseTimetableChanged = true;
+            _ifCourseTimetableValidated = false;
             if (dgvxCourseTimetable.Columns[e.ColumnIndex].DisplayIndex == 1)
             {
                 //管理选择列表
@@ -568,8 +575,8 @@ namespace EvnoRel.NotifyControls
 
         /// <summary>
         /// Writes a grid's table to the database when the user leaves a row, but only if something
-        /// changed and the last RowValidating of that grid passed. The grid is identified by its
-        /// designer Name.
+        /// changed and RowValidating of that grid passed after the last edit. The grid is
+        /// identified by its designer Name.
         /// </summary>
         private void dgvx_RowLeave(object sender, DataGridViewCellEventArgs e)
         {
@@ -696,7 +703,7 @@ namespace EvnoRel.NotifyControls
                 // The new-row placeholder has no data row behind it, so it starts with no value.
                 if (iRow < _dtCourseTimetable.Rows.Count)
                 {
-                    iniValue = _dtCourseTimetable.Rows[iRow][iCol].ToString();
+                    iniValue = dgvxCourseTimetable.Rows[iRow].Cells[iCol].Value.ToString();
                 }
 
                 ComboBoxEx cbbx = null;
@@ -793,11 +800,11 @@ namespace EvnoRel.NotifyControls
 
                 //重复验证
                 bool result = false;
-                // The duplicate scan treats a data-table row index as the grid row index, so it
-                // relies on the grid not being re-sorted.
+                // The scan skips the row's own data, which a sorted grid shows at another index
+                // than the table's.
                 for (int i = 0; i < _dtCourse.Rows.Count; i++)
                 {
-                    if (i == e.RowIndex)
+                    if (_dtCourse.Rows[i] == ((DataRowView)dgvxCourse.Rows[e.RowIndex].DataBoundItem).Row)
                         continue;
                     if (_dtCourse.Rows[i]["CourseCode"].ToString() == code)
                     {
@@ -891,7 +898,7 @@ namespace EvnoRel.NotifyControls
                 bool result = false;
                 for (int i = 0; i < _dtTerm.Rows.Count; i++)
                 {
-                    if (i == e.RowIndex)
+                    if (_dtTerm.Rows[i] == ((DataRowView)dgvxTerm.Rows[e.RowIndex].DataBoundItem).Row)
                         continue;
                     if (_dtTerm.Rows[i]["TermName"].ToString() == code)
                     {
@@ -1169,14 +1176,15 @@ namespace EvnoRel.NotifyControls
         }
 
         /// <summary>
-        /// Copies the picked value into the grid cell under the combo. The index is -1 while a new
-        /// data source is being bound, and that case is skipped so the cell is not overwritten.
+        /// Copies the value the user picked into the grid cell under the combo. Binding a new
+        /// data source selects its first item, and CellClick then shows the cell's value, while
+        /// the grid has the focus: those changes are skipped so the cell is not overwritten.
         /// </summary>
         void cbbx_SelectedIndexChanged(object sender, EventArgs e)
         {
             ComboBoxEx cbbx = (ComboBoxEx)sender;
 
-            if (cbbx.SelectedIndex < 0)
+            if (cbbx.SelectedIndex < 0 || !cbbx.Focused)
                 return;
             if (dgvxCourseTimetable.CurrentCell != null)
             {

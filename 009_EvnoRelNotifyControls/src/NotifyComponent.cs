@@ -19,11 +19,14 @@ namespace EvnoRel.NotifyControls
         private int _innerInterval;
         //最近弹出过的元素
         private List<string> _gapHistory;//EventListTitle,EventId,Month,Day,Hour,Minite
+        //创建本组件的（主窗口的）线程，打开的窗体属于它
+        private SynchronizationContext _uiContext;
 
         public NotifyComponent()
         {
             _innerInterval = 0;
             _gapHistory = new List<string>();
+            _uiContext = SynchronizationContext.Current;
         }
 
         /// <summary>
@@ -33,27 +36,31 @@ namespace EvnoRel.NotifyControls
         {
             //数据查询线程
             Thread th = new Thread(new ThreadStart(this.SafelyUpdate));
-            // Every call starts a new thread, so scans can overlap; _innerInterval and _gapHistory
-            // are not locked.
+            // Every call starts a new thread, so the threads take turns on _innerInterval and
+            // _gapHistory; they do not keep the program from ending.
+            th.IsBackground = true;
             th.Start();
         }
         private void SafelyUpdate()
         {
-            // Only every tenth call does a scan; the other nine return after the increment.
-            _innerInterval++;
-            //每10次调用
-            if (_innerInterval == 10)
+            lock (_gapHistory)
             {
-                _innerInterval = 0;
+                // Only every tenth call does a scan; the other nine return after the increment.
+                _innerInterval++;
+                //每10次调用
+                if (_innerInterval == 10)
+                {
+                    _innerInterval = 0;
 
-                //获取有效事件列表
-                NotifyDataAccess nda = new NotifyDataAccess();
-                DataTable datasource = nda.GetAllValidUserEvent();
-                
-                // An empty or null result skips Notify, so no status or time updates are written
-                // on that pass.
-                if (datasource == null || datasource.Rows.Count == 0)return;
-                this.Notify(nda, datasource);
+                    //获取有效事件列表
+                    NotifyDataAccess nda = new NotifyDataAccess();
+                    DataTable datasource = nda.GetAllValidUserEvent();
+
+                    // An empty or null result skips Notify, so no status or time updates are written
+                    // on that pass.
+                    if (datasource == null || datasource.Rows.Count == 0)return;
+                    this.Notify(nda, datasource);
+                }
             }
         }
 
@@ -242,7 +249,7 @@ namespace EvnoRel.NotifyControls
                                 dtEventGap = lunarCalendar.AddDays(dtEventGap, notifyArr[l][1]);
                                 dtEventGap = lunarCalendar.AddHours(dtEventGap, notifyArr[l][2]);
                                 dtEventGap = lunarCalendar.AddMinutes(dtEventGap, notifyArr[l][3]);
-                                string t_gap = gap + "|" + notifyArr[l][0].ToString() + notifyArr[l][1].ToString() + notifyArr[l][2].ToString() + notifyArr[l][3].ToString();//检查以增加历史
+                                string t_gap = gap + "|" + string.Join("|", notifyArr[l]);//检查以增加历史
                                 if (!_gapHistory.Contains(t_gap))
                                 {
                                     // A notice may fire up to a tenth of its lead time early, at
@@ -322,9 +329,12 @@ namespace EvnoRel.NotifyControls
                             {//课程表的话以星期几为时间片，但是要求第一个数字比重要大于其它的数
                                 string allWeekTimetable = datasource.Rows[i]["InnerTWeek"].ToString();
                                 arrWeekTimetable = allWeekTimetable.Split(',');
-                                // arrWeekTimetable holds week numbers; the offset is counted from
-                                // the first entry, so k past the last entry throws.
-                                dtEventTimeTemp = dtEventTimeTemp.AddDays(7 * (int.Parse(arrWeekTimetable[k]) - int.Parse(arrWeekTimetable[0])));
+                                // arrWeekTimetable holds week numbers; the search ends with the
+                                // last of them, whatever the loop count. The offset is counted
+                                // from the first entry, so it is added to the first session
+                                // (EventTime), not to the last past one.
+                                if (k >= arrWeekTimetable.Length) break;
+                                dtEventTimeTemp = dtEventTime.AddDays(7 * (int.Parse(arrWeekTimetable[k]) - int.Parse(arrWeekTimetable[0])));
                             }
                             string eventStr = dtEventTimeTemp.ToString("yyyy-MM-dd HH:mm:ss");
                             string gap = eventId + "|" + eventStr;
@@ -354,7 +364,7 @@ namespace EvnoRel.NotifyControls
                                 dtEventGap = dtEventGap.AddDays(notifyArr[n][1]);
                                 dtEventGap = dtEventGap.AddHours(notifyArr[n][2]);
                                 dtEventGap = dtEventGap.AddMinutes(notifyArr[n][3]);
-                                string t_gap = gap + "|" + notifyArr[n][0].ToString() + notifyArr[n][1].ToString() + notifyArr[n][2].ToString() + notifyArr[n][3].ToString();//检查以增加历史
+                                string t_gap = gap + "|" + string.Join("|", notifyArr[n]);//检查以增加历史
                                 if (!_gapHistory.Contains(t_gap))
                                 {
                                     maxGap_extra_s = (notifyArr[n][0] * 30 * 86400 + notifyArr[n][1] * 86400 + notifyArr[n][2] * 3600 + notifyArr[n][3] * 60) / 10;
@@ -454,17 +464,25 @@ namespace EvnoRel.NotifyControls
         private bool CheckExistPopWindow(string eventId)
         {
             bool b = false;
-            foreach (Form f in Application.OpenForms)
+            // The open forms belong to the main window's thread, so the scan thread reads them there.
+            SendOrPostCallback check = delegate
             {
-                if (f.Name == "FrmNotify")
+                foreach (Form f in Application.OpenForms)
                 {
-                    if (((FrmNotify)f).EventId == eventId)
+                    if (f.Name == "FrmNotify")
                     {
-                        b = true;
-                        break;
+                        if (((FrmNotify)f).EventId == eventId)
+                        {
+                            b = true;
+                            break;
+                        }
                     }
                 }
-            }
+            };
+            if (_uiContext != null)
+                _uiContext.Send(check, null);
+            else
+                check(null);
             return b;
         }
     }

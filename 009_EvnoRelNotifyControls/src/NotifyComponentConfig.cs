@@ -10,6 +10,8 @@ namespace EvnoRel.NotifyControls
     {
         private static NotifyComponentConfig _instance;
 
+        private static readonly object _instanceLock = new object();
+
         private Queue _queueWaitForPop;
 
         private NotifyComponentConfig()
@@ -22,9 +24,13 @@ namespace EvnoRel.NotifyControls
         public static NotifyComponentConfig Instance
         {
             get {
-                if (_instance == null)
+                // The scan threads and the main window's timer may ask for it first at once.
+                lock (_instanceLock)
                 {
-                    _instance = new NotifyComponentConfig();
+                    if (_instance == null)
+                    {
+                        _instance = new NotifyComponentConfig();
+                    }
                 }
                 return _instance;
             }
@@ -44,10 +50,14 @@ namespace EvnoRel.NotifyControls
         public PopWindowInfo OutQueue()
         {
             // Dequeue throws on an empty queue; this check makes an empty line return null
-            // instead.
-            if (_queueWaitForPop.Count > 0)
+            // instead. Check and dequeue hold the queue's lock together, so another caller
+            // cannot take the last item in between.
+            lock (_queueWaitForPop.SyncRoot)
             {
-                return _queueWaitForPop.Dequeue() as PopWindowInfo;
+                if (_queueWaitForPop.Count > 0)
+                {
+                    return _queueWaitForPop.Dequeue() as PopWindowInfo;
+                }
             }
             return null;
         }

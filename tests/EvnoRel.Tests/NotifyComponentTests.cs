@@ -128,6 +128,26 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
+        public void ACourseGoesOnFromTheWeekAfterItsLastPastSession()
+        {
+            TestDb.Reset();
+            Drain();
+            // weeks 1, 2 and 5; week 2 is past and stored as the last session; the loop count is
+            // more than the weeks listed
+            DateTime week5 = DateTime.Now.AddHours(1);
+            AddEvent("course", "1", week5.AddDays(-28), 5, "0,0,7,0,0", false, "2");
+            TestDb.Execute("Update UserEvent Set LastEventTime='" + week5.AddDays(-21).ToString(Format) + "'");
+            TestDb.Execute("Insert Into Course Values('C1','Math');Insert Into Term Values('T1','" + week5.AddDays(-28).Date.ToString(Format) + "');" +
+                "Insert Into CourseTimetable(EventId,CourseCode,TermName,TWeek,InnerTWeek,TWeekDay,TOrder,CourseStartTime,CourseEntTime,Location)" +
+                " Values('course','C1','T1','1-2,5','1,2,5',3,'1-2','2000-01-01 08:00:00','2000-01-01 09:40:00','R101')");
+            Scan(new NotifyComponent(), () => Convert.ToDateTime(TestDb.Scalar("Select LastNotifyTime From UserEvent")).Year > 2000);
+            PopWindowInfo pwi = NotifyComponentConfig.Instance.OutQueue();
+            Assert.NotNull(pwi);
+            Assert.Equal(week5.ToString(Format), pwi.LastEventTime.ToString(Format));
+            Assert.Equal("5", pwi.CourseTimetableArr[2]);
+        }
+
+        [Fact]
         public void AcknowledgingAPopUpRecordsTheFeedback()
         {
             TestDb.Reset();
@@ -275,8 +295,39 @@ namespace EvnoRel.Tests
                 Type(courses, "Physics");
                 MoveTo(courses, courses.NewRowIndex, "CourseCode");
                 MoveTo(courses, 0, "CourseCode");
+                Assert.Equal("PHY1=Physics", Courses());
+
+                // after that valid row, a new one with no name is held and not stored
+                MoveTo(courses, courses.NewRowIndex, "CourseCode");
+                Type(courses, "PHY2");
+                MoveTo(courses, 0, "CourseCode");
+                Assert.Equal("课程名称不能为空！", courses.Rows[1].ErrorText);
             }
             Assert.Equal("PHY1=Physics", Courses());
+        }
+
+        [Fact]
+        public void ASortedCourseGridTellsARowFromItsDuplicates()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into Course Values('ENG201','English');Insert Into Course Values('MATH101','Math')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                DataGridView courses = Ui.Find<DataGridView>(frm, "dgvxCourse");
+                courses.Sort(courses.Columns["CourseCode"], System.ComponentModel.ListSortDirection.Descending);
+                MoveTo(courses, 0, "CourseName");
+                Type(courses, "Maths");
+                MoveTo(courses, 1, "CourseName");
+                Assert.Equal(1, courses.CurrentCellAddress.Y);
+                MoveTo(courses, 0, "CourseName");
+                Assert.Equal("ENG201=English,MATH101=Maths", Courses());
+
+                courses.CurrentCell = courses.Rows[0].Cells["CourseCode"];
+                Type(courses, "ENG201");
+                MoveTo(courses, 1, "CourseName");
+                Assert.Equal("课程代码不能重复！", courses.Rows[0].ErrorText);
+            }
         }
 
         [Fact]
@@ -311,7 +362,10 @@ namespace EvnoRel.Tests
                 frm.Show();
                 DataGridView grid = Ui.Find<DataGridView>(frm, "dgvxUserEvent");
                 Assert.Equal(2, grid.Rows.Count);
-                int row = ((DataTable)grid.DataSource).Rows[0]["EventId"].ToString() == "drop" ? 0 : 1;
+                // sorted by title, the other way round from the stored order
+                grid.Sort(grid.Columns["EventTitle"], System.ComponentModel.ListSortDirection.Descending);
+                int row = grid.Rows[0].Cells["EventTitle"].Value.ToString() == "title drop" ? 0 : 1;
+                Assert.NotEqual(((DataTable)grid.DataSource).Rows[row]["EventId"], "drop");
                 Ui.Answer<FrmMessageBoxWithResult>(DialogResult.OK);
                 Ui.Call(frm, "dgvxUserEvent_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["Delete"].Index, row));
                 Assert.Single(grid.Rows);
