@@ -197,8 +197,9 @@ namespace EvnoRel.ACDataProvider
         /// <param name="newType">新类别代码。</param>
         public bool AddInfoType(string parentType, string typeDesc, bool isBaseType, out string newType)
         {
-            string sql = "Select Count(*) From Info_Type Where TypeDesc=@TypeDesc and InfoType Like @ParentType + '__' ";
-            OleDbParameter[] parms = new OleDbParameter[] { NewParam("@TypeDesc", typeDesc), NewParam("@ParentType", parentType) };
+            string sql = "Select Count(*) From Info_Type Where TypeDesc=@TypeDesc and InfoType Like @Siblings ";
+            // 根类别代码为一个字符，子类别代码为父类别代码加两个字符
+            OleDbParameter[] parms = new OleDbParameter[] { NewParam("@TypeDesc", typeDesc), NewParam("@Siblings", parentType == null ? "_" : parentType + "__") };
             //查询相同父节点下是否有相同的类别名称
             if (Convert.ToInt32(SqlHelper.ExecuteScalar(sql, parms)) == 1)
             {
@@ -315,6 +316,9 @@ namespace EvnoRel.ACDataProvider
             //修改父类别为非基类
             sql = "Update Info_Type Set IsBaseType=0 Where InfoType=@InfoType";
             SqlHelper.ExecuteNonQuery(sql, new OleDbParameter[] { NewParam("@InfoType", newParentInfoType) });
+            //没有其他子类别的旧父类别改为基类
+            if (oldParentHasNotChild)
+                SqlHelper.ExecuteNonQuery("Update Info_Type Set IsBaseType=1 Where InfoType=@InfoType", new OleDbParameter[] { NewParam("@InfoType", oldParentInfoType) });
             //修改资料里的类别代码、类别描述
             sql = "Update Info Set InfoType=@NewInfoType+Mid(InfoType,{0},Len(InfoType)-{1}),InfoTypeDesc=@NewTypeDesc+Mid(InfoTypeDesc,{2},Len(InfoTypeDesc)-{3}) Where InfoType Like @OldInfoType + '%' ";
             sql = string.Format(sql, oldInfoType.Length + 1, oldInfoType.Length,

@@ -27,7 +27,7 @@ namespace EvnoRel.DataAcquisition
             _inputDataType = DataFormat.Unchecked;
             // Captures only absolute http image sources in the named group Img; https and relative
             // sources stay in the surrounding text.
-            _pattern = @"(\<img.+src\s*=\s*['""]?(?<Img>http://[^\s'""]+)['""]?[^\>]*\>)";
+            _pattern = @"(\<img[^\>]+src\s*=\s*['""]?(?<Img>http://[^\s'""]+)['""]?[^\>]*\>)";
         }
         #endregion
 
@@ -81,6 +81,7 @@ namespace EvnoRel.DataAcquisition
                     this._inputDataType = DataFormat.Text;
                     TextData = clipObject.Content;
                     Text = clipObject.Content;
+                    Rtf = ConvertTextToRTF(clipObject.Content);
                     ProcessFormat = ProcessText;
                     break;
                 // Text and Rtf are not set here; ProcessRtf fills them after pasting.
@@ -99,9 +100,9 @@ namespace EvnoRel.DataAcquisition
                     ProcessFormat = ProcessHtml2;
                     break;
                 default:
-                    // ProcessFormat is left as it was, so a later ProcessClipboardData still runs
-                    // the previous format's handler.
+                    // No handler, so a later ProcessClipboardData pastes nothing.
                     this._inputDataType = DataFormat.Unknown;
+                    ProcessFormat = null;
                     break;
             }
 
@@ -123,8 +124,8 @@ namespace EvnoRel.DataAcquisition
         #region private implementation of IDataAcquirable member
 
         /// <summary>
-        /// Strips tags first, then decodes a few entities; "&amp;amp;" is decoded before
-        /// "&amp;lt;", so "&amp;amp;lt;" ends up as "&lt;".
+        /// Strips tags first, then decodes a few entities; "&amp;amp;" is decoded last, so
+        /// "&amp;amp;lt;" ends up as the text "&amp;lt;".
         /// </summary>
         private string RemoveHtml(string html)
         {
@@ -133,13 +134,13 @@ namespace EvnoRel.DataAcquisition
             Regex regex = new Regex(@"<[^>]+>|</[^>]+>", RegexOptions.Compiled | RegexOptions.IgnoreCase);
             str = regex.Replace(str, string.Empty);
             str = str.Replace("&nbsp;", " ");
-            str = str.Replace("&amp;", "&");
             str = str.Replace("&shy;", "\u00AD");
             str = str.Replace("&#160;", " ");
             str = str.Replace("&#173;", "\u00AD");
             str = str.Replace("&bull;", "•");
             str = str.Replace("&lt;", "<");
             str = str.Replace("&gt;", ">");
+            str = str.Replace("&amp;", "&");
             return str.Trim();
         }
 

@@ -123,11 +123,11 @@ namespace EvnoRel.Indexer
             CheckIndexDir();
             try
             {
-                // APPEND opens an existing index. Any failure, such as no index in the folder yet,
-                // falls back to creating a new empty index there.
+                // APPEND opens an existing index. Only when there is no index in the folder yet is a
+                // new empty one created there; any other failure reaches the caller.
                 _writer = OpenWriter(OpenMode.APPEND);
             }
-            catch
+            catch (IndexNotFoundException)
             {
                 _writer = OpenWriter(OpenMode.CREATE);
             }
@@ -141,6 +141,7 @@ namespace EvnoRel.Indexer
             _writer = OpenWriter(OpenMode.CREATE);
             _writer.ForceMerge(1);
             _writer.Dispose();
+            _writer = null;
         }
 
         /// <summary>
@@ -200,6 +201,7 @@ namespace EvnoRel.Indexer
         {
             // Skips the segment merge so that intermediate batches close quickly.
             _writer.Dispose();
+            _writer = null;
         }
 
         public static void Close()
@@ -208,6 +210,7 @@ namespace EvnoRel.Indexer
             // end.
             _writer.ForceMerge(1);
             _writer.Dispose();
+            _writer = null;
         }
 
         public static List<String> SplitKeyWords(string keywords, Analyzer analyzer)

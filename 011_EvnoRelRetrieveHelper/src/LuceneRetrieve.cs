@@ -50,87 +50,94 @@ namespace EvnoRel.RetrieveHelper
             //创建检索器
             IndexReader reader = DirectoryReader.Open(FSDirectory.Open(EvnoRel.Indexer.Index.IndexDir));
             IndexSearcher searcher = new IndexSearcher(reader);
-
-            //创加查询条件
-            string[] fields = { "InfoAuthor", "Content", "InfoTitle", "InfoRemark" };
-
-            Occur[] clauses = { Occur.SHOULD, Occur.SHOULD, Occur.SHOULD, Occur.SHOULD };
-            BooleanQuery optionQuery = new BooleanQuery();
-
-            // 关键词分词：每个关键词切成词，每个词都须匹配（不分词时一个关键词里的词任一匹配即可）
-            if (ifKeywordSplit)
+            // The reader is closed however the search ends, a query the parser refuses included.
+            try
             {
-                List<string> words = new List<string>();
-                foreach (string keyword in keywords)
+
+                //创加查询条件
+                string[] fields = { "InfoAuthor", "Content", "InfoTitle", "InfoRemark" };
+
+                Occur[] clauses = { Occur.SHOULD, Occur.SHOULD, Occur.SHOULD, Occur.SHOULD };
+                BooleanQuery optionQuery = new BooleanQuery();
+
+                // 关键词分词：每个关键词切成词，每个词都须匹配（不分词时一个关键词里的词任一匹配即可）
+                if (ifKeywordSplit)
                 {
-                    if (!String.IsNullOrEmpty(keyword))
-                        words.AddRange(EvnoRel.Indexer.Index.SplitKeyWords(keyword, new PanGuAnalyzer(true)));
+                    List<string> words = new List<string>();
+                    foreach (string keyword in keywords)
+                    {
+                        if (!String.IsNullOrEmpty(keyword))
+                            words.AddRange(EvnoRel.Indexer.Index.SplitKeyWords(keyword, new PanGuAnalyzer(true)));
+                    }
+                    keywords = words;
                 }
-                keywords = words;
-            }
 
-            for (int i = 0; i < keywords.Count; i++)
-            {
-                if (!String.IsNullOrEmpty(keywords[i]))
+                for (int i = 0; i < keywords.Count; i++)
                 {
-                    // The same keyword is repeated once per field because
-                    // MultiFieldQueryParser.Parse takes one query string for each field.
-                    string[] querys = { keywords[i], keywords[i], keywords[i], keywords[i] };
-                    Query query = MultiFieldQueryParser.Parse(LuceneVersion.LUCENE_48, querys, fields, clauses, new PanGuAnalyzer(true));
-                    // Each keyword clause is MUST, so a hit has to match every keyword, while
-                    // within one keyword any of the four fields may match.
-                    optionQuery.Add(query, Occur.MUST);
+                    if (!String.IsNullOrEmpty(keywords[i]))
+                    {
+                        // The same keyword is repeated once per field because
+                        // MultiFieldQueryParser.Parse takes one query string for each field.
+                        string[] querys = { keywords[i], keywords[i], keywords[i], keywords[i] };
+                        Query query = MultiFieldQueryParser.Parse(LuceneVersion.LUCENE_48, querys, fields, clauses, new PanGuAnalyzer(true));
+                        // Each keyword clause is MUST, so a hit has to match every keyword, while
+                        // within one keyword any of the four fields may match.
+                        optionQuery.Add(query, Occur.MUST);
+                    }
                 }
-            }
 
 
-            // Sorts on the stored text of EmbodyTime, descending, so newest first only holds while
-            // the indexed text orders like the date it stands for.
-            SortField field = new SortField("EmbodyTime", SortFieldType.STRING, true);
-            Sort sort = new Sort(field);
-            TopDocs hits = searcher.Search(optionQuery, null, Math.Max(1, reader.MaxDoc), sort);
+                // Sorts on the stored text of EmbodyTime, descending, so newest first only holds while
+                // the indexed text orders like the date it stands for.
+                SortField field = new SortField("EmbodyTime", SortFieldType.STRING, true);
+                Sort sort = new Sort(field);
+                TopDocs hits = searcher.Search(optionQuery, null, Math.Max(1, reader.MaxDoc), sort);
 
-            int count = hits.ScoreDocs.Length;
-            if (workTable == null)
-            {
-                // Only builds a fresh table when none is passed; an existing table is extended in
-                // place and must keep this column order.
-                workTable = GetTableHeader();
-            }
-            for (int i = 0; i < count; i++)
-            {
-                try
+                int count = hits.ScoreDocs.Length;
+                if (workTable == null)
                 {
-                    DataRow dataRow = workTable.NewRow();
-                    Document doc = searcher.Doc(hits.ScoreDocs[i].Doc);
-                    // Assigning index strings into typed columns relies on DataRow conversion; a
-                    // value that fails to convert throws here and the hit is skipped.
-                    dataRow[0] = doc.Get("InfoId");
-                    dataRow[1] = doc.Get("InfoTitle");
-                    dataRow[2] = doc.Get("ContentAbstract");
-                    dataRow[3] = doc.Get("InfoType");
-                    dataRow[4] = doc.Get("InfoTypeDesc");
-                    dataRow[5] = doc.Get("InfoAuthor");
-                    dataRow[6] = doc.Get("AuthorAge");
-                    // Column 7 takes the stored InfoRemarkAbstract field, the remark shown in the
-                    // list, not the InfoRemark field that is searched.
-                    dataRow[7] = doc.Get("InfoRemarkAbstract");
-                    dataRow[8] = doc.Get("EmbodyTime");
-                    dataRow[9] = doc.Get("InfoStatus");
-
-                    workTable.Rows.Add(dataRow);
+                    // Only builds a fresh table when none is passed; an existing table is extended in
+                    // place and must keep this column order.
+                    workTable = GetTableHeader();
                 }
-                catch (Exception exp)
+                for (int i = 0; i < count; i++)
                 {
-                    // A row that cannot be loaded or added is logged and dropped, so the result
-                    // can hold fewer rows than there are hits.
-                    ApplicationDataModule.Instance.LogModule.AddLog("全文检索函数","3","出现异常",exp.ToString());
+                    try
+                    {
+                        DataRow dataRow = workTable.NewRow();
+                        Document doc = searcher.Doc(hits.ScoreDocs[i].Doc);
+                        // Assigning index strings into typed columns relies on DataRow conversion; a
+                        // value that fails to convert throws here and the hit is skipped.
+                        dataRow[0] = doc.Get("InfoId");
+                        dataRow[1] = doc.Get("InfoTitle");
+                        dataRow[2] = doc.Get("ContentAbstract");
+                        dataRow[3] = doc.Get("InfoType");
+                        dataRow[4] = doc.Get("InfoTypeDesc");
+                        dataRow[5] = doc.Get("InfoAuthor");
+                        dataRow[6] = doc.Get("AuthorAge");
+                        // Column 7 takes the stored InfoRemarkAbstract field, the remark shown in the
+                        // list, not the InfoRemark field that is searched.
+                        dataRow[7] = doc.Get("InfoRemarkAbstract");
+                        dataRow[8] = doc.Get("EmbodyTime");
+                        dataRow[9] = doc.Get("InfoStatus");
+
+                        workTable.Rows.Add(dataRow);
+                    }
+                    catch (Exception exp)
+                    {
+                        // A row that cannot be loaded or added is logged and dropped, so the result
+                        // can hold fewer rows than there are hits.
+                        ApplicationDataModule.Instance.LogModule.AddLog("全文检索函数","3","出现异常",exp.ToString());
                     
+                    }
+                    finally { }
                 }
-                finally { }
+                return workTable;
             }
-            reader.Dispose();
-            return workTable;
+            finally
+            {
+                reader.Dispose();
+            }
         }
     }
 }

@@ -118,13 +118,12 @@ namespace EvnoRel.SqliteDataProvider
         public bool AddInfoType(string parentType, string typeDesc, bool isBaseType, out string newType)
         {
             // 判断是否已有此类别
-            string sql = "Select Count(*) From Info_Type Where TypeDesc=@TypeDesc and InfoType Like @ParentType || '__' ";
-            // A description counts as a duplicate only among the siblings under the same parent. A
-            // null parent matches the empty string, so the pattern '__' covers two-character
-            // codes.
+            string sql = "Select Count(*) From Info_Type Where TypeDesc=@TypeDesc and InfoType Like @Siblings ";
+            // A description counts as a duplicate only among the siblings under the same parent:
+            // the parent's code and two characters, or one character for a root category.
             if (Convert.ToInt32(SqliteHelper.ExecuteScalar(sql,
                 new SQLiteParameter("@TypeDesc", typeDesc ?? string.Empty),
-                new SQLiteParameter("@ParentType", parentType ?? string.Empty))) == 1)
+                new SQLiteParameter("@Siblings", parentType == null ? "_" : parentType + "__"))) == 1)
             {
                 newType = null;
                 return false;

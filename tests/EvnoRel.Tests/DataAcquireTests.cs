@@ -45,6 +45,13 @@ namespace EvnoRel.Tests
             Assert.Equal("rich note", box.Text.Trim());
             Assert.Equal(box.Text, acquire.Text);
             Assert.Equal(box.Rtf, acquire.Rtf);
+
+            // plain text checked next by the same instance
+            Clipboard.SetDataObject(new DataObject(DataFormats.Text, "plain note"), true);
+            acquire.CheckDataFormat();
+            Assert.Equal("plain note", acquire.Text);
+            Assert.Contains("plain note", acquire.Rtf);
+            Assert.DoesNotContain("rich", acquire.Rtf);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using EvnoRel.Entity;
 using EvnoRel.Indexer;
 using EvnoRel.RetrieveHelper;
@@ -55,6 +56,12 @@ namespace EvnoRel.Tests
             Assert.Equal(new[] { "天气", "搜索引擎" }, Titles(lr.SearchLucene(null, false, new List<string> { "天气研究" })));
             Assert.Equal(new[] { "天气" }, Titles(lr.SearchLucene(null, true, new List<string> { "天气研究" })));
             Assert.Equal("remark", lr.SearchLucene(null, false, new List<string> { "北京" }).Rows[0]["InfoRemarkAbstract"]);
+
+            // a keyword the query parser refuses fails the search and leaves no file open
+            int open = Directory.GetFiles("/proc/self/fd").Length;
+            for (int i = 0; i < 10; i++)
+                Assert.ThrowsAny<Exception>(() => lr.SearchLucene(null, false, new List<string> { "研究(" }));
+            Assert.InRange(Directory.GetFiles("/proc/self/fd").Length, 0, open + 3);
         }
 
         [Fact]

@@ -27,6 +27,7 @@ namespace EvnoRel.Tests
             Assert.True(db.AddInfoType("A", "Plans", true, out a01));
             Assert.Equal(new[] { "A", "B", "A01" }, new[] { a, b, a01 });
             Assert.False(db.AddInfoType("A", "Plans", true, out dup));
+            Assert.False(db.AddInfoType(null, "Home", true, out dup));
             Assert.False(Convert.ToBoolean(db.GetInfoType(null).Rows[0]["IsBaseType"]));
             Assert.Equal("Work->Plans", db.GetTypeEntireDescr("A01", false));
             Assert.Equal("A02", db.GetNewInfoType("A"));
@@ -78,6 +79,7 @@ namespace EvnoRel.Tests
         public void NotesAreAddedModifiedDeletedAndCounted()
         {
             SqliteDataAccess db = TestDb.Reset();
+            Assert.Equal(0, db.GetTotalCount(null, null));
             string t;
             db.AddInfoType(null, "Work", true, out t);
             string id = AddNote(db, "A", "first", "content");
