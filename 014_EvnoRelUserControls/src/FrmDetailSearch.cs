@@ -295,10 +295,9 @@ namespace EvnoRel.UserControls
             else
             {
                 // A child's code is its parent's code plus two characters, so one level down adds
-                // exactly two to the length; the Contains test matches the parent code anywhere in
-                // the string, not only as a prefix.
+                // exactly two to the length and starts with the parent code.
                 info = dt.AsEnumerable().Where(t => t.Field<string>("InfoType").Length == parentType.Length + 2 &&
-                    t.Field<string>("InfoType").Contains(parentType)).Select(t =>
+                    t.Field<string>("InfoType").StartsWith(parentType)).Select(t =>
                      new EntityInfoType
                      {
                          InfoType = t.Field<string>("InfoType"),
@@ -389,9 +388,10 @@ namespace EvnoRel.UserControls
                     panelSelectedType.Controls.Add(sel);
                     sel.Width = 136;
                     sel.Height = 55;
-                    Point p = panelSelectedType.Location;
+                    // The block's position is inside the panel, from its top-left corner.
+                    Point p = Point.Empty;
                     // Blocks sit in a single row, 141 pixels apart (width 136 plus a 5-pixel gap),
-                    // offset 5 pixels; the third block starts at panel X + 2*141 + 5 = X + 287.
+                    // offset 5 pixels; the third block starts at X = 2*141 + 5 = 287.
                     sel.Location = new Point(p.X + (SearchTypes.Count - 1) * (sel.Width + 5) + 5, p.Y + 5);
                     sel.Name = "panel" + tagin[0];
 

@@ -291,6 +291,7 @@ namespace EvnoRel.UserControls
             {
                 FrmMessageBoxWithResult frm = new FrmMessageBoxWithResult("资料保存提示", "您已经修改了资料内容，需要保存吗？");
                 DialogResult result = frm.ShowDialog();
+                frm.Dispose();
 
                 if (result == DialogResult.OK)
                 {                    
@@ -389,11 +390,13 @@ namespace EvnoRel.UserControls
             {
                 FrmMessageBoxWithResult frm = new FrmMessageBoxWithResult("资料加密", "您需要对此资料加密吗?");                
                 DialogResult result = frm.ShowDialog();
+                frm.Dispose();
 
                 if (result == DialogResult.OK)
                 {
                     FrmMessageBoxInfo frmInfo = new FrmMessageBoxInfo("资料加密提示", "点击“保存”，资料将会加密！");
                     frmInfo.ShowDialog();
+                    frmInfo.Dispose();
 
                     // This only marks the row for encryption. Nothing is encrypted until the
                     // record is saved.
@@ -410,6 +413,7 @@ namespace EvnoRel.UserControls
                 FrmMessageBoxWithResult frm = new FrmMessageBoxWithResult("资料解密提示", "您需要对此资料解密吗?");
 
                 DialogResult result = frm.ShowDialog();
+                frm.Dispose();
                 if (result == DialogResult.OK)
                 {
                     // Decryption runs at once through the data layer. The row status and the
@@ -425,6 +429,7 @@ namespace EvnoRel.UserControls
 
                         FrmMessageBoxInfo frmInfo = new FrmMessageBoxInfo("资料解密提示", "点击“保存”，资料将会解密！");
                         frmInfo.ShowDialog();
+                        frmInfo.Dispose();
                     }
                 }
 

@@ -152,6 +152,7 @@ namespace EvnoRel.UserControls
             {
                 FrmMessageBoxError frm = new FrmMessageBoxError("输入错误", "类别不能为空！");
                 frm.ShowDialog();
+                frm.Dispose();
                 return;
             }
 

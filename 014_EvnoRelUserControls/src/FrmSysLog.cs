@@ -8,6 +8,11 @@ namespace EvnoRel.UserControls
 {
     public partial class FrmSysLog : DevComponents.DotNetBar.Office2007Form
     {
+        /// <summary>
+        /// 重要、严重日志的字体，所有单元格共用
+        /// </summary>
+        private static readonly Font _fontCustom = new Font ( "Courier New", 10, FontStyle.Bold );
+
         #region Constructor []
         public FrmSysLog ()
         {
@@ -118,16 +123,14 @@ namespace EvnoRel.UserControls
                     e.Value = "重要";
                     e.CellStyle.BackColor = Color.Yellow;
                     e.CellStyle.ForeColor = Color.White;
-                    Font fontCustom = new Font ( "Courier New", 10, FontStyle.Bold );   
-                    e.CellStyle.Font = fontCustom;
+                    e.CellStyle.Font = _fontCustom;
                 }
                 else if ( i == 3 )
                 {
                     e.Value = "严重";
                     e.CellStyle.BackColor = Color.Red;
                     e.CellStyle.ForeColor = Color.White;
-                    Font fontCustom = new Font ( "Courier New", 10, FontStyle.Bold );  
-                    e.CellStyle.Font = fontCustom;
+                    e.CellStyle.Font = _fontCustom;
                 }
             }
         }

@@ -177,7 +177,8 @@ namespace EvnoRel.UserControls
             // lblTotalPage back into numbers, so both must keep holding plain integers.
             lblCurrentPage.Text = pageIndex.ToString();
             lblTotalPage.Text = pageCount.ToString();
-            if (pageIndex == 1)
+            // With no records the page is 0, and there is no page before it either.
+            if (pageIndex <= 1)
             {
                 btnPrevious.Enabled = false;
             }
@@ -210,7 +211,8 @@ namespace EvnoRel.UserControls
         /// <param name="e"></param>
         private void btnLast_Click(object sender, EventArgs e)
         {
-            SearchInfo(int.Parse(lblTotalPage.Text), this.Params);
+            // With no records there are 0 pages, and page 1 is shown (empty).
+            SearchInfo(Math.Max(1, int.Parse(lblTotalPage.Text)), this.Params);
         }
         /// <summary>
         /// 上一页
@@ -237,7 +239,13 @@ namespace EvnoRel.UserControls
         /// <param name="e"></param>
         private void btnNavigate_Click(object sender, EventArgs e)
         {
-            SearchInfo(int.Parse(this.tbPage.Text), this.Params);
+            // A page number that is not a number is ignored; one out of range goes to the first or
+            // last page.
+            int pageIndex;
+            if (int.TryParse(this.tbPage.Text, out pageIndex))
+            {
+                SearchInfo(Math.Max(1, Math.Min(pageIndex, int.Parse(lblTotalPage.Text))), this.Params);
+            }
         }
         /// <summary>
         /// 弹出详情的form
@@ -509,7 +517,7 @@ namespace EvnoRel.UserControls
                     {
                         this.CurrentRowIndex = -1;
                     }
-                    OnUserSelectChange(UserCommandType.Del, CanEncrypt, AddNewInfo, DelInfo, EncryptInfo);
+                    OnUserSelectChange(UserCommandType.Del, this.CurrentRowIndex > -1, AddNewInfo, DelInfo, EncryptInfo);
                 }
             }
         }

@@ -71,6 +71,18 @@ namespace EvnoRel.Tests
                 Assert.Equal(5, grid.Rows.Count);
                 Assert.Equal("note4", Title(block, 0));
                 Assert.False(Ui.Find<Button>(block, "btnNext").Enabled);
+
+                // Go with the page after the last stays on the last; a page that is no number is ignored
+                Ui.Click(block, "btnNavigate");
+                Assert.Equal(5, grid.Rows.Count);
+                Ui.Find<TextBox>(block, "tbPage").Text = "x";
+                Ui.Click(block, "btnNavigate");
+                Assert.Equal("3", Label(block, "lblCurrentPage"));
+
+                // an empty category has no page before its first
+                block.SearchInfo(1, Category("A01"));
+                Assert.Equal("0", Label(block, "lblRecCount"));
+                Assert.False(Ui.Find<Button>(block, "btnPrevious").Enabled);
             }
         }
 
