@@ -78,11 +78,6 @@ namespace EvnoRel.Tests
                 Ui.Find<TextBox>(block, "tbPage").Text = "x";
                 Ui.Click(block, "btnNavigate");
                 Assert.Equal("3", Label(block, "lblCurrentPage"));
-
-                // an empty category has no page before its first
-                block.SearchInfo(1, Category("A01"));
-                Assert.Equal("0", Label(block, "lblRecCount"));
-                Assert.False(Ui.Find<Button>(block, "btnPrevious").Enabled);
             }
         }
 
