@@ -701,7 +701,7 @@ namespace EvnoRel.NotifyControls
 
                 string iniValue = "";
                 // The new-row placeholder has no data row behind it, so it starts with no value.
-                if (iRow < _dtCourseTimetable.Rows.Count)
+                if (!dgvxCourseTimetable.Rows[iRow].IsNewRow)
                 {
                     iniValue = dgvxCourseTimetable.Rows[iRow].Cells[iCol].Value.ToString();
                 }

@@ -53,7 +53,6 @@ namespace EvnoRel.RetrieveHelper
             // The reader is closed however the search ends, a query the parser refuses included.
             try
             {
-
                 //创加查询条件
                 string[] fields = { "InfoAuthor", "Content", "InfoTitle", "InfoRemark" };
 

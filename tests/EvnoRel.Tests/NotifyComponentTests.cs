@@ -109,16 +109,25 @@ namespace EvnoRel.Tests
             Assert.Equal("lunar", pwi.EventId);
         }
 
+        /// <summary>
+        /// The running course event "course", first session at the given time, and its timetable
+        /// row (Math in term T1, which starts that day) for the given weeks.
+        /// </summary>
+        private static void AddCourse(DateTime firstSession, int loopTimes, string tweek, string innerTWeek)
+        {
+            AddEvent("course", "1", firstSession, loopTimes, "0,0,7,0,0", false, "2");
+            TestDb.Execute("Insert Into Course Values('C1','Math');Insert Into Term Values('T1','" + firstSession.Date.ToString(Format) + "');" +
+                "Insert Into CourseTimetable(EventId,CourseCode,TermName,TWeek,InnerTWeek,TWeekDay,TOrder,CourseStartTime,CourseEntTime,Location)" +
+                " Values('course','C1','T1','" + tweek + "','" + innerTWeek + "',3,'1-2','2000-01-01 08:00:00','2000-01-01 09:40:00','R101')");
+        }
+
         [Fact]
         public void ACourseTakesItsWeeksFromInnerTWeek()
         {
             TestDb.Reset();
             Drain();
             DateTime week3 = DateTime.Now.AddHours(1);
-            AddEvent("course", "1", week3.AddDays(-14), 2, "0,0,7,0,0", false, "2");
-            TestDb.Execute("Insert Into Course Values('C1','Math');Insert Into Term Values('T1','" + week3.AddDays(-14).Date.ToString(Format) + "');" +
-                "Insert Into CourseTimetable(EventId,CourseCode,TermName,TWeek,InnerTWeek,TWeekDay,TOrder,CourseStartTime,CourseEntTime,Location)" +
-                " Values('course','C1','T1','1,3,5','1,3,5',3,'1-2','2000-01-01 08:00:00','2000-01-01 09:40:00','R101')");
+            AddCourse(week3.AddDays(-14), 2, "1,3,5", "1,3,5");
             Scan(new NotifyComponent(), () => Convert.ToDateTime(TestDb.Scalar("Select LastNotifyTime From UserEvent")).Year > 2000);
             PopWindowInfo pwi = NotifyComponentConfig.Instance.OutQueue();
             Assert.NotNull(pwi);
@@ -135,11 +144,8 @@ namespace EvnoRel.Tests
             // weeks 1, 2 and 5; week 2 is past and stored as the last session; the loop count is
             // more than the weeks listed
             DateTime week5 = DateTime.Now.AddHours(1);
-            AddEvent("course", "1", week5.AddDays(-28), 5, "0,0,7,0,0", false, "2");
+            AddCourse(week5.AddDays(-28), 5, "1-2,5", "1,2,5");
             TestDb.Execute("Update UserEvent Set LastEventTime='" + week5.AddDays(-21).ToString(Format) + "'");
-            TestDb.Execute("Insert Into Course Values('C1','Math');Insert Into Term Values('T1','" + week5.AddDays(-28).Date.ToString(Format) + "');" +
-                "Insert Into CourseTimetable(EventId,CourseCode,TermName,TWeek,InnerTWeek,TWeekDay,TOrder,CourseStartTime,CourseEntTime,Location)" +
-                " Values('course','C1','T1','1-2,5','1,2,5',3,'1-2','2000-01-01 08:00:00','2000-01-01 09:40:00','R101')");
             Scan(new NotifyComponent(), () => Convert.ToDateTime(TestDb.Scalar("Select LastNotifyTime From UserEvent")).Year > 2000);
             PopWindowInfo pwi = NotifyComponentConfig.Instance.OutQueue();
             Assert.NotNull(pwi);
