@@ -347,7 +347,6 @@ namespace EvnoRel.ACDataProvider
         {
             //获取新的ID
             string sql = "Select Max(InfoId)+1 From Info ";
-            sql = string.Format(sql);
             infoId = SqlHelper.ExecuteScalar(sql).ToString();
             // Max over an empty table is null: the first note gets ID 1.
             if (infoId.Length == 0)
@@ -607,8 +606,7 @@ namespace EvnoRel.ACDataProvider
         public string GetTypeDesc(string infoType)
         {
             string sql = "Select TypeDesc From Info_Type Where InfoType=@InfoType";
-            string typeDesc = SqlHelper.ExecuteScalar(sql, new OleDbParameter[] { NewParam("@InfoType", infoType) }).ToString().Trim();
-            return typeDesc;
+            return SqlHelper.ExecuteScalar(sql, new OleDbParameter[] { NewParam("@InfoType", infoType) }).ToString().Trim();
         }
 
 
@@ -624,10 +622,9 @@ namespace EvnoRel.ACDataProvider
             {
                 return null;
             }
-            int i = 1;
             string typeEntireDescr = string.Empty;
             //获取各被分割的类别，如分割0402为04和02
-            for (; i <= infoType.Length; i += 2)
+            for (int i = 1; i <= infoType.Length; i += 2)
             {
                 string subInfoType = infoType.Substring(0, i);
                 //获取各类别代码描述
@@ -771,8 +768,7 @@ namespace EvnoRel.ACDataProvider
                 sql = sql + " Where InfoType=@InfoType";
                 parms = new OleDbParameter[] { NewParam("@InfoType", infoType) };
             }
-            int count = Convert.ToInt32(SqlHelper.ExecuteScalar(sql, parms));
-            return count;
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(sql, parms));
         }
 
 
