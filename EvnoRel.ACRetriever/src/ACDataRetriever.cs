@@ -58,9 +58,7 @@ namespace EvnoRel.ACRetriever
 
         private DataTable SearchDB(SearchParams searchParams)
         {
-            DataTable tablebase = ApplicationDataModule.Instance.DataAccessModule.RetrieveInfo(searchParams).Tables[0];
-
-            return tablebase;
+            return ApplicationDataModule.Instance.DataAccessModule.RetrieveInfo(searchParams).Tables[0];
         }
 
 
@@ -73,9 +71,9 @@ namespace EvnoRel.ACRetriever
                 searchParams.Keywords[0] = null;
             }
 
-            DataTable tablebase = ApplicationDataModule.Instance.DataAccessModule.RetrieveInfo(searchParams).Tables[0];
+            DataTable table = ApplicationDataModule.Instance.DataAccessModule.RetrieveInfo(searchParams).Tables[0];
 
-            CommonPage(tablebase, searchParams.PageSize, searchParams.PageIndex, ref destination); 
+            CommonPage(table, searchParams.PageSize, searchParams.PageIndex, ref destination); 
         }
 
                
@@ -109,9 +107,9 @@ namespace EvnoRel.ACRetriever
                 }
                 else
                 {
-                    DataTable tablebase = SearchDB(searchParams);
-                    infoCount = tablebase.Rows.Count;
-                    CommonPageAndSort(tablebase, searchParams.PageSize, searchParams.PageIndex, searchParams.SortField, searchParams.SortType, ref source);
+                    DataTable table = SearchDB(searchParams);
+                    infoCount = table.Rows.Count;
+                    CommonPageAndSort(table, searchParams.PageSize, searchParams.PageIndex, searchParams.SortField, searchParams.SortType, ref source);
 
                     return;
                 }
@@ -121,10 +119,10 @@ namespace EvnoRel.ACRetriever
                 LuceneRetrieve lucene = new LuceneRetrieve();
                 // Full-text results are counted and paged in memory, like the non-general database
                 // search.
-                DataTable tableRealtime = lucene.SearchLucene(null, searchParams.IfKeywordSplit, searchParams.Keywords);
+                DataTable luceneTable = lucene.SearchLucene(null, searchParams.IfKeywordSplit, searchParams.Keywords);
 
-                infoCount = tableRealtime.Rows.Count;
-                CommonPageAndSort(tableRealtime, searchParams.PageSize, searchParams.PageIndex, searchParams.SortField, searchParams.SortType, ref source);
+                infoCount = luceneTable.Rows.Count;
+                CommonPageAndSort(luceneTable, searchParams.PageSize, searchParams.PageIndex, searchParams.SortField, searchParams.SortType, ref source);
             }
         }
 
