@@ -238,7 +238,7 @@ namespace ClipboardControlLib.Entries {
 				// A name with no backslash, or with one only at index 0, throws instead of getting
 				// a title.
 				if (pos > 0)
-					Title = Content.Substring(pos += 1);
+					Title = Content.Substring(pos + 1);
 				else
 					throw new InvalidDataException("ProcessWave: fileName from FileNameW problem");
 			}
@@ -256,8 +256,8 @@ namespace ClipboardControlLib.Entries {
 				// ProcessFileName turns that into InvalidProgramException.
 				InnerImage = (Bitmap)Image.FromFile(Content);
 				int pos = Content.LastIndexOf('\\');
-				// With no backslash pos is -1, and the increment makes the title the whole path.
-				Title = Content.Substring(pos += 1);
+				// With no backslash pos is -1, and adding one makes the title the whole path.
+				Title = Content.Substring(pos + 1);
 			}
 		}
 
@@ -270,7 +270,7 @@ namespace ClipboardControlLib.Entries {
 				_orgType = ClipType.Raw;
 				ImageIndex = 3;
 				int pos = Content.LastIndexOf('\\');
-				Title = Content.Substring(pos += 1);
+				Title = Content.Substring(pos + 1);
 			}
 		}
 
@@ -316,7 +316,7 @@ namespace ClipboardControlLib.Entries {
 		/// <param name="data">DataObject containing clipboard data</param>
 		public void ProcessRawData(DataObject data) {
 			StringBuilder sb = new StringBuilder();
-			String[] strData = new String[BUFFER_SIZE];
+			String[] strData;
 			// Replaces the default buffer with one sized to the actual format count, so slot cnt
 			// of the other buffers lines up with the format name here.
 			DataFormatsArr = data.GetFormats(true); 
@@ -401,16 +401,14 @@ namespace ClipboardControlLib.Entries {
 			if(str == null)
 				return String.Empty;
 
-			string ret = str;
-			string tmp = String.Empty;
+			string ret;
 
 			// Leading blank lines are stripped first so that the title comes from the first line
 			// holding text.
-			tmp = str.TrimStart(new char[] {' ', '\r', '\n'});
+			string tmp = str.TrimStart(new char[] {' ', '\r', '\n'});
 
 			Regex rxp = new Regex("(?m)(^.*$)");
-			Match m = null;
-			m = rxp.Match(tmp);
+			Match m = rxp.Match(tmp);
 
 			if(m.Success)
 				tmp = m.Value.Trim();
@@ -486,9 +484,7 @@ namespace ClipboardControlLib.Entries {
             // setter throw.
             RichTextBox rtb = new RichTextBox();
             rtb.Rtf = RTFContent;
-            string text = rtb.Text;
-
-            return text;
+            return rtb.Text;
 		}
 		#endregion
 	}
