@@ -13,14 +13,14 @@ namespace EvnoRel.Controller
         /// <summary>
         /// 引擎线程
         /// </summary>
-        private Thread _t;
+        private Thread _workThread;
 
         #region 工作方法
         public NotifyEngine(int interval)
             : base(interval)
         {
             // No thread exists until StartWork; StopWork checks for null before joining.
-            _t = null;
+            _workThread = null;
         }
 
         /// <summary>
@@ -30,8 +30,8 @@ namespace EvnoRel.Controller
         {
             // The base call clears the running status first so the loop exits and Join returns.
             base.StopWork();
-            if (_t != null)
-                _t.Join();
+            if (_workThread != null)
+                _workThread.Join();
         }
 
         /// <summary>
@@ -40,8 +40,8 @@ namespace EvnoRel.Controller
         public override void StartWork()
         {
             base.StartWork();
-            _t = new Thread(Notify);
-            _t.Start();
+            _workThread = new Thread(Notify);
+            _workThread.Start();
         }
 
         /// <summary>

@@ -57,33 +57,33 @@ namespace EvnoRel.Controller
 
             //＝＝＝＝＝文件菜单＝＝＝＝＝
             //新文档
-            ((ButtonItem)_topMenus[0]).SubItems["biNewText"].Click += new EventHandler(NewText);
+            _topMenus[0].SubItems["biNewText"].Click += new EventHandler(NewText);
             //剪贴板
-            ((ButtonItem)_topMenus[0]).SubItems["biFromClipboard"].Click += new EventHandler(NewTextFromClipboard);
+            _topMenus[0].SubItems["biFromClipboard"].Click += new EventHandler(NewTextFromClipboard);
             //删除
-            ((ButtonItem)_topMenus[0]).SubItems["biDelete"].Click += new EventHandler(Delete);
+            _topMenus[0].SubItems["biDelete"].Click += new EventHandler(Delete);
             //退出
-            ((ButtonItem)_topMenus[0]).SubItems["biExit"].Click += new EventHandler(Exit);
+            _topMenus[0].SubItems["biExit"].Click += new EventHandler(Exit);
 
             //＝＝＝＝＝设置菜单＝＝＝＝＝
             //生成索引
-            ((ButtonItem)_topMenus[1]).SubItems["biCreateIndex"].Click += new EventHandler(CreateIndex);
+            _topMenus[1].SubItems["biCreateIndex"].Click += new EventHandler(CreateIndex);
             //设置密码
-            ((ButtonItem)_topMenus[1]).SubItems["biSetPwd"].Click += new EventHandler(SetPwd);
+            _topMenus[1].SubItems["biSetPwd"].Click += new EventHandler(SetPwd);
             //数据操作日志
-            ((ButtonItem)_topMenus[1]).SubItems["biDataLog"].Click += new EventHandler(DataLog);
+            _topMenus[1].SubItems["biDataLog"].Click += new EventHandler(DataLog);
             //系统日志
-            ((ButtonItem)_topMenus[1]).SubItems["biLog"].Click += new EventHandler(Log);
+            _topMenus[1].SubItems["biLog"].Click += new EventHandler(Log);
             //系统配置
-            ((ButtonItem)_topMenus[1]).SubItems["biConfig"].Click += new EventHandler(Config);
+            _topMenus[1].SubItems["biConfig"].Click += new EventHandler(Config);
             //数据库备份
-            ((ButtonItem)_topMenus[1]).SubItems["biBak"].Click += new EventHandler(Bak);
+            _topMenus[1].SubItems["biBak"].Click += new EventHandler(Bak);
             //事件管理
-            ((ButtonItem)_topMenus[1]).SubItems["biNotice"].Click += new EventHandler(NoticeManage);
+            _topMenus[1].SubItems["biNotice"].Click += new EventHandler(NoticeManage);
 
             //＝＝＝＝＝帮助菜单＝＝＝＝＝
             //关于
-            ((ButtonItem)_topMenus[2]).SubItems["biAbout"].Click += new EventHandler(About);
+            _topMenus[2].SubItems["biAbout"].Click += new EventHandler(About);
         }
         #endregion
 
@@ -237,8 +237,8 @@ namespace EvnoRel.Controller
         /// <param name="newTypeDesc">类别描述（全描述）</param>
         public void SetNewCommandControlState(string newType, string newTypeDesc)
         {
-            ((ButtonItem)_topMenus[0]).SubItems["biNewText"].Enabled = true;
-            ((ButtonItem)_topMenus[0]).SubItems["biFromClipboard"].Enabled = true;
+            _topMenus[0].SubItems["biNewText"].Enabled = true;
+            _topMenus[0].SubItems["biFromClipboard"].Enabled = true;
         }
 
         /// <summary>
@@ -248,19 +248,19 @@ namespace EvnoRel.Controller
         /// <param name="SearchEnd"></param>
         public void SetNewCommandControlState(SearchParams searchParams, SearchEndEventHandler SearchEnd)
         {
-            ((ButtonItem)_topMenus[0]).SubItems["biNewText"].Enabled = false;
-            ((ButtonItem)_topMenus[0]).SubItems["biFromClipboard"].Enabled = false;
+            _topMenus[0].SubItems["biNewText"].Enabled = false;
+            _topMenus[0].SubItems["biFromClipboard"].Enabled = false;
         }
 
         /// <summary>
         /// 设置新命控制按钮的可用性
         /// </summary>
-        /// <param name="userCommanType">控件标识</param>
+        /// <param name="userCommandType">控件标识</param>
         /// <param name="state">可用性</param>
         /// <param name="AddNewInfoHandler">新增事件处理</param>
         /// <param name="DelInfoHandler">删除事件处理</param>
         /// <param name="EncryptInfoHandler">加密事件处理</param>
-        public void SetNewCommandControlState(UserCommandType userCommanType, bool state,
+        public void SetNewCommandControlState(UserCommandType userCommandType, bool state,
             AddNewInfoEventHandler AddNewInfoHandler, OtherEventHandler DelInfoHandler, OtherEventHandler EncryptInfoHandler)
         {
             // The handlers are replaced on every call, whatever command type is passed, so the
@@ -269,22 +269,22 @@ namespace EvnoRel.Controller
             DelInfo = DelInfoHandler;
             EncryptInfo = EncryptInfoHandler;
 
-            switch (userCommanType)
+            switch (userCommandType)
             {
                 case UserCommandType.Add:
                     {
-                        ((ButtonItem)_topMenus[0]).SubItems["biNewText"].Enabled = state;
-                        ((ButtonItem)_topMenus[0]).SubItems["biFromClipboard"].Enabled = state;
+                        _topMenus[0].SubItems["biNewText"].Enabled = state;
+                        _topMenus[0].SubItems["biFromClipboard"].Enabled = state;
                         break;
                     }
                 case UserCommandType.Del:
                     {
-                        ((ButtonItem)_topMenus[0]).SubItems["biDelete"].Enabled = state;
+                        _topMenus[0].SubItems["biDelete"].Enabled = state;
                         break;
                     }
                 case UserCommandType.SetPwd:
                     {
-                        ((ButtonItem)_topMenus[1]).SubItems["biSetPwd"].Enabled = state;
+                        _topMenus[1].SubItems["biSetPwd"].Enabled = state;
                         break;
                     }
             }

@@ -74,8 +74,8 @@ namespace EvnoRel.Controller
             LogFactory logFact = (LogFactory)Assembly.Load(ApplicationConfig.Instance.LogFactoryName).CreateInstance(ApplicationConfig.Instance.LogFactoryClassName);
             ApplicationDataModule.Instance.LogModule = logFact.Create();
             //加载信息访问接口
-            DataRetrieveFactory dataRetrevieFact = (DataRetrieveFactory)Assembly.Load(ApplicationConfig.Instance.DataRetrieveFactoryName).CreateInstance(ApplicationConfig.Instance.DataRetrieveFactoryClassName);
-            ApplicationDataModule.Instance.DataRetrieveModule = dataRetrevieFact.Create();
+            DataRetrieveFactory dataRetrieveFact = (DataRetrieveFactory)Assembly.Load(ApplicationConfig.Instance.DataRetrieveFactoryName).CreateInstance(ApplicationConfig.Instance.DataRetrieveFactoryClassName);
+            ApplicationDataModule.Instance.DataRetrieveModule = dataRetrieveFact.Create();
             //记录真正的数据库地址
             ApplicationDataModule.Instance.GenuineDBFilepath = ApplicationConfig.Instance.DBFilepath.Replace("@Dir@", AppDomain.CurrentDomain.BaseDirectory);
         }
@@ -95,9 +95,7 @@ namespace EvnoRel.Controller
                 return null;
 
             StringBuilder sb = new StringBuilder();
-            EntityInfoType theType;
-
-            theType =(EntityInfoType) currentNode.Tag;
+            EntityInfoType theType = (EntityInfoType)currentNode.Tag;
             sb.Append(theType.TypeDesc);
             // Walks upward and prepends each ancestor, so a node "B" under "A" yields "A->B".
             for (Node node = currentNode.Parent; node != null; node = node.Parent)
@@ -167,35 +165,36 @@ namespace EvnoRel.Controller
                         oldParentType = ((EntityInfoType)e.OldParentNode.Tag).InfoType;
 
                     //需要禁用旧父类别为子类别
-                    bool b = false;
+                    bool oldParentHasNoChild = false;
                     // When the dragged node is the old parent's last child, the old parent becomes
                     // a leaf type; the flag tells the data layer to mark it so, and once the move
                     // succeeds the icon switches to the leaf image.
                     if (e.OldParentNode != null && e.OldParentNode.Nodes.Count <= 1)
                     {
-                        b = true;
+                        oldParentHasNoChild = true;
                     }   
                     //移动类别
+                    string newInfoType;
                     bool r = ApplicationDataModule.Instance.DataAccessModule.MoveInfoType(
                         theMoveType.InfoType,
                         oldParentType,
                         newParentType,
                         oldEntireTypeDesc,
                         newEntireTypeDesc,
-                        b,//需要禁用旧父类别为子类别
-                        out newParentType);
+                        oldParentHasNoChild,//需要禁用旧父类别为子类别
+                        out newInfoType);
 
                     //类别移动成功
                     if (r == true)
                     {
-                        if (b)
+                        if (oldParentHasNoChild)
                         {
                             ((EntityInfoType)e.OldParentNode.Tag).IsBaseType = true;
                             e.OldParentNode.ImageIndex = 2;
                         }
                         //设置新的类别编号，已加载的子类别随之改用新编号
-                        ReplaceChildTypes(e.Node, theMoveType.InfoType, newParentType);
-                        ((EntityInfoType)e.Node.Tag).InfoType = newParentType;
+                        ReplaceChildTypes(e.Node, theMoveType.InfoType, newInfoType);
+                        ((EntityInfoType)e.Node.Tag).InfoType = newInfoType;
 
                         //需要恢复新父类别为子父类别
                         if (e.NewParentNode != null && ((EntityInfoType)e.NewParentNode.Tag).IsBaseType == true)
@@ -306,7 +305,7 @@ namespace EvnoRel.Controller
         {
             EntityInfoType theInfoType = (EntityInfoType)e.Node.Tag;
             //如果没有加载过子类型,则开启一个线程修改类型数据
-            bool new_thread = !theInfoType.IfLoaded;
+            bool notLoaded = !theInfoType.IfLoaded;
 
             Thread t = null;
 
@@ -320,7 +319,7 @@ namespace EvnoRel.Controller
                 //打开树节点
                 e.Node.Expand();
 
-                if (new_thread == true)
+                if (notLoaded == true)
                 {
                     // The position is set before the loading thread starts, which opens the
                     // form there.
@@ -342,7 +341,7 @@ namespace EvnoRel.Controller
             }
 
             // SearchEnd closes the loading form, whose thread then removes its handler.
-            if (new_thread == true && SearchEnd != null)
+            if (notLoaded == true && SearchEnd != null)
             {
                 SearchEnd();
                 if(t != null)
@@ -546,14 +545,13 @@ namespace EvnoRel.Controller
 
             //获取源节点和目标节点
             Point p = _treeTypeList.PointToClient(new Point(e.X, e.Y));
-            Node targetNode;
-            targetNode = _treeTypeList.GetNodeAt(p);
+            Node targetNode = _treeTypeList.GetNodeAt(p);
             //如果目标节点不存在
             if (targetNode == null)
             {
                 //不在根目录下存放信息
-                FrmMessageBoxError msgWarnning = new FrmMessageBoxError("类别移动失败", "不能将资料移动到根目录下！");
-                msgWarnning.ShowDialog();
+                FrmMessageBoxError msgWarning = new FrmMessageBoxError("类别移动失败", "不能将资料移动到根目录下！");
+                msgWarning.ShowDialog();
                 e.Effect = DragDropEffects.None;
                 return;
             }
