@@ -455,7 +455,7 @@ namespace EvnoRel.NotifyControls
             }
             string str = sbSql.ToString();
             // Nothing is sent to the database when no row produced an update.
-            if (str.Length > 0) nda.ExecuteCustomSql1(str);
+            if (str.Length > 0) nda.ExecuteCustomNonQuery(str);
 
         }
         /// <summary>

@@ -189,7 +189,7 @@ namespace EvnoRel.NotifyDataProvider
         /// <summary>
         /// 执行自行编写的sql语句，通常用于更改状态
         /// </summary>        
-        public int ExecuteCustomSql1(string sql)
+        public int ExecuteCustomNonQuery(string sql)
         {
             return SqliteHelper.ExecuteNonQuery(sql);
         }

@@ -358,14 +358,14 @@ namespace EvnoRel.SqliteDataProvider
         /// 删除一条资料
         /// </summary>
         /// <param name="infoId">资料ID</param>
-        /// <param name="EmbodyDate">资料日期</param>
-        public bool DelInfo(string infoId, string EmbodyDate)
+        /// <param name="embodyDate">资料日期</param>
+        public bool DelInfo(string infoId, string embodyDate)
         {
             // The day count is lowered for the date the note was added, which the caller supplies,
             // not for today.
             string sql = "Delete From Info Where InfoId=@InfoId;Update Day_Total Set InfoCount=InfoCount-1 Where date(TotalDate)=date(@EmbodyDate)  ";
             SqliteHelper.ExecuteNonQuery(sql, IntParameter("@InfoId", infoId),
-                new SQLiteParameter("@EmbodyDate", EmbodyDate ?? string.Empty));
+                new SQLiteParameter("@EmbodyDate", embodyDate ?? string.Empty));
             AddLog("Admin", "3", "删除资料", "删除了一条ID为“" + infoId + "”的资料！");
             return true;
         }
@@ -979,7 +979,7 @@ namespace EvnoRel.SqliteDataProvider
         /// 运行自定义的SQL语句（INSERT、UPDATE 或 DELETE），并获取受影响的行数。
         /// </summary>
         /// <param name="sql">要执行的sql语句。</param>
-        public int ExecuteCustomSql1(string sql)
+        public int ExecuteCustomNonQuery(string sql)
         {
             return SqliteHelper.ExecuteNonQuery(sql);
         }
@@ -989,7 +989,7 @@ namespace EvnoRel.SqliteDataProvider
         /// </summary>
         /// <param name="sql">要执行的sql语句。</param>
         /// <returns>DataSet 数据集。</returns>
-        public DataSet ExecuteCustomSql2(string sql)
+        public DataSet ExecuteCustomQuery(string sql)
         {
             return SqliteHelper.GetDataSet(sql);
         }

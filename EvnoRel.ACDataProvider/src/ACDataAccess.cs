@@ -378,15 +378,15 @@ namespace EvnoRel.ACDataProvider
         /// 删除资料。
         /// </summary>
         /// <param name="infoId">信息Id。</param>
-        /// <param name="EmbodyDate">资料添加日期。</param>
-        public bool DelInfo(string infoId, string EmbodyDate)
+        /// <param name="embodyDate">资料添加日期。</param>
+        public bool DelInfo(string infoId, string embodyDate)
         {
             //删除资料
             string sql = "Delete From Info Where InfoId=@InfoId ";
             SqlHelper.ExecuteNonQuery(sql, new OleDbParameter[] { NewParam("@InfoId", infoId) });
             //减少资料录入那一天的资料数统计
             SqlHelper.ExecuteNonQuery("Update Day_Total Set InfoCount=InfoCount-1 Where TotalDate=@TotalDate",
-                new OleDbParameter[] { NewParam("@TotalDate", EmbodyDate) });
+                new OleDbParameter[] { NewParam("@TotalDate", embodyDate) });
 
             //添加日志
             EvnoRel.Utility.ApplicationDataModule.Instance.LogModule.AddLog(
@@ -912,7 +912,7 @@ namespace EvnoRel.ACDataProvider
         /// 执行自定义的Sql语句。
         /// </summary>
         /// <param name="sql">符合格式的语句。</param>
-        public int ExecuteCustomSql1(string sql)
+        public int ExecuteCustomNonQuery(string sql)
         {
             return 0;
         }
@@ -923,7 +923,7 @@ namespace EvnoRel.ACDataProvider
         /// </summary>
         /// <param name="sql">符合格式的语句。</param>
         /// <returns>返回数据集。</returns>
-        public DataSet ExecuteCustomSql2(string sql)
+        public DataSet ExecuteCustomQuery(string sql)
         {
             return null;
         }

@@ -1,5 +1,4 @@
 using System.Data;
-using System.Data.SqlClient;
 using EvnoRel.Entity;
 
 namespace EvnoRel.DataAccessInterface {
@@ -116,7 +115,7 @@ namespace EvnoRel.DataAccessInterface {
         /// must convert between them.
         /// </summary>
         bool AddInfo(out string infoId, params string[] ctArr);
-        bool DelInfo(string infoId, string EmbodyDate);
+        bool DelInfo(string infoId, string embodyDate);
         bool ModInfo(string infoId, params object[] ctArr);
         short AddKeyword(string keyword, int infoId);
         bool DelRelation(string keywordId, string infoId);
@@ -170,11 +169,11 @@ namespace EvnoRel.DataAccessInterface {
 
         #region 执行自定义命令 ExecuteCustomSql
         /// <summary>
-        /// Returns a number, while ExecuteCustomSql2 returns rows as a DataSet; choose by the
+        /// Returns a number, while ExecuteCustomQuery returns rows as a DataSet; choose by the
         /// result shape needed.
         /// </summary>
-        int ExecuteCustomSql1(string sql);
-        DataSet ExecuteCustomSql2(string sql);
+        int ExecuteCustomNonQuery(string sql);
+        DataSet ExecuteCustomQuery(string sql);
         #endregion
     }
     #endregion
