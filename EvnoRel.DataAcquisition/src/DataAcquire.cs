@@ -5,7 +5,6 @@ using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using ClipboardControlLib;
 using ClipboardControlLib.Entries;
 using Khendys.Controls;
 
@@ -167,9 +166,7 @@ namespace EvnoRel.DataAcquisition
                 return null;
 
             //gets the split strings of html. includes matches collection. 
-            string[] aa = Regex.Split(html, _pattern, RegexOptions.IgnoreCase | RegexOptions.Compiled);
-
-            return aa;   
+            return Regex.Split(html, _pattern, RegexOptions.IgnoreCase | RegexOptions.Compiled);
         }
 
         private void ExtractRtfFromHtml(ExRichTextBox ertbContainer, string[] content, List<string> imageUrls)
