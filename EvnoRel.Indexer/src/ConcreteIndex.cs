@@ -1,6 +1,5 @@
 using System.Data;
 using EvnoRel.Utility;
-using EvnoRel.Indexer;
 namespace EvnoRel.Indexer
 {
     /// <summary>
@@ -99,17 +98,17 @@ namespace EvnoRel.Indexer
                 string infoId = _tempTable.Rows[i]["InfoId"].ToString();
                 string infoTitle = _tempTable.Rows[i]["InfoTitle"].ToString();
                 string content = _tempTable.Rows[i]["Content"].ToString();
-                string contentAbstrat = _tempTable.Rows[i]["ContentAbstract"].ToString();
+                string contentAbstract = _tempTable.Rows[i]["ContentAbstract"].ToString();
                 string infoAuthor = _tempTable.Rows[i]["InfoAuthor"].ToString();
-                string infomark = _tempTable.Rows[i]["InfoRemark"].ToString();
-                string infomarkabstract = _tempTable.Rows[i]["InfoRemarkAbstract"].ToString();
-                string embodytime = _tempTable.Rows[i]["EmbodyTime"].ToString();
-                string infotype = _tempTable.Rows[i]["InfoType"].ToString();
-                string infotypedesc = _tempTable.Rows[i]["InfoTypeDesc"].ToString();
-                string authorage = _tempTable.Rows[i]["AuthorAge"].ToString();
-                string infostatus = _tempTable.Rows[i]["InfoStatus"].ToString();
-                Index.IndexString(infoId, infoTitle, content, contentAbstrat, infoAuthor, infomark, infomarkabstract
-                    , embodytime, infotype, infotypedesc, authorage, infostatus);
+                string infoRemark = _tempTable.Rows[i]["InfoRemark"].ToString();
+                string infoRemarkAbstract = _tempTable.Rows[i]["InfoRemarkAbstract"].ToString();
+                string embodyTime = _tempTable.Rows[i]["EmbodyTime"].ToString();
+                string infoType = _tempTable.Rows[i]["InfoType"].ToString();
+                string infoTypeDesc = _tempTable.Rows[i]["InfoTypeDesc"].ToString();
+                string authorAge = _tempTable.Rows[i]["AuthorAge"].ToString();
+                string infoStatus = _tempTable.Rows[i]["InfoStatus"].ToString();
+                Index.IndexString(infoId, infoTitle, content, contentAbstract, infoAuthor, infoRemark, infoRemarkAbstract
+                    , embodyTime, infoType, infoTypeDesc, authorAge, infoStatus);
                 _currentProcIndex++;
                 // Every 300 records, closing the writer writes them to disk. The settings are
                 // reapplied because they live on the new writer.

@@ -193,8 +193,7 @@ namespace EvnoRel.Indexer
 
             // Counts every document held by the writer, including buffered ones, not just the one
             // added here.
-            int recCount = _writer.MaxDoc;
-            return recCount;
+            return _writer.MaxDoc;
         }
 
         public static void CloseWithoutOptimize()
@@ -217,25 +216,25 @@ namespace EvnoRel.Indexer
         {
             // The reader is built from the same string, so token offsets point back into keywords.
             StreamReader reader = new StreamReader(PanGu.Framework.Stream.WriteStringToStream(keywords, Encoding.UTF8), Encoding.UTF8);
-            TokenStream tokenstream = analyzer.GetTokenStream("", reader);
-            IOffsetAttribute token = tokenstream.AddAttribute<IOffsetAttribute>();
-            tokenstream.Reset();
+            TokenStream tokenStream = analyzer.GetTokenStream("", reader);
+            IOffsetAttribute offset = tokenStream.AddAttribute<IOffsetAttribute>();
+            tokenStream.Reset();
             List<string> splitResult = new List<string>();
-            while (tokenstream.IncrementToken())
+            while (tokenStream.IncrementToken())
             {
                 // Cuts the original text by offset rather than taking the token's own term text,
                 // so the word keeps its input form.
-                splitResult.Add(keywords.Substring(token.StartOffset, token.EndOffset - token.StartOffset));
+                splitResult.Add(keywords.Substring(offset.StartOffset, offset.EndOffset - offset.StartOffset));
             }
-            tokenstream.End();
-            tokenstream.Dispose();
+            tokenStream.End();
+            tokenStream.Dispose();
             return splitResult;
         }
 
-        public static string GetKeyWordsSplitBySpace(string keywords, PanGuTokenizer ktTokenizer)
+        public static string GetKeyWordsSplitBySpace(string keywords, PanGuTokenizer tokenizer)
         {
             StringBuilder result = new StringBuilder();
-            ICollection<WordInfo> words = ktTokenizer.SegmentToWordInfos(keywords);
+            ICollection<WordInfo> words = tokenizer.SegmentToWordInfos(keywords);
             foreach (WordInfo word in words)
             {
                 if (word == null)
@@ -245,7 +244,7 @@ namespace EvnoRel.Indexer
                 // Boost is 3 to the power of Rank. For example, Rank 0 gives "w^1.0" and Rank 2
                 // gives "w^9.0". The trailing space is trimmed, and empty input yields an empty
                 // string.
-                result.AppendFormat("{0}^{1}.0 ", word.Word, ((int)Math.Pow(3, (double)word.Rank)));
+                result.AppendFormat("{0}^{1}.0 ", word.Word, ((int)Math.Pow(3, word.Rank)));
             }
             return result.ToString().Trim();
         }
