@@ -32,7 +32,7 @@ namespace EvnoRel.NotifyControls
         /// <summary>
         /// 当检查到数据库中有数据修改时，它将被调用来执行相应的方法刷新界面
         /// </summary>
-        public void Update(int ObserveInterval)
+        public void Update(int observeInterval)
         {
             //数据查询线程
             Thread th = new Thread(new ThreadStart(this.SafelyUpdate));
@@ -103,8 +103,8 @@ namespace EvnoRel.NotifyControls
                 // cannot queue it twice.
                 DateTime dtLastNotifyTime = Convert.ToDateTime(datasource.Rows[i]["LastNotifyTime"]);
                 //2.剩余时间的要小于最接近的通知时间【由于系统10秒才轮询一次，因此由于启动程序的系统时间改变带来是事件通知溢出】
-                bool IfLunarCalendar = Convert.ToBoolean(datasource.Rows[i]["IsLunarCalendar"]);
-                if (IfLunarCalendar)
+                bool ifLunarCalendar = Convert.ToBoolean(datasource.Rows[i]["IsLunarCalendar"]);
+                if (ifLunarCalendar)
                 {
                     DateTime dtCurrentLunar = lunarCalendar.AddSeconds(dtlunar, -40);
                     if (dtLastNotifyTime > dtCurrentLunar) continue;
@@ -121,33 +121,33 @@ namespace EvnoRel.NotifyControls
                 // ifContinueSearching turns false.
                 if (loopTimes == -1) loopTimes = int.MaxValue;
 
-                int maxGap_s = 0;
+                int maxGapInMinutes = 0;
                 int[] maxGap = new int[4] { 0, 0, 0, 0 };
                 for (int j = 0; j < sNotifyGap.Length; j++)
                 {
                     // Each gap is "months|days|hours|minutes"; a part that is not an integer
                     // throws and stops the whole pass.
-                    string[] _sg = sNotifyGap[j].Split('|');
-                    int _tym = int.Parse(_sg[0]);
-                    int _tmm = int.Parse(_sg[1]);
-                    int _tdm = int.Parse(_sg[2]);
-                    int _tmmm = int.Parse(_sg[3]);
-                    notifyArr.Add(new int[] { _tym, _tmm, _tdm, _tmmm });
+                    string[] gapParts = sNotifyGap[j].Split('|');
+                    int gapMonths = int.Parse(gapParts[0]);
+                    int gapDays = int.Parse(gapParts[1]);
+                    int gapHours = int.Parse(gapParts[2]);
+                    int gapMinutes = int.Parse(gapParts[3]);
+                    notifyArr.Add(new int[] { gapMonths, gapDays, gapHours, gapMinutes });
 
                     // Months count as 43200 minutes (30 days). Example: 0|1|2|30 gives 0 + 1440 +
                     // 120 + 30 = 1590 minutes.
-                    int _ss = _tym * 43200 + _tmm * 1440 + _tdm * 60 + _tmmm;
-                    if (maxGap_s < _ss)
+                    int gapInMinutes = gapMonths * 43200 + gapDays * 1440 + gapHours * 60 + gapMinutes;
+                    if (maxGapInMinutes < gapInMinutes)
                     {
-                        maxGap_s = _ss;
-                        maxGap[0] = _tym;
-                        maxGap[1] = _tmm;
-                        maxGap[2] = _tdm;
-                        maxGap[3] = _tmmm;
+                        maxGapInMinutes = gapInMinutes;
+                        maxGap[0] = gapMonths;
+                        maxGap[1] = gapDays;
+                        maxGap[2] = gapHours;
+                        maxGap[3] = gapMinutes;
                     }
                 }
                 bool ifNotify = false;
-                if (IfLunarCalendar)
+                if (ifLunarCalendar)
                 {
                     DateTime dtEventGap = lunarCalendar.AddMonths(dtlunar, maxGap[0]);
                     dtEventGap = lunarCalendar.AddDays(dtEventGap, maxGap[1]);
@@ -163,12 +163,11 @@ namespace EvnoRel.NotifyControls
                 }
                 else
                 {
-                    DateTime dt = dtEventTime;
                     DateTime dtEventGap = dtNow.AddMonths(maxGap[0]);
                     dtEventGap = dtEventGap.AddDays(maxGap[1]);
                     dtEventGap = dtEventGap.AddHours(maxGap[2]);
                     dtEventGap = dtEventGap.AddMinutes(maxGap[3]);
-                    if (dt <= dtEventGap.AddSeconds(5))
+                    if (dtEventTime <= dtEventGap.AddSeconds(5))
                     {
                         ifNotify = true;
                     }
@@ -194,13 +193,13 @@ namespace EvnoRel.NotifyControls
                 else if (status == "1")//当处理剩余的到了但是未完成的【这里只区分周期性的提醒，循环周期分为农历和公历】
                 {
                     DateTime dtLastEventTime = Convert.ToDateTime(datasource.Rows[i]["LastEventTime"]);
-                    bool ifEvenEnd = true;
+                    bool ifEventEnd = true;
                     bool ifContinueSearching = true;
                     // Twice the largest lead time, in negative seconds. Example: 1 day gives
                     // -172800; an occurrence further past than this stops the search.
-                    int minus = -2 * (maxGap[0] * 30 * 86400 + maxGap[1] * 86400 + maxGap[2] * 3600 + maxGap[3] * 60);
-                    int tm = -8;//往左偏移多少秒提前提醒
-                    int maxGap_extra_s = 0;
+                    int pastLimit = -2 * (maxGap[0] * 30 * 86400 + maxGap[1] * 86400 + maxGap[2] * 3600 + maxGap[3] * 60);
+                    int leftOffset = -8;//往左偏移多少秒提前提醒
+                    int extraSeconds = 0;
                     //循环次数--为了找到一个最适合的事件，并且设置在指定的时间提醒
                     for (int k = 0; ifContinueSearching && k <= loopTimes; k++)
                     {
@@ -208,7 +207,7 @@ namespace EvnoRel.NotifyControls
                         DateTime dtEventGap = dtNow;
                         //上次事件激活时间
                         DateTime dtEventTimeTemp = dtLastEventTime;
-                        if (IfLunarCalendar)
+                        if (ifLunarCalendar)
                         {
                             //计算下一次事件激活时间（农历）
                             dtEventTimeTemp = lunarCalendar.AddYears(dtEventTimeTemp, int.Parse(loopInterval[0]) * k);
@@ -249,21 +248,21 @@ namespace EvnoRel.NotifyControls
                                 dtEventGap = lunarCalendar.AddDays(dtEventGap, notifyArr[l][1]);
                                 dtEventGap = lunarCalendar.AddHours(dtEventGap, notifyArr[l][2]);
                                 dtEventGap = lunarCalendar.AddMinutes(dtEventGap, notifyArr[l][3]);
-                                string t_gap = gap + "|" + string.Join("|", notifyArr[l]);//检查以增加历史
-                                if (!_gapHistory.Contains(t_gap))
+                                string gapKey = gap + "|" + string.Join("|", notifyArr[l]);//检查以增加历史
+                                if (!_gapHistory.Contains(gapKey))
                                 {
                                     // A notice may fire up to a tenth of its lead time early, at
                                     // least 20 seconds. Example: 1 hour gives 360 seconds.
-                                    maxGap_extra_s = (notifyArr[l][0] * 30 * 86400 + notifyArr[l][1] * 86400 + notifyArr[l][2] * 3600 + notifyArr[l][3] * 60) / 10;
-                                    if (maxGap_extra_s < 20)
-                                        maxGap_extra_s = 20;
+                                    extraSeconds = (notifyArr[l][0] * 30 * 86400 + notifyArr[l][1] * 86400 + notifyArr[l][2] * 3600 + notifyArr[l][3] * 60) / 10;
+                                    if (extraSeconds < 20)
+                                        extraSeconds = 20;
                                     TimeSpan ts = dtEventGap.Subtract(dtEventTimeTemp);
                                     double s = ts.TotalSeconds;
                                     dtLastNotifyTime = dtlunar;//lastnofitime
 
                                     // s is how far "now plus lead time" lies past the occurrence;
-                                    // the window is from 8 seconds before to maxGap_extra_s after.
-                                    if (s >= tm && s <= maxGap_extra_s)
+                                    // the window is from 8 seconds before to extraSeconds after.
+                                    if (s >= leftOffset && s <= extraSeconds)
                                     {
                                         //设置弹出时机
                                         bool ifOK = false;
@@ -286,7 +285,7 @@ namespace EvnoRel.NotifyControls
                                             pwi.EventContent = datasource.Rows[i]["EventContent"].ToString();
                                             pwi.Importance = datasource.Rows[i]["Importance"].ToString();
                                             pwi.EventType = datasource.Rows[i]["EventType"].ToString();
-                                            pwi.IsLunarCalendar = IfLunarCalendar;
+                                            pwi.IsLunarCalendar = ifLunarCalendar;
                                             pwi.LastEventTime = dtEventTimeTemp;
                                             pwi.LastNotifyTime = dtLastNotifyTime;
                                             pwi.IfRegularNotify = ifregular;//重复提醒
@@ -300,15 +299,15 @@ namespace EvnoRel.NotifyControls
                                             string sqlTemp = "Update UserEvent Set LastNotifyTime=DateTime('{0}') Where EventId='{1}';";
                                             sqlTemp = string.Format(sqlTemp, dtLastNotifyTime.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSql(eventId));
                                             sbSql.Append(sqlTemp);
-                                            // Recording t_gap stops the same lead time for this
+                                            // Recording gapKey stops the same lead time for this
                                             // occurrence from being queued on later scans.
-                                            _gapHistory.Add(t_gap);
+                                            _gapHistory.Add(gapKey);
                                         }
                                     }
-                                    else if (s < tm)
+                                    else if (s < leftOffset)
                                     {
-                                        ifEvenEnd = false;
-                                        if (s < minus)
+                                        ifEventEnd = false;
+                                        if (s < pastLimit)
                                             ifContinueSearching = false;
                                     }
                                 }
@@ -364,16 +363,16 @@ namespace EvnoRel.NotifyControls
                                 dtEventGap = dtEventGap.AddDays(notifyArr[n][1]);
                                 dtEventGap = dtEventGap.AddHours(notifyArr[n][2]);
                                 dtEventGap = dtEventGap.AddMinutes(notifyArr[n][3]);
-                                string t_gap = gap + "|" + string.Join("|", notifyArr[n]);//检查以增加历史
-                                if (!_gapHistory.Contains(t_gap))
+                                string gapKey = gap + "|" + string.Join("|", notifyArr[n]);//检查以增加历史
+                                if (!_gapHistory.Contains(gapKey))
                                 {
-                                    maxGap_extra_s = (notifyArr[n][0] * 30 * 86400 + notifyArr[n][1] * 86400 + notifyArr[n][2] * 3600 + notifyArr[n][3] * 60) / 10;
-                                    if (maxGap_extra_s < 20) maxGap_extra_s = 20;
+                                    extraSeconds = (notifyArr[n][0] * 30 * 86400 + notifyArr[n][1] * 86400 + notifyArr[n][2] * 3600 + notifyArr[n][3] * 60) / 10;
+                                    if (extraSeconds < 20) extraSeconds = 20;
                                     TimeSpan ts = dtEventGap.Subtract(dtEventTimeTemp);
                                     double s = ts.TotalSeconds;
 
                                     dtLastNotifyTime = dtNow;
-                                    if (s >= tm && s <= maxGap_extra_s)
+                                    if (s >= leftOffset && s <= extraSeconds)
                                     {
                                         //设置弹出时机
                                         bool ifOK = false;
@@ -408,7 +407,7 @@ namespace EvnoRel.NotifyControls
                                                 pwi.CourseTimetableArr[6] = datasource.Rows[i]["Location"].ToString();
                                                 pwi.CourseTimetableArr[7] = datasource.Rows[i]["TOrder"].ToString();
                                             }
-                                            pwi.IsLunarCalendar = IfLunarCalendar;
+                                            pwi.IsLunarCalendar = ifLunarCalendar;
                                             pwi.LastEventTime = dtEventTimeTemp;
                                             pwi.LastNotifyTime = dtLastNotifyTime;
                                             pwi.IfRegularNotify = ifregular;//重复提醒
@@ -423,13 +422,13 @@ namespace EvnoRel.NotifyControls
                                             string sqlTemp = "Update UserEvent Set LastNotifyTime=DateTime('{0}') Where EventId='{1}';";
                                             sqlTemp = string.Format(sqlTemp, dtLastNotifyTime.ToString("yyyy-MM-dd HH:mm:ss"), EscapeSql(eventId));
                                             sbSql.Append(sqlTemp);
-                                            _gapHistory.Add(t_gap);
+                                            _gapHistory.Add(gapKey);
                                         }
                                     }
-                                    else if (s < tm)
+                                    else if (s < leftOffset)
                                     {
-                                        ifEvenEnd = false;
-                                        if (s < minus)
+                                        ifEventEnd = false;
+                                        if (s < pastLimit)
                                             ifContinueSearching = false;
                                     }
                                 }
@@ -439,7 +438,7 @@ namespace EvnoRel.NotifyControls
 
                     // Status 7 is written only if no lead time of any checked occurrence was
                     // already behind its window.
-                    if (ifEvenEnd)//判断事件是否结束，如果结束则状态码设置为7
+                    if (ifEventEnd)//判断事件是否结束，如果结束则状态码设置为7
                     {
                         string sqlTemp = "Update UserEvent Set EventStatus='7' Where EventId='{0}';";
                         sqlTemp = string.Format(sqlTemp, EscapeSql(eventId));
