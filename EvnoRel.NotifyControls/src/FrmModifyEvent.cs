@@ -60,10 +60,8 @@ namespace EvnoRel.NotifyControls
 
         private bool CheckInput()
         {
-            String wrongMsg;
-
-            wrongMsg = tbEventTitle.Text.Trim();
-            if (wrongMsg.Length == 0)
+            String title = tbEventTitle.Text.Trim();
+            if (title.Length == 0)
             {
                 FrmMessageBoxError frm = new FrmMessageBoxError("输入错误", "事件标题不能为空！");
                 frm.ShowDialog();
@@ -419,19 +417,19 @@ namespace EvnoRel.NotifyControls
             tbEventTitle.Text = dt.Rows[0]["EventTitle"].ToString();
             tbEventContent.Text = dt.Rows[0]["EventContent"].ToString();
 
-            String temp = dt.Rows[0]["Importance"].ToString();
-            if (temp == "2")//重要不紧急
+            String importance = dt.Rows[0]["Importance"].ToString();
+            if (importance == "2")//重要不紧急
             {
                 rbImportance2.Checked = true;
             }
-            else if (temp == "3")//紧急不重要
+            else if (importance == "3")//紧急不重要
             {
                 rbImportance3.Checked = true;
             }
 
             // A plain if works here because the values tested are mutually exclusive. Unknown
             // values keep rbImportance1.
-            if (temp == "4")//不重要不紧急
+            if (importance == "4")//不重要不紧急
             {
                 rbImportance4.Checked = true;
             }
@@ -467,9 +465,9 @@ namespace EvnoRel.NotifyControls
             arr = notifyGap.Split(',');
             for (int i = 0; i < arr.Length; i++)
             {
-                String[] parr = arr[i].Split('|');
-                NotifyGapInfo info = new NotifyGapInfo(int.Parse(parr[0]), int.Parse(parr[1]),
-                    int.Parse(parr[2]), int.Parse(parr[3]));
+                String[] gapParts = arr[i].Split('|');
+                NotifyGapInfo info = new NotifyGapInfo(int.Parse(gapParts[0]), int.Parse(gapParts[1]),
+                    int.Parse(gapParts[2]), int.Parse(gapParts[3]));
                 lbNotifyGap.Items.Add(info);
             }
 

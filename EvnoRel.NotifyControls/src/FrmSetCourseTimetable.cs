@@ -234,24 +234,24 @@ namespace EvnoRel.NotifyControls
                 return null;
             }
             StringBuilder sb = new StringBuilder();
-            string[] markArr = tweek.Split(',');
-            foreach (string bigmark in markArr)
+            string[] marks = tweek.Split(',');
+            foreach (string mark in marks)
             {
-                string op1 = bigmark.Trim();
-                if (op1.Length == 0)
+                string piece = mark.Trim();
+                if (piece.Length == 0)
                 {
                     continue;
                 }
 
                 //范围情况
-                if (op1.IndexOf('-') > -1)
+                if (piece.IndexOf('-') > -1)
                 {
-                    string[] midArr = op1.Split('-');
-                    if (midArr.Length == 2)
+                    string[] range = piece.Split('-');
+                    if (range.Length == 2)
                     {
                         int from;
                         int to;
-                        if (Int32.TryParse(midArr[0], out from) && Int32.TryParse(midArr[1], out to))
+                        if (Int32.TryParse(range[0], out from) && Int32.TryParse(range[1], out to))
                         {
                             for (int i = from; i <= to; i++)
                             {
@@ -264,19 +264,19 @@ namespace EvnoRel.NotifyControls
                 //单个情况
                 else
                 {
-                    sb.Append(op1);
+                    sb.Append(piece);
                     sb.Append(",");
                 }
             }
 
             // Each number is followed by a comma, so the last character is cut off. For "1,2,3,"
             // the result is "1,2,3".
-            string op2 = sb.ToString();
-            if (op2.Length > 0)
+            string weeks = sb.ToString();
+            if (weeks.Length > 0)
             {
-                return op2.Substring(0, sb.Length - 1);
+                return weeks.Substring(0, sb.Length - 1);
             }
-            return op2;
+            return weeks;
         }
 
         /// <summary>
@@ -371,34 +371,34 @@ namespace EvnoRel.NotifyControls
         {
             // Keys "1" to "7" are what gets written to TWeekDay. The second string is only shown
             // in the list.
-            List<KeyValuePair<string, string>> rtnList = new List<KeyValuePair<string, string>>();
-            rtnList.Add(new KeyValuePair<string, string>("1", "一"));
-            rtnList.Add(new KeyValuePair<string, string>("2", "二"));
-            rtnList.Add(new KeyValuePair<string, string>("3", "三"));
-            rtnList.Add(new KeyValuePair<string, string>("4", "四"));
-            rtnList.Add(new KeyValuePair<string, string>("5", "五"));
-            rtnList.Add(new KeyValuePair<string, string>("6", "六"));
-            rtnList.Add(new KeyValuePair<string, string>("7", "七"));
+            List<KeyValuePair<string, string>> weekDays = new List<KeyValuePair<string, string>>();
+            weekDays.Add(new KeyValuePair<string, string>("1", "一"));
+            weekDays.Add(new KeyValuePair<string, string>("2", "二"));
+            weekDays.Add(new KeyValuePair<string, string>("3", "三"));
+            weekDays.Add(new KeyValuePair<string, string>("4", "四"));
+            weekDays.Add(new KeyValuePair<string, string>("5", "五"));
+            weekDays.Add(new KeyValuePair<string, string>("6", "六"));
+            weekDays.Add(new KeyValuePair<string, string>("7", "七"));
             this.cbbxTWeekDay.DisplayMember = "value";
             this.cbbxTWeekDay.ValueMember = "key";
-            this.cbbxTWeekDay.DataSource = rtnList;
+            this.cbbxTWeekDay.DataSource = weekDays;
         }
 
         private void BindComboboxCourse()
         {
-            DataGridViewComboBoxExColumn dgvcbbxCources = (DataGridViewComboBoxExColumn)dgvxCourseTimetable.Columns["colCourseCode"];
+            DataGridViewComboBoxExColumn dgvcbbxCourses = (DataGridViewComboBoxExColumn)dgvxCourseTimetable.Columns["colCourseCode"];
             dgvxCourseTimetable.Columns.RemoveAt(1);
-            dgvcbbxCources = new DataGridViewComboBoxExColumn();
+            dgvcbbxCourses = new DataGridViewComboBoxExColumn();
 
-            dgvcbbxCources.DataPropertyName = "CourseCode";
-            dgvcbbxCources.HeaderText = "课程名称";
-            dgvcbbxCources.DropDownStyle = ComboBoxStyle.DropDownList;
+            dgvcbbxCourses.DataPropertyName = "CourseCode";
+            dgvcbbxCourses.HeaderText = "课程名称";
+            dgvcbbxCourses.DropDownStyle = ComboBoxStyle.DropDownList;
 
             NS.NotifyDataAccess notifyDataAccess = new NS.NotifyDataAccess();
-            dgvcbbxCources.DataSource = notifyDataAccess.GetAllCourse();
-            dgvcbbxCources.DisplayMember = "CourseName";
-            dgvcbbxCources.ValueMember = "CourseCode";
-            dgvxCourseTimetable.Columns.Insert(1, dgvcbbxCources);
+            dgvcbbxCourses.DataSource = notifyDataAccess.GetAllCourse();
+            dgvcbbxCourses.DisplayMember = "CourseName";
+            dgvcbbxCourses.ValueMember = "CourseCode";
+            dgvxCourseTimetable.Columns.Insert(1, dgvcbbxCourses);
         }
 
         /// <summary>
@@ -407,14 +407,14 @@ namespace EvnoRel.NotifyControls
         /// starts editing there and returns false. The duplicate scan treats a data-table row index
         /// as the grid row index, so both must be in the same order.
         /// </summary>
-        private bool ValidValue(int curentRowIndex)
+        private bool ValidValue(int currentRowIndex)
         {
             dgvxCourse.ClearSelection();
-            object tempValue = dgvxCourse.Rows[curentRowIndex].Cells["CourseCode"].Value;
+            object tempValue = dgvxCourse.Rows[currentRowIndex].Cells["CourseCode"].Value;
             if (tempValue == null)
             {
-                dgvxCourse.Rows[curentRowIndex].ErrorText = "课程代码不能为空！";
-                dgvxCourse.CurrentCell = dgvxCourse.Rows[curentRowIndex].Cells["CourseCode"];
+                dgvxCourse.Rows[currentRowIndex].ErrorText = "课程代码不能为空！";
+                dgvxCourse.CurrentCell = dgvxCourse.Rows[currentRowIndex].Cells["CourseCode"];
                 dgvxCourse.BeginEdit(true);
                 return false;
             }
@@ -422,16 +422,16 @@ namespace EvnoRel.NotifyControls
             string code = tempValue.ToString();
             if (code.Length == 0)
             {
-                dgvxCourse.Rows[curentRowIndex].ErrorText = "课程代码不能为空！";
-                dgvxCourse.CurrentCell = dgvxCourse.Rows[curentRowIndex].Cells["CourseCode"];
+                dgvxCourse.Rows[currentRowIndex].ErrorText = "课程代码不能为空！";
+                dgvxCourse.CurrentCell = dgvxCourse.Rows[currentRowIndex].Cells["CourseCode"];
                 dgvxCourse.EditMode = DataGridViewEditMode.EditProgrammatically;
                 dgvxCourse.BeginEdit(false);
                 return false;
             }
             if (code.Length > 10)
             {
-                dgvxCourse.Rows[curentRowIndex].ErrorText = "课程代码不能超过10个字符！";
-                dgvxCourse.CurrentCell = dgvxCourse.Rows[curentRowIndex].Cells["CourseCode"];
+                dgvxCourse.Rows[currentRowIndex].ErrorText = "课程代码不能超过10个字符！";
+                dgvxCourse.CurrentCell = dgvxCourse.Rows[currentRowIndex].Cells["CourseCode"];
                 dgvxCourse.BeginEdit(true);
                 return false;
             }
@@ -440,7 +440,7 @@ namespace EvnoRel.NotifyControls
             bool result = false;
             for (int i = 0; i < _dtCourse.Rows.Count; i++)
             {
-                if (i == curentRowIndex)
+                if (i == currentRowIndex)
                     continue;
                 if (_dtCourse.Rows[i]["CourseCode"].ToString() == code)
                 {
@@ -450,8 +450,8 @@ namespace EvnoRel.NotifyControls
             }
             if (result)
             {
-                dgvxCourse.Rows[curentRowIndex].ErrorText = "课程代码不能重复！";
-                dgvxCourse.CurrentCell = dgvxCourse.Rows[curentRowIndex].Cells["CourseCode"];
+                dgvxCourse.Rows[currentRowIndex].ErrorText = "课程代码不能重复！";
+                dgvxCourse.CurrentCell = dgvxCourse.Rows[currentRowIndex].Cells["CourseCode"];
                 dgvxCourse.BeginEdit(true);
                 return false;
             }
@@ -750,8 +750,8 @@ namespace EvnoRel.NotifyControls
         /// </summary>
         private void dgvx_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewX tempUnit = (DataGridViewX)sender;
-            tempUnit.Rows[e.RowIndex].ErrorText = string.Empty;
+            DataGridViewX grid = (DataGridViewX)sender;
+            grid.Rows[e.RowIndex].ErrorText = string.Empty;
         }
 
         /// <summary>
