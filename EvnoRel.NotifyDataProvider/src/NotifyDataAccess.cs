@@ -14,8 +14,7 @@ namespace EvnoRel.NotifyDataProvider
         /// </summary>        
         public DataTable GetAllCourse()
         {
-            var dt = SqliteHelper.GetDataTable("Select * From Course Order By CourseCode Asc ");
-            return dt;
+            return SqliteHelper.GetDataTable("Select * From Course Order By CourseCode Asc ");
         }
 
         #endregion
@@ -27,8 +26,7 @@ namespace EvnoRel.NotifyDataProvider
         /// </summary>
         public DataTable GetAllTerm()
         {
-            var dt = SqliteHelper.GetDataTable("Select * From Term Order By FirstDay Desc ");
-            return dt;
+            return SqliteHelper.GetDataTable("Select * From Term Order By FirstDay Desc ");
         }
 
 
@@ -41,8 +39,7 @@ namespace EvnoRel.NotifyDataProvider
         /// </summary>        
         public DataTable GetAllUserEvent()
         {
-            var dt = SqliteHelper.GetDataTable("Select * From UserEvent Order By EventStatus Asc, Importance Asc, EventTime Desc");
-            return dt;
+            return SqliteHelper.GetDataTable("Select * From UserEvent Order By EventStatus Asc, Importance Asc, EventTime Desc");
         }
 
         /// <summary>
@@ -50,8 +47,7 @@ namespace EvnoRel.NotifyDataProvider
         /// </summary>        
         public DataTable GetSingleUserEvent(string eventId)
         {
-            var dt = SqliteHelper.GetDataTable("Select * From UserEvent Where EventId=@EventId", new SQLiteParameter("@EventId", eventId));
-            return dt;
+            return SqliteHelper.GetDataTable("Select * From UserEvent Where EventId=@EventId", new SQLiteParameter("@EventId", eventId));
         }
 
         /// <summary>
@@ -104,8 +100,7 @@ namespace EvnoRel.NotifyDataProvider
         /// </summary>        
         public DataTable GetSingleCourseTimetable(string eventId)
         {
-            var dt = SqliteHelper.GetDataTable("Select ct.*,t.FirstDay From CourseTimetable ct, Term t Where (ct.EventId=@EventId) and (ct.TermName=t.TermName) ", new SQLiteParameter("@EventId", eventId));
-            return dt;
+            return SqliteHelper.GetDataTable("Select ct.*,t.FirstDay From CourseTimetable ct, Term t Where (ct.EventId=@EventId) and (ct.TermName=t.TermName) ", new SQLiteParameter("@EventId", eventId));
         }
 
         /// <summary>
@@ -139,8 +134,7 @@ namespace EvnoRel.NotifyDataProvider
             // The status is compared with the text '3', so this relies on stored statuses sorting
             // as text. The left join keeps events with no timetable row, whose course columns come
             // back as NULL.
-            var dt = SqliteHelper.GetDataTable(@"Select ue.*,ctct.* From (Select * From UserEvent Where EventStatus<'3') ue Left Join (Select c.CourseName,t.FirstDay,ct.* From Course c,Term t,CourseTimetable ct Where c.CourseCode=ct.CourseCode and ct.TermName=t.TermName) ctct On ctct.EventId=ue.EventId Order By ue.Importance");
-            return dt;
+            return SqliteHelper.GetDataTable(@"Select ue.*,ctct.* From (Select * From UserEvent Where EventStatus<'3') ue Left Join (Select c.CourseName,t.FirstDay,ct.* From Course c,Term t,CourseTimetable ct Where c.CourseCode=ct.CourseCode and ct.TermName=t.TermName) ctct On ctct.EventId=ue.EventId Order By ue.Importance");
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace EvnoRel.NotifyDataProvider
         /// WAL journaling lets readers keep reading while a write is in progress; the quotes allow
         /// spaces in the path.
         /// </summary>
-        private static string _connetionString = String.Format(@"Journal Mode=WAL;Data Source =""{0}""", _path);
+        private static string _connectionString = String.Format(@"Journal Mode=WAL;Data Source =""{0}""", _path);
 
         /// <summary>
         /// 获取一个连接
@@ -26,7 +26,7 @@ namespace EvnoRel.NotifyDataProvider
         public static SQLiteConnection GetConnection()
         {
             // The caller owns this open connection and must dispose it.
-            SQLiteConnection conn = new SQLiteConnection(_connetionString);
+            SQLiteConnection conn = new SQLiteConnection(_connectionString);
             conn.Open();
             return conn;
         }
@@ -41,7 +41,7 @@ namespace EvnoRel.NotifyDataProvider
         /// <returns></returns>
         internal static int ExecuteNonQuery(string cmdText, params SQLiteParameter[] parameters)
         {
-            return ExecuteNonQuery(_connetionString, cmdText, parameters);
+            return ExecuteNonQuery(_connectionString, cmdText, parameters);
         }
 
         /// <summary>
@@ -70,15 +70,15 @@ namespace EvnoRel.NotifyDataProvider
         /// <summary>
         /// 不使用事务
         /// </summary>
-        /// <param name="connetionString">数据库连接字符串</param>
+        /// <param name="connectionString">数据库连接字符串</param>
         /// <param name="cmdText">多条sql语句</param>
         /// <param name="parameters">参数集合</param>
         /// <returns></returns>
-        internal static int ExecuteNonQuery(string connetionString, string cmdText, params SQLiteParameter[] parameters)
+        internal static int ExecuteNonQuery(string connectionString, string cmdText, params SQLiteParameter[] parameters)
         {
             // Each call opens and closes its own connection; disposing it here closes it even when
             // the statement throws.
-            using (SQLiteConnection conn = new SQLiteConnection(connetionString))
+            using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
                 return ExecuteNonQuery(conn, cmdText, parameters);
             }
@@ -100,7 +100,7 @@ namespace EvnoRel.NotifyDataProvider
                 // Writes in this process go through one lock so they run one at a time and do not
                 // compete for the database write lock. Reads and transactional writes do not take
                 // it.
-                lock (obj)
+                lock (_writeLock)
                 {
                     ret = cmd.ExecuteNonQuery();
                 }                
@@ -109,7 +109,7 @@ namespace EvnoRel.NotifyDataProvider
             return ret;
         }
 
-        static readonly object obj = new object();
+        static readonly object _writeLock = new object();
 
         #endregion
 
@@ -123,18 +123,18 @@ namespace EvnoRel.NotifyDataProvider
         /// <returns></returns>
         internal static object ExecuteScalar(string cmdText, params SQLiteParameter[] parameters)
         {
-            return ExecuteScalar(_connetionString, cmdText, parameters);
+            return ExecuteScalar(_connectionString, cmdText, parameters);
         }
         /// <summary>
         /// 返回第一行第一列
         /// </summary>
-        /// <param name="connetionString"></param>
+        /// <param name="connectionString"></param>
         /// <param name="cmdText"></param>
         /// <param name="parameters"></param>
         /// <returns></returns>
-        internal static object ExecuteScalar(string connetionString, string cmdText, params SQLiteParameter[] parameters)
+        internal static object ExecuteScalar(string connectionString, string cmdText, params SQLiteParameter[] parameters)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(connetionString))
+            using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
                 return ExecuteScalar(conn, cmdText, parameters);
             }
@@ -169,21 +169,21 @@ namespace EvnoRel.NotifyDataProvider
         /// <returns></returns>
         internal static SQLiteDataReader ExecuteReader(string cmdText, params SQLiteParameter[] parameters)
         {
-            return ExecuteReader(_connetionString, cmdText, parameters);
+            return ExecuteReader(_connectionString, cmdText, parameters);
         }
 
         /// <summary>
         /// 使用指定的连接串，执行查询语句。
         /// </summary>
-        /// <param name="connetionString"></param>
+        /// <param name="connectionString"></param>
         /// <param name="cmdText"></param>
         /// <param name="parameters"></param>
         /// <returns></returns>
-        internal static SQLiteDataReader ExecuteReader(string connetionString, string cmdText, params SQLiteParameter[] parameters)
+        internal static SQLiteDataReader ExecuteReader(string connectionString, string cmdText, params SQLiteParameter[] parameters)
         {
             // The connection is not disposed here: CloseConnection ties its lifetime to the
             // reader, so the caller must dispose the reader.
-            SQLiteConnection conn = new SQLiteConnection(connetionString);
+            SQLiteConnection conn = new SQLiteConnection(connectionString);
             SQLiteCommand cmd = new SQLiteCommand();
             try
             {
@@ -207,22 +207,22 @@ namespace EvnoRel.NotifyDataProvider
 
         internal static DataTable GetDataTable(string cmdText)
         {
-            return GetDataTable(_connetionString, cmdText, string.Empty, null);
+            return GetDataTable(_connectionString, cmdText, string.Empty, null);
         }
 
         internal static DataTable GetDataTable(string cmdText, params SQLiteParameter[] parameters)
         {
-            return GetDataTable(_connetionString, cmdText, string.Empty, parameters);
+            return GetDataTable(_connectionString, cmdText, string.Empty, parameters);
         }
 
         internal static DataTable GetDataTable(string cmdText, string tableName, params SQLiteParameter[] parameters)
         {
-            return GetDataTable(_connetionString, cmdText, tableName, parameters);
+            return GetDataTable(_connectionString, cmdText, tableName, parameters);
         }
 
-        internal static DataTable GetDataTable(string connetionString, string cmdText, string tableName, params SQLiteParameter[] parameters)
+        internal static DataTable GetDataTable(string connectionString, string cmdText, string tableName, params SQLiteParameter[] parameters)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(connetionString))
+            using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
                 return GetDataTable(conn, cmdText, tableName, parameters);
             }
@@ -256,12 +256,12 @@ namespace EvnoRel.NotifyDataProvider
 
         internal static void FillDataTable(string cmdText, ref DataTable dt)
         {
-            FillDataTable(_connetionString, cmdText, ref dt);
+            FillDataTable(_connectionString, cmdText, ref dt);
         }
 
-        internal static void FillDataTable(string connetionString, string cmdText, ref DataTable dt)
+        internal static void FillDataTable(string connectionString, string cmdText, ref DataTable dt)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(connetionString))
+            using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
                 FillDataTable(conn, cmdText, ref dt);
             }
@@ -295,12 +295,12 @@ namespace EvnoRel.NotifyDataProvider
 
         internal static DataSet GetDataSet(string cmdText)
         {
-            return GetDataSet(_connetionString, cmdText);
+            return GetDataSet(_connectionString, cmdText);
         }
 
-        internal static DataSet GetDataSet(string connetionString, string cmdText)
+        internal static DataSet GetDataSet(string connectionString, string cmdText)
         {
-            using (SQLiteConnection conn = new SQLiteConnection(connetionString))
+            using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
                 return GetDataSet(conn, cmdText);
             }
