@@ -77,8 +77,8 @@ namespace EvnoRel.RetrieveHelper
                     {
                         // The same keyword is repeated once per field because
                         // MultiFieldQueryParser.Parse takes one query string for each field.
-                        string[] querys = { keywords[i], keywords[i], keywords[i], keywords[i] };
-                        Query query = MultiFieldQueryParser.Parse(LuceneVersion.LUCENE_48, querys, fields, clauses, new PanGuAnalyzer(true));
+                        string[] queries = { keywords[i], keywords[i], keywords[i], keywords[i] };
+                        Query query = MultiFieldQueryParser.Parse(LuceneVersion.LUCENE_48, queries, fields, clauses, new PanGuAnalyzer(true));
                         // Each keyword clause is MUST, so a hit has to match every keyword, while
                         // within one keyword any of the four fields may match.
                         optionQuery.Add(query, Occur.MUST);
@@ -127,9 +127,7 @@ namespace EvnoRel.RetrieveHelper
                         // A row that cannot be loaded or added is logged and dropped, so the result
                         // can hold fewer rows than there are hits.
                         ApplicationDataModule.Instance.LogModule.AddLog("全文检索函数","3","出现异常",exp.ToString());
-                    
                     }
-                    finally { }
                 }
                 return workTable;
             }
