@@ -385,19 +385,19 @@ namespace EvnoRel.SqliteDataProvider
             // The title parameter is typed as a string of size 60.
             SQLiteParameter infoTitle = new SQLiteParameter("@InfoTitle", DbType.String, 60);
             infoTitle.Value = ctArr[0];
-            SQLiteParameter IsRTF = new SQLiteParameter("@IsRTF", ctArr[1]);
-            SQLiteParameter Content = new SQLiteParameter("@Content", ctArr[2]);
-            SQLiteParameter ContentAbstract = new SQLiteParameter("@ContentAbstract", ctArr[3]);
-            SQLiteParameter RTFContent = new SQLiteParameter("@RTFContent", ctArr[4]);
-            SQLiteParameter InfoAuthor = new SQLiteParameter("@InfoAuthor", ctArr[5]);
-            SQLiteParameter AuthorAge = new SQLiteParameter("@AuthorAge", ctArr[6]);
-            SQLiteParameter RIsRTF = new SQLiteParameter("@RIsRTF", ctArr[7]);
-            SQLiteParameter InfoRemark = new SQLiteParameter("@InfoRemark", ctArr[8]);
-            SQLiteParameter InfoRemarkAbstract = new SQLiteParameter("@InfoRemarkAbstract", ctArr[9]);
-            SQLiteParameter RTFRemark = new SQLiteParameter("@RTFRemark", ctArr[10]);
-            SQLiteParameter InfoStatus = new SQLiteParameter("@InfoStatus", ctArr[11]);
-            SqliteHelper.ExecuteNonQuery(sql, infoTitle, IsRTF, Content, ContentAbstract, RTFContent,
-                InfoAuthor, AuthorAge, RIsRTF, InfoRemark, InfoRemarkAbstract, RTFRemark, InfoStatus,
+            SQLiteParameter isRtf = new SQLiteParameter("@IsRTF", ctArr[1]);
+            SQLiteParameter content = new SQLiteParameter("@Content", ctArr[2]);
+            SQLiteParameter contentAbstract = new SQLiteParameter("@ContentAbstract", ctArr[3]);
+            SQLiteParameter rtfContent = new SQLiteParameter("@RTFContent", ctArr[4]);
+            SQLiteParameter infoAuthor = new SQLiteParameter("@InfoAuthor", ctArr[5]);
+            SQLiteParameter authorAge = new SQLiteParameter("@AuthorAge", ctArr[6]);
+            SQLiteParameter rIsRtf = new SQLiteParameter("@RIsRTF", ctArr[7]);
+            SQLiteParameter infoRemark = new SQLiteParameter("@InfoRemark", ctArr[8]);
+            SQLiteParameter infoRemarkAbstract = new SQLiteParameter("@InfoRemarkAbstract", ctArr[9]);
+            SQLiteParameter rtfRemark = new SQLiteParameter("@RTFRemark", ctArr[10]);
+            SQLiteParameter infoStatus = new SQLiteParameter("@InfoStatus", ctArr[11]);
+            SqliteHelper.ExecuteNonQuery(sql, infoTitle, isRtf, content, contentAbstract, rtfContent,
+                infoAuthor, authorAge, rIsRtf, infoRemark, infoRemarkAbstract, rtfRemark, infoStatus,
                 IntParameter("@InfoId", infoId));
             return true;
         }
@@ -583,9 +583,8 @@ namespace EvnoRel.SqliteDataProvider
             // The path is built from the code's prefixes of length 1, 3, 5 and so on. For example,
             // "A0102" looks up "A", "A01" and "A0102" and gives "X->Y->Z". The final "->" is then
             // cut off.
-            int i = 1;
             string desc = string.Empty;
-            for (; i <= infoType.Length; i += 2)
+            for (int i = 1; i <= infoType.Length; i += 2)
             {
                 string temp = infoType.Substring(0, i);
                 desc += this.GetTypeDesc(temp) + "->";
@@ -606,8 +605,7 @@ namespace EvnoRel.SqliteDataProvider
         public DataTable GetAllInfo()
         {
             string sql = "Select InfoId,InfoTitle,Content,ContentAbstract,InfoType,InfoTypeDesc,InfoAuthor,AuthorAge,InfoRemark,InfoRemarkAbstract,EmbodyTime,InfoStatus From Info";
-            DataTable dt = SqliteHelper.GetDataTable(sql);
-            return dt;
+            return SqliteHelper.GetDataTable(sql);
         }
 
         /// <summary>
@@ -664,11 +662,11 @@ namespace EvnoRel.SqliteDataProvider
         /// <summary>
         /// 执行计数语句和查询语句，将结果填入数据集。
         /// </summary>
-        /// <param name="sql1">计数语句。</param>
-        /// <param name="sql2">查询语句。</param>
+        /// <param name="countSql">计数语句。</param>
+        /// <param name="pageSql">查询语句。</param>
         /// <param name="ds">要填充的数据集。</param>
         /// <param name="parameters">查询参数。</param>
-        private void FillDataSet(string sql1, string sql2, DataSet ds, params SQLiteParameter[] parameters)
+        private void FillDataSet(string countSql, string pageSql, DataSet ds, params SQLiteParameter[] parameters)
         {
             // Both statements run on one connection. Each command gets its own clones of the
             // parameters, so the same array can be used twice.
@@ -676,7 +674,7 @@ namespace EvnoRel.SqliteDataProvider
             string connectionString = string.Format("Data Source =\"{0}\"", path);
             using (SQLiteConnection sqLiteConnection = new SQLiteConnection(connectionString))
             {
-                using (SQLiteCommand sqLiteCommand = new SQLiteCommand(sql1, sqLiteConnection))
+                using (SQLiteCommand sqLiteCommand = new SQLiteCommand(countSql, sqLiteConnection))
                 {
                     foreach (SQLiteParameter p in parameters)
                         sqLiteCommand.Parameters.Add((SQLiteParameter)p.Clone());
@@ -690,7 +688,7 @@ namespace EvnoRel.SqliteDataProvider
                         ds.Tables.Add(dt);
                     }
                 }
-                using (SQLiteCommand sqLiteCommand = new SQLiteCommand(sql2, sqLiteConnection))
+                using (SQLiteCommand sqLiteCommand = new SQLiteCommand(pageSql, sqLiteConnection))
                 {
                     foreach (SQLiteParameter p in parameters)
                         sqLiteCommand.Parameters.Add((SQLiteParameter)p.Clone());
@@ -713,25 +711,24 @@ namespace EvnoRel.SqliteDataProvider
             if (searchParams.DBSType == DBSearchType.TypeList)
             {
                 // In this mode Keywords[0] holds an exact category code, without its subtree.
-                StringBuilder strWhere = new StringBuilder(" Where InfoType=@InfoType");
-                string where = strWhere.ToString();
+                string where = " Where InfoType=@InfoType";
 
-                StringBuilder sql1 = new StringBuilder("Select Count(InfoId) As Ct From Info ");
-                sql1.Append(where);
+                StringBuilder countSql = new StringBuilder("Select Count(InfoId) As Ct From Info ");
+                countSql.Append(where);
 
-                StringBuilder sql2 = new StringBuilder("Select InfoId,InfoTitle,ContentAbstract,InfoType,InfoTypeDesc,");
-                sql2.Append("InfoAuthor,AuthorAge,InfoRemarkAbstract,EmbodyTime,InfoStatus From Info ");
-                sql2.Append(where);
-                sql2.Append(" Order By ");
-                sql2.Append(QuoteIdentifier(searchParams.SortField));
-                sql2.Append(" ");
-                sql2.Append(SortDirection(searchParams.SortType));
-                sql2.Append(" Limit ");
-                sql2.Append(searchParams.PageSize);
-                sql2.Append(" Offset ");
+                StringBuilder pageSql = new StringBuilder("Select InfoId,InfoTitle,ContentAbstract,InfoType,InfoTypeDesc,");
+                pageSql.Append("InfoAuthor,AuthorAge,InfoRemarkAbstract,EmbodyTime,InfoStatus From Info ");
+                pageSql.Append(where);
+                pageSql.Append(" Order By ");
+                pageSql.Append(QuoteIdentifier(searchParams.SortField));
+                pageSql.Append(" ");
+                pageSql.Append(SortDirection(searchParams.SortType));
+                pageSql.Append(" Limit ");
+                pageSql.Append(searchParams.PageSize);
+                pageSql.Append(" Offset ");
                 // PageIndex is 1-based. For example, page 3 with size 20 skips 40 rows.
-                sql2.Append((searchParams.PageIndex - 1) * searchParams.PageSize);
-                this.FillDataSet(sql1.ToString(), sql2.ToString(), ds,
+                pageSql.Append((searchParams.PageIndex - 1) * searchParams.PageSize);
+                this.FillDataSet(countSql.ToString(), pageSql.ToString(), ds,
                     new SQLiteParameter("@InfoType", searchParams.Keywords[0]));
             }
             else if (searchParams.DBSType == DBSearchType.Keywords)
@@ -784,35 +781,35 @@ namespace EvnoRel.SqliteDataProvider
                 }
                 string where = strWhere.ToString();
 
-                StringBuilder sql1 = new StringBuilder("Select Count(i.InfoId) As Ct From Info i, Info_Keyword ik,Info_Key_Relate ikr ");
-                sql1.Append(where);
+                StringBuilder countSql = new StringBuilder("Select Count(i.InfoId) As Ct From Info i, Info_Keyword ik,Info_Key_Relate ikr ");
+                countSql.Append(where);
 
-                StringBuilder sql2 = new StringBuilder("Select i.InfoId,i.InfoTitle,i.ContentAbstract,i.InfoType,i.InfoTypeDesc,");
-                sql2.Append("i.InfoAuthor,i.AuthorAge,i.InfoRemarkAbstract,i.EmbodyTime,i.InfoStatus");
-                sql2.Append(" From Info i, Info_Keyword ik,Info_Key_Relate ikr ");
-                sql2.Append(where);
-                sql2.Append(" Order By i.");
-                sql2.Append(QuoteIdentifier(searchParams.SortField));
-                sql2.Append(" ");
-                sql2.Append(SortDirection(searchParams.SortType));
-                sql2.Append(" Limit ");
-                sql2.Append(searchParams.PageSize);
-                sql2.Append(" Offset ");
-                sql2.Append((searchParams.PageIndex - 1) * searchParams.PageSize);
-                this.FillDataSet(sql1.ToString(), sql2.ToString(), ds, parameters.ToArray());
+                StringBuilder pageSql = new StringBuilder("Select i.InfoId,i.InfoTitle,i.ContentAbstract,i.InfoType,i.InfoTypeDesc,");
+                pageSql.Append("i.InfoAuthor,i.AuthorAge,i.InfoRemarkAbstract,i.EmbodyTime,i.InfoStatus");
+                pageSql.Append(" From Info i, Info_Keyword ik,Info_Key_Relate ikr ");
+                pageSql.Append(where);
+                pageSql.Append(" Order By i.");
+                pageSql.Append(QuoteIdentifier(searchParams.SortField));
+                pageSql.Append(" ");
+                pageSql.Append(SortDirection(searchParams.SortType));
+                pageSql.Append(" Limit ");
+                pageSql.Append(searchParams.PageSize);
+                pageSql.Append(" Offset ");
+                pageSql.Append((searchParams.PageIndex - 1) * searchParams.PageSize);
+                this.FillDataSet(countSql.ToString(), pageSql.ToString(), ds, parameters.ToArray());
             }
             else if (searchParams.DBSType == DBSearchType.All)
             {
                 // This mode applies no filter and pages over all notes.
-                StringBuilder sql2 = new StringBuilder("Select InfoId,InfoTitle,ContentAbstract,InfoType,InfoTypeDesc,InfoAuthor,AuthorAge,InfoRemarkAbstract,EmbodyTime,InfoStatus From Info Order By ");
-                sql2.Append(QuoteIdentifier(searchParams.SortField));
-                sql2.Append(" ");
-                sql2.Append(SortDirection(searchParams.SortType));
-                sql2.Append(" Limit ");
-                sql2.Append(searchParams.PageSize);
-                sql2.Append(" Offset ");
-                sql2.Append((searchParams.PageIndex - 1) * searchParams.PageSize);
-                this.FillDataSet("Select Count(InfoId) As Ct From Info ", sql2.ToString(), ds);
+                StringBuilder pageSql = new StringBuilder("Select InfoId,InfoTitle,ContentAbstract,InfoType,InfoTypeDesc,InfoAuthor,AuthorAge,InfoRemarkAbstract,EmbodyTime,InfoStatus From Info Order By ");
+                pageSql.Append(QuoteIdentifier(searchParams.SortField));
+                pageSql.Append(" ");
+                pageSql.Append(SortDirection(searchParams.SortType));
+                pageSql.Append(" Limit ");
+                pageSql.Append(searchParams.PageSize);
+                pageSql.Append(" Offset ");
+                pageSql.Append((searchParams.PageIndex - 1) * searchParams.PageSize);
+                this.FillDataSet("Select Count(InfoId) As Ct From Info ", pageSql.ToString(), ds);
             }
         }
 
@@ -839,8 +836,7 @@ namespace EvnoRel.SqliteDataProvider
         public DataTable GetKeywords(string infoId)
         {
             string sql = "Select ik.* From Info_Keyword ik, Info_Key_Relate ikr Where ikr.InfoId=@InfoId and ikr.KeywordId=ik.KeywordId ";
-            DataTable dt = SqliteHelper.GetDataTable(sql, IntParameter("@InfoId", infoId));
-            return dt;
+            return SqliteHelper.GetDataTable(sql, IntParameter("@InfoId", infoId));
         }
 
         /// <summary>
@@ -874,10 +870,8 @@ namespace EvnoRel.SqliteDataProvider
                 ed = new SQLiteParameter("@ED", endDate);
             }
             sql.Append("Order By TotalDate Desc ");
-            string strSql = sql.ToString();
 
-            DataTable dt = SqliteHelper.GetDataTable(strSql, bd, ed);
-            return dt;
+            return SqliteHelper.GetDataTable(sql.ToString(), bd, ed);
         }
 
         /// <summary>
@@ -900,10 +894,8 @@ namespace EvnoRel.SqliteDataProvider
                 sql.Append(" and TotalDate<@ED ");
                 ed = new SQLiteParameter("@ED", endDate);
             }
-            string strSql = sql.ToString();
-
             // The sum of no rows is NULL: no notes count as 0.
-            object total = SqliteHelper.ExecuteScalar(strSql, bd, ed);
+            object total = SqliteHelper.ExecuteScalar(sql.ToString(), bd, ed);
             return total is DBNull ? 0 : Convert.ToInt32(total);
         }
 
@@ -920,31 +912,31 @@ namespace EvnoRel.SqliteDataProvider
         {
             StringBuilder sql = new StringBuilder("Select * From Sys_Log Where 1=1 ");
             List<SQLiteParameter> parameters = new List<SQLiteParameter>();
-            string title1 = null;
-            string oprUser1 = null;
-            string imp1 = null;
-            string log1 = null;
+            string titleFilter = null;
+            string oprUserFilter = null;
+            string impFilter = null;
+            string logFilter = null;
             string bd = null;
             string ed = null;
             if (!string.IsNullOrEmpty(title))
             {
-                title1 = "and LogTitle Like '%' || @Title || '%' ";
+                titleFilter = "and LogTitle Like '%' || @Title || '%' ";
                 parameters.Add(new SQLiteParameter("@Title", title));
             }
             // "所有" for the user and "4" for importance mean no filter on that field.
             if (!string.IsNullOrEmpty(oprUser) && oprUser != "所有")
             {
-                oprUser1 = "and OprUser = @OprUser ";
+                oprUserFilter = "and OprUser = @OprUser ";
                 parameters.Add(new SQLiteParameter("@OprUser", oprUser));
             }
             if (!string.IsNullOrEmpty(imp) && imp != "4")
             {
-                imp1 = "and Importance=@Imp ";
+                impFilter = "and Importance=@Imp ";
                 parameters.Add(new SQLiteParameter("@Imp", imp));
             }
             if (!string.IsNullOrEmpty(log))
             {
-                log1 = "and LogInfo Like '%' || @Log || '%' ";
+                logFilter = "and LogInfo Like '%' || @Log || '%' ";
                 parameters.Add(new SQLiteParameter("@Log", log));
             }
             SQLiteParameter qBD = null;
@@ -960,18 +952,16 @@ namespace EvnoRel.SqliteDataProvider
                 ed = " and LogDate<=@ED ";
                 qED = new SQLiteParameter("@ED", endDate);
             }
-            sql.Append(title1);
-            sql.Append(oprUser1);
-            sql.Append(imp1);
-            sql.Append(log1);
+            sql.Append(titleFilter);
+            sql.Append(oprUserFilter);
+            sql.Append(impFilter);
+            sql.Append(logFilter);
             sql.Append(bd);
             sql.Append(ed);
             sql.Append("Order By LogDate Desc ");
-            string strSql = sql.ToString();
             parameters.Add(qBD);
             parameters.Add(qED);
-            DataTable dt = SqliteHelper.GetDataTable(strSql, parameters.ToArray());
-            return dt;
+            return SqliteHelper.GetDataTable(sql.ToString(), parameters.ToArray());
         }
 
         // --------------------------------------------------------------------------------------
