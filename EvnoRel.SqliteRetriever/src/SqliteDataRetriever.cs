@@ -19,19 +19,19 @@ namespace EvnoRel.SqliteRetriever
         /// </summary>
         private void CommonPageAndSort(DataTable source, int pageSize, int pageIndex, string sortField, string sortType, ref DataSet destination)
         {
-            int num = pageSize * pageIndex;
-            int n = num - pageSize;
+            int endPos = pageSize * pageIndex;
+            int startPos = endPos - pageSize;
             // Clamping the end lets the last page be short; a page past the end copies nothing.
-            if (source.Rows.Count < num)
+            if (source.Rows.Count < endPos)
             {
-                num = source.Rows.Count;
+                endPos = source.Rows.Count;
             }
 
             // For embodytime descending, the source order is used as it stands and no view sort is
             // applied.
             if (sortField.ToLower() == "embodytime" && sortType.ToLower() == "desc")
             {
-                for (int i = n; i < num; i++)
+                for (int i = startPos; i < endPos; i++)
                 {
                     destination.Tables["Info"].ImportRow(source.Rows[i]);
                 }
@@ -39,7 +39,7 @@ namespace EvnoRel.SqliteRetriever
             else
             {
                 source.DefaultView.Sort = sortField + " " + sortType;
-                for (int i = n; i < num; i++)
+                for (int i = startPos; i < endPos; i++)
                 {
                     destination.Tables["Info"].ImportRow(source.DefaultView[i].Row);
                 }
@@ -60,16 +60,13 @@ namespace EvnoRel.SqliteRetriever
             if (searchParams.RtvType == RetrieveType.Database)
             {
                 ApplicationDataModule.Instance.DataAccessModule.RetrieveInfo(searchParams, ref source);
-                DataTable dt = source.Tables["Ct"];
-                DataRow row = dt.Rows[0];
-                string ct = row["Ct"].ToString();
                 // Table "Ct" must have at least one row, or this throws.
                 infoCount = Convert.ToInt32(source.Tables["Ct"].Rows[0]["Ct"]);
             }
             else
             {
-                LuceneRetrieve lr = new LuceneRetrieve();
-                DataTable info = lr.SearchLucene(null, searchParams.IfKeywordSplit, searchParams.Keywords);
+                LuceneRetrieve lucene = new LuceneRetrieve();
+                DataTable info = lucene.SearchLucene(null, searchParams.IfKeywordSplit, searchParams.Keywords);
                 // The count is taken before paging, so it is the total number of hits, not the
                 // page size.
                 infoCount = info.Rows.Count;
