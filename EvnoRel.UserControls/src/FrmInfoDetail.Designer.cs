@@ -584,7 +584,7 @@ namespace EvnoRel.UserControls
             this.tbContent.Text = @"";
             this.tbContent.TextColor = Khendys.Controls.RtfColor.Black;
             // 
-            // FrmInfoDetail2
+            // FrmInfoDetail
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
