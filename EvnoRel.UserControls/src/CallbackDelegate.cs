@@ -29,8 +29,8 @@ namespace EvnoRel.UserControls
     /// <summary>
     /// 增加新信息委托
     /// </summary>
-    /// <param name="isFromClickboard">是否来自剪贴板</param>
-    public delegate void AddNewInfoEventHandler(bool isFromClickboard);
+    /// <param name="isFromClipboard">是否来自剪贴板</param>
+    public delegate void AddNewInfoEventHandler(bool isFromClipboard);
 
     /// <summary>
     /// 其它事件

@@ -182,8 +182,8 @@ namespace EvnoRel.UserControls
             else
             {
                 this.tbKeyword.Focus();
-                FrmMessageBoxError erroBox = new FrmMessageBoxError("关键词错误", "您必须至少输入一个关键词或者日期设置错误！");
-                erroBox.ShowDialog();
+                FrmMessageBoxError errorBox = new FrmMessageBoxError("关键词错误", "您必须至少输入一个关键词或者日期设置错误！");
+                errorBox.ShowDialog();
             }
         }
 
@@ -220,7 +220,6 @@ namespace EvnoRel.UserControls
             // Search button.
             if (e.KeyChar == '\r')
             {
-                TextBoxX tb = (TextBoxX)sender;
                 btnSearch.PerformClick();
             }
         }
@@ -346,7 +345,7 @@ namespace EvnoRel.UserControls
             }
 
             char[] separators = new char[1] { '|' };
-            string[] tagin = tagString.Split(separators);
+            string[] tagParts = tagString.Split(separators);
 
             //展开和收缩节点
             if (e.Node.Expanded)
@@ -362,7 +361,7 @@ namespace EvnoRel.UserControls
             {
                 // A node that is already in the list is ignored, so repeated clicks on a checked
                 // node add nothing.
-                if (SearchTypes.Contains(tagin[0]))   //检查是否在列表中已经包含此种类
+                if (SearchTypes.Contains(tagParts[0]))   //检查是否在列表中已经包含此种类
                 {
                     return;
                 }
@@ -373,13 +372,13 @@ namespace EvnoRel.UserControls
                     if (SearchTypes.Count == 4)
                     {
                         e.Node.Checked = false;
-                        FrmMessageBoxError erroBox = new FrmMessageBoxError("操作错误", "您只能选择四个之内的类别！");
-                        erroBox.ShowDialog();
+                        FrmMessageBoxError errorBox = new FrmMessageBoxError("操作错误", "您只能选择四个之内的类别！");
+                        errorBox.ShowDialog();
                         return;
                     }
 
-                    SelectedTypeBlock sel = new SelectedTypeBlock(tagin[0], tagin[1]);
-                    SearchTypes.Add(tagin[0]);
+                    SelectedTypeBlock sel = new SelectedTypeBlock(tagParts[0], tagParts[1]);
+                    SearchTypes.Add(tagParts[0]);
 
                     //注册关闭事件
                     sel.CloseNotify += new RemoveOneTypeEventHandler(RemoveOneType);
@@ -388,12 +387,11 @@ namespace EvnoRel.UserControls
                     panelSelectedType.Controls.Add(sel);
                     sel.Width = 136;
                     sel.Height = 55;
-                    // The block's position is inside the panel, from its top-left corner.
-                    Point p = Point.Empty;
-                    // Blocks sit in a single row, 141 pixels apart (width 136 plus a 5-pixel gap),
-                    // offset 5 pixels; the third block starts at X = 2*141 + 5 = 287.
-                    sel.Location = new Point(p.X + (SearchTypes.Count - 1) * (sel.Width + 5) + 5, p.Y + 5);
-                    sel.Name = "panel" + tagin[0];
+                    // The block's position is inside the panel, from its top-left corner. Blocks sit
+                    // in a single row, 141 pixels apart (width 136 plus a 5-pixel gap), offset 5
+                    // pixels; the third block starts at X = 2*141 + 5 = 287.
+                    sel.Location = new Point((SearchTypes.Count - 1) * (sel.Width + 5) + 5, 5);
+                    sel.Name = "panel" + tagParts[0];
 
                     //保存相关信息，在Panel移除的时候用到
                     _address.Add(sel.Name, sel.Location.X);
@@ -401,7 +399,7 @@ namespace EvnoRel.UserControls
             }
             else              //节点取消选择，则执行相应的操作
             {
-                RemoveOneType(tagin[0]);
+                RemoveOneType(tagParts[0]);
             }
         }
 

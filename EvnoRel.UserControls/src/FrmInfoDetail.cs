@@ -42,13 +42,13 @@ namespace EvnoRel.UserControls
         /// <summary>
         /// 新资料以剪贴板内容开始（窗口加载时粘贴）
         /// </summary>
-        private bool _isFromClickboard;
+        private bool _isFromClipboard;
 
         /// <summary>
         /// 资料列表使用的构造函数。新资料记入搜索参数所指的类别（Keywords[0]），
         /// 来自剪贴板时以剪贴板内容开始。
         /// </summary>
-        public FrmInfoDetail(bool isFromClickboard, bool isAdd, DataRow source, SearchParams searchParams)
+        public FrmInfoDetail(bool isFromClipboard, bool isAdd, DataRow source, SearchParams searchParams)
             : this(isAdd, isAdd ? NewInfoRow(searchParams.Keywords[0]) : source)
         {
             _listRow = source;
@@ -57,7 +57,7 @@ namespace EvnoRel.UserControls
             {
                 lblType.Text = Source["InfoTypeDesc"].ToString();
             }
-            _isFromClickboard = isFromClickboard;
+            _isFromClipboard = isFromClipboard;
         }
 
         /// <summary>
@@ -86,14 +86,14 @@ namespace EvnoRel.UserControls
         /// </summary>
         private void Store()
         {
-            CommonUtility comSource = new CommonUtility();
+            CommonUtility commonUtility = new CommonUtility();
             if (IsAdd)
             {
                 string infoId;
                 ApplicationDataModule.Instance.DataAccessModule.AddInfo(out infoId, null,
                     Source["InfoTitle"].ToString(), Source["Content"].ToString(), Source["ContentAbstract"].ToString(),
-                    comSource.ConvertObjToRtf(Source["RTFContent"]), Source["InfoAuthor"].ToString(), Source["AuthorAge"].ToString(),
-                    Source["InfoRemark"].ToString(), Source["InfoRemarkAbstract"].ToString(), comSource.ConvertObjToRtf(Source["RTFRemark"]),
+                    commonUtility.ConvertObjToRtf(Source["RTFContent"]), Source["InfoAuthor"].ToString(), Source["AuthorAge"].ToString(),
+                    Source["InfoRemark"].ToString(), Source["InfoRemarkAbstract"].ToString(), commonUtility.ConvertObjToRtf(Source["RTFRemark"]),
                     Source["InfoStatus"].ToString(), Source["InfoType"].ToString(), Source["InfoTypeDesc"].ToString());
                 DataRow stored = ApplicationDataModule.Instance.DataAccessModule.GetSinInfo(infoId);
                 foreach (DataColumn column in _listRow.Table.Columns)
@@ -157,11 +157,11 @@ namespace EvnoRel.UserControls
                     EncryptDisp();
                 }
 
-                CommonUtility comSource = new CommonUtility();
+                CommonUtility commonUtility = new CommonUtility();
 
                 if (Convert.ToBoolean(Source["IsRTF"]))
                 {
-                    this.tbContent.AppendRtf(comSource.ConvertObjToRtf(Source["RTFContent"]));
+                    this.tbContent.AppendRtf(commonUtility.ConvertObjToRtf(Source["RTFContent"]));
 
                 }
                 else
@@ -171,7 +171,7 @@ namespace EvnoRel.UserControls
                 }
                 if (Convert.ToBoolean(Source["RIsRTF"]))
                 {
-                    this.tbRemark.AppendRtf(comSource.ConvertObjToRtf(Source["RTFRemark"]));
+                    this.tbRemark.AppendRtf(commonUtility.ConvertObjToRtf(Source["RTFRemark"]));
                 }
                 else
                 {
@@ -194,7 +194,7 @@ namespace EvnoRel.UserControls
             
             Source["LastUpdateTime"] = DateTime.Now.ToString();
 
-            CommonUtility comSource = new CommonUtility();
+            CommonUtility commonUtility = new CommonUtility();
      
             
             // The RTF column is rewritten only when the row's flag is already true. The plain text
@@ -202,7 +202,7 @@ namespace EvnoRel.UserControls
             // either way.
             if (Convert.ToBoolean(Source["IsRTF"]))
             {
-                Source["RTFContent"] = comSource.ConvertStringToImage(this.tbContent.Rtf);
+                Source["RTFContent"] = commonUtility.ConvertStringToImage(this.tbContent.Rtf);
             }
             String content = this.tbContent.Text.Trim();
             Source["Content"] = content;
@@ -221,7 +221,7 @@ namespace EvnoRel.UserControls
 
             if (Convert.ToBoolean(Source["RIsRTF"]))
             {
-                Source["RTFRemark"] = comSource.ConvertStringToImage(this.tbRemark.Rtf);
+                Source["RTFRemark"] = commonUtility.ConvertStringToImage(this.tbRemark.Rtf);
             }
             String remark = this.tbRemark.Text.Trim();
             Source["InfoRemark"] = remark;
@@ -418,8 +418,8 @@ namespace EvnoRel.UserControls
                 {
                     // Decryption runs at once through the data layer. The row status and the
                     // button text change only when it reports success.
-                    Boolean flag = ApplicationDataModule.Instance.DataAccessModule.DecryptInfo(Source["InfoId"].ToString());
-                    if(flag)
+                    Boolean decrypted = ApplicationDataModule.Instance.DataAccessModule.DecryptInfo(Source["InfoId"].ToString());
+                    if(decrypted)
                     {
                         Source["InfoStatus"] = "1";
 
@@ -439,7 +439,7 @@ namespace EvnoRel.UserControls
         private void FrmInfoDetail_Load(object sender, EventArgs e)
         {
             Init();
-            if (_isFromClickboard)
+            if (_isFromClipboard)
             {
                 IDataAcquirable dataAcquire = new DataAcquire();
                 dataAcquire.CheckDataFormat();

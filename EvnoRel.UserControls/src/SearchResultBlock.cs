@@ -6,7 +6,6 @@ using EvnoRel.Entity;
 using EvnoRel.Utility;
 using DevComponents.AdvTree;
 using System.Text;
-using EvnoRel.UserControls;
 
 namespace EvnoRel.UserControls
 {
@@ -126,9 +125,9 @@ namespace EvnoRel.UserControls
                 if (searchParams.Keywords != null && searchParams.Keywords.Count > 0)
                 {
                     StringBuilder keywords = new StringBuilder();
-                    foreach (string str in searchParams.Keywords)
+                    foreach (string keyword in searchParams.Keywords)
                     {
-                        keywords.Append(str);
+                        keywords.Append(keyword);
                         keywords.Append("|");
                     }
                     // Drops the trailing separator. ["a", "b"] becomes "a|b".
@@ -250,13 +249,13 @@ namespace EvnoRel.UserControls
         /// <summary>
         /// 弹出详情的form
         /// </summary>
-        /// <param name="isFromClickboard"></param>
+        /// <param name="isFromClipboard"></param>
         /// <param name="isAdd"></param>
         /// <param name="rowIndex"></param>
         /// <param name="source"></param>
-        private void PopInfoDetailForm(bool isFromClickboard, bool isAdd, int rowIndex, DataRow source)
+        private void PopInfoDetailForm(bool isFromClipboard, bool isAdd, int rowIndex, DataRow source)
         {
-            FrmInfoDetail info = new FrmInfoDetail(isFromClickboard, isAdd, source, this.Params);
+            FrmInfoDetail info = new FrmInfoDetail(isFromClipboard, isAdd, source, this.Params);
             // The detail form fills in `source` itself. On add, `source` is a detached row that
             // joins the table only after OK.
             if (info.ShowDialog() == System.Windows.Forms.DialogResult.OK)
@@ -488,13 +487,13 @@ namespace EvnoRel.UserControls
         /// <summary>
         /// 添加新资料
         /// </summary>
-        public void AddNewInfo(bool isFromClickboard)
+        public void AddNewInfo(bool isFromClipboard)
         {
             DataTable dt = dsInfo.Tables["Info"];
             DataRow newRow = dt.NewRow();
             // New records start as plain text (status "1").
             newRow["InfoStatus"] = "1";
-            this.PopInfoDetailForm(isFromClickboard, true, dt.Rows.Count, newRow);
+            this.PopInfoDetailForm(isFromClipboard, true, dt.Rows.Count, newRow);
         }
         /// <summary>
         /// 删除资料
