@@ -536,7 +536,7 @@ namespace EvnoRel.UserControls
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "系统日志";
-            this.Load += new System.EventHandler(this.FrmDataLog_Load);
+            this.Load += new System.EventHandler(this.FrmSysLog_Load);
             this.contLayout.Panel1.ResumeLayout(false);
             this.contLayout.Panel2.ResumeLayout(false);
             this.contLayout.Panel2.PerformLayout();

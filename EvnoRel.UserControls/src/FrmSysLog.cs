@@ -35,16 +35,16 @@ namespace EvnoRel.UserControls
             string ddtFrom = this.dtiStartDate.Text;
             string ddtTo = this.dtiEndData.Text;
 
-            DataTable dtTemp = ApplicationDataModule.Instance.DataAccessModule.GetSysLog (strLogTitle
+            DataTable logs = ApplicationDataModule.Instance.DataAccessModule.GetSysLog (strLogTitle
                 , strOpruser
                 , strImportance
                 , strLogInfo
                 , ddtFrom
                 , ddtTo );
 
-            this.dgvResult.DataSource = dtTemp.DefaultView;
+            this.dgvResult.DataSource = logs.DefaultView;
             // The total is the number of rows returned by this search.
-            this.lblSysTotal.Text = dtTemp.Rows.Count.ToString ();
+            this.lblSysTotal.Text = logs.Rows.Count.ToString ();
         }
 
         #region Event []
@@ -53,7 +53,7 @@ namespace EvnoRel.UserControls
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmDataLog_Load ( object sender
+        private void FrmSysLog_Load ( object sender
             , EventArgs e )
         {
             this.dgvResult.BackgroundColor = Color.Snow;
@@ -113,19 +113,19 @@ namespace EvnoRel.UserControls
             {
                 // Stored importance codes 1 to 3 match the combo order; any other value is shown
                 // as it is, uncoloured.
-                var i = Convert.ToInt32 ( e.Value );
-                if ( i == 1 )
+                var importance = Convert.ToInt32 ( e.Value );
+                if ( importance == 1 )
                 {
                     e.Value = "一般";
                 }
-                else if ( i == 2 )
+                else if ( importance == 2 )
                 {
                     e.Value = "重要";
                     e.CellStyle.BackColor = Color.Yellow;
                     e.CellStyle.ForeColor = Color.White;
                     e.CellStyle.Font = _fontCustom;
                 }
-                else if ( i == 3 )
+                else if ( importance == 3 )
                 {
                     e.Value = "严重";
                     e.CellStyle.BackColor = Color.Red;
