@@ -15,7 +15,7 @@ namespace EvreTec.CommonUtility
         /// <param name="pattern">验证条件</param>
         /// <param name="strValue">发送验证字符串</param>
         /// <returns>bool</returns>
-        private static bool _check(string pattern, string strValue)
+        private static bool Check(string pattern, string strValue)
         {
             // Empty input is refused here, so every checker rejects "" unless it returns earlier;
             // a null string throws on Length before any pattern runs.
@@ -40,7 +40,7 @@ namespace EvreTec.CommonUtility
         /// <returns></returns>
         public static bool CheckFormatter(string pattern, string strValue)
         {
-            return _check(pattern, strValue);
+            return Check(pattern, strValue);
         }
 
         /// <summary>
@@ -61,9 +61,9 @@ namespace EvreTec.CommonUtility
             // A negative length allows any number of digits, with an optional leading minus. With
             // length 3 the pattern is ^\-?\d{1,3}$, so "-123" passes and "1234" fails.
             if (length < 0)
-                flag = _check(@"^\-?\d+$", strValue);
+                flag = Check(@"^\-?\d+$", strValue);
             else
-                flag = _check(@"^\-?\d{1," + length.ToString() + "}$", strValue);
+                flag = Check(@"^\-?\d{1," + length.ToString() + "}$", strValue);
             return flag;
         }
 
@@ -85,7 +85,7 @@ namespace EvreTec.CommonUtility
         public static bool CheckFloat(string strValue)
         {
             // Digits with an optional fraction: "1.5", "12" and "5" pass, "1." and ".5" fail.
-            return _check(@"^\d+(\.\d+)?$", strValue);
+            return Check(@"^\d+(\.\d+)?$", strValue);
         }
 
         /// <summary>
@@ -98,7 +98,7 @@ namespace EvreTec.CommonUtility
             // The year may be two digits or four digits starting 19 or 20. Month, day, hour,
             // minute and second may be one or two digits, so "2015-7-4 9:05:00" passes. The day
             // may be up to 31 in any month.
-            return _check(@"^(19|20)?\d{2}-([1-9]|0[1-9]|1[0-2])-([1-9]|0[1-9]|[1-2][0-9]|3(0|1))\s(([0-1]?\d)|(2[0-3])):([0-5]?\d):([0-5]?\d)$", strValue);
+            return Check(@"^(19|20)?\d{2}-([1-9]|0[1-9]|1[0-2])-([1-9]|0[1-9]|[1-2][0-9]|3(0|1))\s(([0-1]?\d)|(2[0-3])):([0-5]?\d):([0-5]?\d)$", strValue);
         }
 
         /// <summary>
@@ -108,7 +108,7 @@ namespace EvreTec.CommonUtility
         /// <returns>返回验证结果,成功true,失败false</returns>
         public static bool CheckDate(string strValue)
         {
-            return _check(@"^(19|20)?\d{2}-([1-9]|0[1-9]|1[0-2])-([1-9]|0[1-9]|[1-2][0-9]|3(0|1))$", strValue);
+            return Check(@"^(19|20)?\d{2}-([1-9]|0[1-9]|1[0-2])-([1-9]|0[1-9]|[1-2][0-9]|3(0|1))$", strValue);
         }
 
         /// <summary>
@@ -118,7 +118,7 @@ namespace EvreTec.CommonUtility
         /// <returns>返回验证结果,成功true,失败false</returns>
         public static bool CheckTime(string strValue)
         {
-            return _check(@"^(([0-1]?\d)|(2[0-3])):([0-5]?\d):([0-5]?\d)$", strValue);
+            return Check(@"^(([0-1]?\d)|(2[0-3])):([0-5]?\d):([0-5]?\d)$", strValue);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace EvreTec.CommonUtility
         {
             // In .NET, \w also matches non-ASCII letters and digits, so the 4–16 limit counts
             // characters, not bytes.
-            bool flag = _check(@"^\w{4,16}$", strValue);
+            bool flag = Check(@"^\w{4,16}$", strValue);
             if (flag)
             {
                 // The string is lowercased only for this comparison, so reserved names are refused
@@ -149,7 +149,7 @@ namespace EvreTec.CommonUtility
         /// <returns>返回验证结果,成功true,失败false</returns>
         public static bool CheckPwd(string strValue)
         {
-            return _check(@"^\w{6,16}$", strValue);
+            return Check(@"^\w{6,16}$", strValue);
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace EvreTec.CommonUtility
         {
             // The local part and domain are word-character runs joined by the listed separators,
             // and the address must end in a dot followed by a word-character run.
-            return _check(@"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$", strValue);
+            return Check(@"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$", strValue);
         }
 
         /// <summary>
@@ -183,10 +183,10 @@ namespace EvreTec.CommonUtility
                 // This refuses quote, @, *, backslash, % and any whitespace. Empty text passes
                 // only on the unlimited path above; with a positive length the minimum is 1
                 // character.
-                flag = _check(@"^[^'@\*\\%\s]+$", strValue);
+                flag = Check(@"^[^'@\*\\%\s]+$", strValue);
             }
             else
-                flag = _check(@"^[^'@\*\\%\s]{1," + length.ToString() + "}$", strValue);
+                flag = Check(@"^[^'@\*\\%\s]{1," + length.ToString() + "}$", strValue);
             return flag;
         }
 
@@ -207,18 +207,18 @@ namespace EvreTec.CommonUtility
         public static bool CheckHeight(string strValue)
         {
             // This accepts two or three digits with a non-zero first digit, so 10 to 999.
-            return _check(@"^[1-9]{1}\d{1,2}$", strValue);
+            return Check(@"^[1-9]{1}\d{1,2}$", strValue);
         }
 
         public static bool CheckMobile(string strValue)
         {
-            return _check(@"^0{0,1}1[35][0-9]{9}$", strValue);
+            return Check(@"^0{0,1}1[35][0-9]{9}$", strValue);
         }
 
         public static bool CheckAge(string strValue)
         {
             // Exactly two digits are required: "05" passes, "5" and "100" fail.
-            return _check(@"^\d{2}$", strValue);
+            return Check(@"^\d{2}$", strValue);
         }
 
         /// <summary>
@@ -228,7 +228,7 @@ namespace EvreTec.CommonUtility
         /// <returns>返回验证结果,成功true,失败false</returns>
         public static bool CheckNickName(string strValue)
         {
-            bool flag = _check(@"^\w{1,10}$", strValue);
+            bool flag = Check(@"^\w{1,10}$", strValue);
             if (flag)
             {
                 strValue = strValue.ToLower();
@@ -250,11 +250,11 @@ namespace EvreTec.CommonUtility
             // against the 18-character layout, whose last character is a digit or X.
             if (strValue.Length == 15)
             {
-                return _check(@"^[1-9]\d{7}((0\d)|(1[0-2]))(([0|1|2]\d)|3[0-1])\d{3}$", strValue);
+                return Check(@"^[1-9]\d{7}((0\d)|(1[0-2]))(([0|1|2]\d)|3[0-1])\d{3}$", strValue);
             }
             else
             {
-                return _check(@"^[1-9]\d{5}[1-9]\d{3}((0\d)|(1[0-2]))(([0|1|2]\d)|3[0-1])\d{3}[\dX]$", strValue);
+                return Check(@"^[1-9]\d{5}[1-9]\d{3}((0\d)|(1[0-2]))(([0|1|2]\d)|3[0-1])\d{3}[\dX]$", strValue);
             }
 
         }
@@ -268,7 +268,7 @@ namespace EvreTec.CommonUtility
         {
             // An area code of 3 or 4 digits, a hyphen, then 7 or 8 digits, for example
             // "010-12345678".
-            return _check(@"^\d{3,4}-\d{7,8}$", strValue);
+            return Check(@"^\d{3,4}-\d{7,8}$", strValue);
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace EvreTec.CommonUtility
         /// <returns></returns>
         public static bool CheckPost(string strValue)
         {
-            return _check(@"^\d{6}$", strValue);
+            return Check(@"^\d{6}$", strValue);
         }
         #endregion
 
