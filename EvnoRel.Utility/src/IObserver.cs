@@ -5,6 +5,6 @@ namespace EvnoRel.Utility
     /// </summary>
     public interface IObserver
     {
-        void Update(int ObserveInterval);
+        void Update(int observeInterval);
     }
 }
