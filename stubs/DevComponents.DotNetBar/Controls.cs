@@ -34,6 +34,17 @@ namespace DevComponents.DotNetBar.Controls
         public bool AutoItemHeight { get; set; }
 
         /// <summary>
+        /// A click gives the combo the focus before its list drops, as on Windows: under Mono a
+        /// click leaves the focus where it was, and a pick then arrives with Focused false.
+        /// </summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (!Focused)
+                Focus();
+            base.OnMouseDown(e);
+        }
+
+        /// <summary>
         /// Draws each item's text when the list is owner-drawn, as the real control does, then
         /// raises DrawItem.
         /// </summary>

@@ -358,6 +358,27 @@ namespace EvnoRel.Tests
         }
 
         [Fact]
+        public void ACoursePickedInTheTimetableComboIsWrittenIntoItsCell()
+        {
+            TestDb.Reset();
+            TestDb.Execute("Insert Into Course Values('ENG201','English');Insert Into Course Values('MATH101','Math')");
+            using (FrmSetCourseTimetable frm = new FrmSetCourseTimetable("ev"))
+            {
+                frm.Show();
+                DataGridView timetable = Ui.Find<DataGridView>(frm, "dgvxCourseTimetable");
+                MoveTo(timetable, timetable.NewRowIndex, "colCourseCode");
+                Ui.Call(frm, "dgvxCourseTimetable_CellClick", timetable, new DataGridViewCellEventArgs(timetable.CurrentCell.ColumnIndex, timetable.NewRowIndex));
+                ComboBox courses = Ui.Find<ComboBox>(frm, "cbbxCourseCode");
+
+                // the user's click opens the list, then picks the second course
+                Ui.Call(courses, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                courses.SelectedValue = "MATH101";
+                courses.DroppedDown = false;
+                Assert.Equal("MATH101", timetable.CurrentCell.Value);
+            }
+        }
+
+        [Fact]
         public void EventManagementListsAndDeletesEvents()
         {
             TestDb.Reset();
